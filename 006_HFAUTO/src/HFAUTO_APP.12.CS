@@ -1,0 +1,908 @@
+using System;
+using System.Net.Sockets;
+using System.Net.NetworkInformation;
+using System.Windows.Forms;
+using System.Threading;
+using System.Drawing;
+using System.IO;
+
+using STD_FORM;
+using STD_APP;
+using TCPIP_LIB;
+using CONV_LIB;
+using INICFG_LIB;
+using JRNL_LIB;
+using GLOBALS;
+
+namespace HFAUTO
+{
+    public partial class HFAUTO_APP : StdApp
+    {
+
+		#region Native Code
+
+		private void L_Firmware_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			if (e.Button == MouseButtons.Right)
+			{
+				if (m_User_Level == "Expert")
+				{
+					string DisplayString = string.Format("{0} Debug Info Display",m_EnableDebugging ? "Disable " : "Enable ");
+					string Error = "";
+					string LogString = "";
+
+					DisplayFunction(DisplayString);
+					LogFunction(DisplayString, 3);
+					m_EnableDebugging = !m_EnableDebugging;
+					CK_ShowDebug.Checked = m_EnableDebugging;
+
+					Show_DevelopmentDebugControls(m_DevelopmentRelease, m_EnableDebugging);
+
+					DisplayStatusError(Error, LogString);
+					LogStatusError(Error, LogString, 4, 5);
+				}
+			}
+		}
+		
+		private void CB_UserLevel_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			string DisplayString = "Select User Level";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_User_Level = CB_UserLevel.Text;
+
+			Show_Controls_By_User_Level(m_User_Level);
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void TW_FrequencyThreshold_ValueChanged(object sender, System.EventArgs e)
+		{
+			string DisplayString = "Adjust Frequency Tolerance";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_FrequencyThreshold = (int)TW_FrequencyThreshold.Value;
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void TW_CAT_Timeout_ValueChanged(object sender, System.EventArgs e)
+		{
+			string DisplayString = "Adjust CAT Timeout";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_Timeout_Limit_CAT = (int)(1000 * TW_CAT_Timeout.Value);
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void TW_CAT_Delay_ValueChanged(object sender, System.EventArgs e)
+		{
+			string DisplayString = "Adjust CAT Delay";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_Delay_Limit_CAT = (int)(1000 * TW_CAT_Delay.Value);
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void TW_Average_Time_Constant_ValueChanged(object sender, System.EventArgs e)
+		{
+			string DisplayString = "Adjust Averaging Time Constant";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_Average_Factor = (int)TW_Average_Time_Constant.Value;
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void TW_TIMEOUT_MOTION_ValueChanged(object sender, System.EventArgs e)
+		{
+			string DisplayString = "Adjust Motion Timeout";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_Timeout_Motion = (int)TW_TIMEOUT_MOTION.Value;
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void B_SWR_Click(object sender, System.EventArgs e)
+		{
+			string DisplayString = string.Format("{0} SWR Chart Recording",m_SWR_ChartActive ? "Disable " : "Enable "); 
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+			
+			if (m_SWR_ChartActive)
+			{
+				m_SWR_ChartActive = false;
+				B_SWR.ForeColor = System.Drawing.SystemColors.ControlText;
+				B_SWR.BackColor = System.Drawing.SystemColors.Control;
+			}
+			else
+			{
+				m_SWR_ChartActive = true;
+				B_SWR.ForeColor = Color.White;
+				B_SWR.BackColor = Color.Green;
+
+				m_SWR_DateTimeStamp =
+					DateTime.UtcNow.Year.ToString("0000") + "-" +
+					DateTime.UtcNow.Month.ToString("00") + "-" +
+					DateTime.UtcNow.Day.ToString("00") + " " +
+					DateTime.UtcNow.Hour.ToString("00") + "" +
+					DateTime.UtcNow.Minute.ToString("00");
+
+				if (!Directory.Exists(Globals.ConfigFile.Directory + @"\SWR"))
+					Directory.CreateDirectory(Globals.ConfigFile.Directory + @"\SWR");
+
+				m_SWR_Filename = Globals.ConfigFile.Directory + @"\SWR\SWR " + m_ATU_Antenna + " " + m_SWR_DateTimeStamp + ".csv";
+
+				string Header = "Antenna, Frequency, SWR\r\n";
+
+				File.AppendAllText(m_SWR_Filename, Header);
+			}
+						
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void CB_Weather_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			string DisplayString = "Select Weather Condition";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			int Index = CB_Weather.SelectedIndex;
+
+			if (Index >= 0)
+			{
+				m_Weather = CB_Weather.Items[Index].ToString();
+				CB_Weather.Text = m_Weather;
+
+				Set_Control_Events();
+			}
+			else
+			{
+				LogString = "Invalid Weather Selection";
+			}
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void L_CAP_Click(object sender, System.EventArgs e)
+		{
+			string DisplayString = "Select Capacitor C for Adjustment";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			if (m_HFAUTO.m_Data.m_SelectedStepper.Value != StepperSelection.Enum.CAPACITOR)
+				m_HFAUTO.SelectButton_Click();
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void L_IND_Click(object sender, System.EventArgs e)
+		{
+			string DisplayString = "Select Inductor L for Adjustment";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			if (m_HFAUTO.m_Data.m_SelectedStepper.Value != StepperSelection.Enum.INDUCTOR)
+				m_HFAUTO.SelectButton_Click();
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void L_CAP_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			int iDelta;
+
+			iDelta = e.Delta;
+			if (iDelta > 0)
+				m_HFAUTO.PlusButton_Click();
+			else if (iDelta < 0)
+				m_HFAUTO.MinusButton_Click();
+		}
+
+		private void L_IND_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			int iDelta;
+
+			iDelta = e.Delta;
+			if (iDelta > 0)
+				m_HFAUTO.PlusButton_Click();
+			else if (iDelta < 0)
+				m_HFAUTO.MinusButton_Click();
+		}
+
+		private void TW_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
+		{
+			NumericUpDown TW;
+
+			TW = (NumericUpDown)sender;
+
+			if (TW.Value >= TW.Maximum)
+				TW.Value = TW.Minimum;
+			else if (TW.Value <= TW.Minimum)
+				TW.Value = TW.Maximum;
+			else
+				TW.Value = TW.Minimum;
+		}
+
+
+		#endregion
+
+		private void CK_ALWAYS_ON_TOP_CheckedChanged(object sender, System.EventArgs e)
+		{
+			string DisplayString = string.Format("{0} Always On Top",CK_ALWAYS_ON_TOP.Checked ? "Disable " : "Enable "); 
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_CK_ALWAYS_ON_TOP = CK_ALWAYS_ON_TOP.Checked;
+			this.TopMost = m_CK_ALWAYS_ON_TOP;
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void B_UDP_Show_Packet_Click(object sender, System.EventArgs e)
+		{
+			string DisplayString = string.Format("{0} Show UDP Packet", m_UDP_Show_Packet ? "Disable " : "Enable ");
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_UDP_Show_Packet = true;
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void B_UDP_Show_Ignored_Packet_Click(object sender, System.EventArgs e)
+		{
+			string DisplayString = string.Format("{0} Show IgnoredUDP Packet", m_UDP_Show_Packet_Ignored ? "Disable " : "Enable ");
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_UDP_Show_Packet_Ignored = true;
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void B_UDP_Generate_Packet_Click(object sender, EventArgs e)
+		{
+			string DisplayString = "Generate UDP CAT Packet";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			Generate_UDP_CAT_Packet();
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		/// <summary>
+		/// Gets a Prettified XML Example 
+		/// and sends it to the Decode_UDP_Packet() method. 
+		/// </summary>
+		private void Generate_UDP_CAT_Packet()
+		{
+			string Prettified_Packet = Globals.ConfigFile.GetParameter(C_Section_UDP_Packet, C_Parm_CAT_Packet);
+
+			Decode_UDP_Packet(Prettified_Packet);
+		}
+
+		private void RB_Radio_1_CheckedChanged(object sender, EventArgs e)
+		{
+			if (RB_Radio_1.Checked)
+				m_RadioSelection = RB_Radio_1.Name;
+		}
+
+		private void RB_Radio_2_CheckedChanged(object sender, EventArgs e)
+		{
+			if (RB_Radio_2.Checked)
+				m_RadioSelection = RB_Radio_2.Name;
+		}
+
+		private void RB_Radio_3_CheckedChanged(object sender, EventArgs e)
+		{
+			if (RB_Radio_3.Checked)
+				m_RadioSelection = RB_Radio_3.Name;
+		}
+
+		private void RB_Radio_4_CheckedChanged(object sender, EventArgs e)
+		{
+			if (RB_Radio_4.Checked)
+				m_RadioSelection = RB_Radio_4.Name;
+		}
+
+		private void RB_Radio_Focus_CheckedChanged(object sender, EventArgs e)
+		{
+			if (RB_Radio_Focus.Checked)
+				m_RadioSelection = RB_Radio_Focus.Name;
+		}
+
+		private void RB_Radio_Active_CheckedChanged(object sender, EventArgs e)
+		{
+			if (RB_Radio_Active.Checked)
+				m_RadioSelection = RB_Radio_Active.Name;
+		}
+
+		private void RB_Radio_ALL_CheckedChanged(object sender, EventArgs e)
+		{
+			if (RB_Radio_ALL.Checked)
+				m_RadioSelection = RB_Radio_ALL.Name;
+		}
+
+		private void CB_Test_Function_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			int Index = CB_Test_Function.SelectedIndex;
+
+			if (Index >= 0)
+			{
+				string Function = CB_Test_Function.Items[Index].ToString();
+
+				switch (Function)
+				{
+					case "GET":
+						Test_Get();
+						break;
+					case "SET":
+						Test_Set();
+						break;
+					default:
+						Test_Default();
+						break;
+				}
+			}
+		}
+
+		private void Test_Get()
+		{
+			string FunctionString = "Test Get";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(FunctionString);
+
+			string Section = T_Test_Section.Text;
+			string Key = T_Test_Key.Text;
+
+			// Get Parameter.
+			string Value = Globals.ConfigFile.GetParameter(Section, Key);
+
+			T_Test_Value.Text = Value; ;
+
+			DisplayStatusError(Error, LogString);
+		}
+
+		private void Test_Set()
+		{
+			string FunctionString = "Test Set";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(FunctionString);
+
+			string Section = T_Test_Section.Text;
+			string Key = T_Test_Key.Text;
+			string Value = T_Test_Value.Text;
+
+			// Set Parameter.
+			Globals.ConfigFile.SetParameter(Section, Key, Value,"", 41); 
+
+			DisplayStatusError(Error, LogString);
+		}
+
+		private void Test_Default()
+		{
+			string FunctionString = "Test Default";
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(FunctionString);
+
+			DisplayStatusError(Error, LogString);
+		}
+
+		private void CK_ShowDebug_CheckedChanged(object sender, EventArgs e)
+		{
+			string DisplayString = string.Format("{0} Debug Info Display", m_EnableDebugging ? "Disable " : "Enable "); 
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_CK_ShowDebug = CK_ShowDebug.Checked;
+
+			m_EnableDebugging = m_CK_ShowDebug;
+
+			Show_DevelopmentDebugControls(m_DevelopmentRelease, m_EnableDebugging);
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void CK_StatusPoll_CheckedChanged(object sender, EventArgs e)
+		{
+			string DisplayString = string.Format("{0} Status Poll", CK_StatusPoll.Checked ? "Enable " : "Disable ");
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_CK_StatusPoll = CK_StatusPoll.Checked;
+		}
+
+		private void CK_DisplayPoll_CheckedChanged(object sender, EventArgs e)
+		{
+			string DisplayString = string.Format("{0} Display Poll", CK_DisplayPoll.Checked ? "Enable " : "Disable ");
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_CK_DisplayPoll = CK_DisplayPoll.Checked;
+		}
+
+		private void CK_ControlPoll_CheckedChanged(object sender, EventArgs e)
+		{
+			string DisplayString = string.Format("{0} Control Poll", CK_ControlPoll.Checked ? "Enable " : "Disable ");
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_CK_ControlPoll = CK_ControlPoll.Checked;
+		}
+
+		private void CK_DebugTrap_CheckedChanged(object sender, EventArgs e)
+		{
+			string DisplayString = string.Format("{0} Debug Trap",CK_DebugTrap.Checked ? "Disable " : "Enable "); 
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_CK_DebugTrap = CK_DebugTrap.Checked;
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void CK_POLL_CURR_CheckedChanged(object sender, EventArgs e)
+		{
+			string DisplayString = string.Format("{0} Poll Cur L/C",CK_POLL_CURR.Checked ? "Disable " : "Enable "); 
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_CK_POLL_CURR = CK_POLL_CURR.Checked;
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void CK_POLL_MAX_CheckedChanged(object sender, EventArgs e)
+		{
+			string DisplayString = string.Format("{0} Poll Max L/C", CK_POLL_MAX.Checked ? "Disable " : "Enable ");
+			string Error = "";
+			string LogString = "";
+
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			m_CK_POLL_MAX = CK_POLL_MAX.Checked;
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void B_STBY_OPER_Click(object sender, EventArgs e)
+		{
+			string DisplayString = "";
+			string Error = "";
+			string LogString = "";
+
+			if (m_HFAUTO.m_Data.m_SerialPort == null)
+			{
+				LogString = "Port Is Null";
+				m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.NOCOMM;
+			}
+			else if (!m_HFAUTO.m_Data.m_SerialPort.IsOpen)
+			{
+				LogString = "Port Not Connected";
+				m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.DISC;
+			}
+			else if (!m_HFAUTO.m_Version2_Hardware_Available)
+			{
+				LogString = "Version 2 Hardware Not Available";
+				m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.VER1;
+			}
+			else
+			{
+				m_AUTO_SWR_Operate_Status_Changed = true;
+				AUTO_SWR_Status_Change();
+			}
+
+			Set_AMP_PTT();
+
+			DisplayString = "Operate Status: " + m_AUTO_SWR_Status.Value.ToString();
+			DisplayFunction(DisplayString);
+			LogFunction(DisplayString, 3);
+
+			DisplayStatusError(Error, LogString);
+			LogStatusError(Error, LogString, 4, 5);
+		}
+
+		private void AUTO_SWR_Status_Change()
+		{
+			switch (m_AUTO_SWR_Status.Value)
+			{
+				case AUTO_SWR_Status.Enum.UNKNOWN:
+				case AUTO_SWR_Status.Enum.INVALID:
+				default:
+					if (m_AUTO_SWR_Operate_Status_Changed)
+						m_AUTO_SWR_Operate_Status_Changed = false;
+					if (m_AUTO_SWR_CheckBox_Changed)
+						m_AUTO_SWR_CheckBox_Changed = false;
+					break;
+
+				case AUTO_SWR_Status.Enum.NOCOMM:
+					if (m_AUTO_SWR_Operate_Status_Changed)
+					{
+						m_AUTO_SWR_Operate_Status_Changed = false;
+						if (m_HFAUTO.m_Data.m_SerialPort != null)
+							m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.STBY;
+					}
+					break;
+
+				case AUTO_SWR_Status.Enum.DISC:
+					if (m_AUTO_SWR_Operate_Status_Changed)
+					{
+						m_AUTO_SWR_Operate_Status_Changed = false;
+						if (m_HFAUTO.m_Data.m_SerialPort.IsOpen)
+							m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.STBY;
+					}
+					break;
+
+				case AUTO_SWR_Status.Enum.VER1:
+					if (m_AUTO_SWR_Operate_Status_Changed)
+					{
+						m_AUTO_SWR_Operate_Status_Changed = false;
+						m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.STBY;
+					}
+					if (m_AUTO_SWR_CheckBox_Changed)
+					{
+						m_AUTO_SWR_CheckBox_Changed = false;
+						string Error = "";
+						string LogString = "Unable to Change AUTO SWR when Version 2 Hardware Not Installed";
+						DisplayStatusError(Error, LogString);
+					}
+					break;
+
+				case AUTO_SWR_Status.Enum.STBY:
+					if (m_AUTO_SWR_Operate_Status_Changed)
+					{
+						m_AUTO_SWR_Operate_Status_Changed = false;
+						switch (m_CK_AUTO_SWR.Value)
+						{
+							case CheckBoxStatus.Enum.CHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.FREQ;
+								break;
+							case CheckBoxStatus.Enum.INDETERMINATE:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.FREQ;
+								break;
+							case CheckBoxStatus.Enum.UNCHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.OPER;
+								break;
+						}
+					}
+					else if (m_AUTO_SWR_CheckBox_Changed)
+					{
+						m_AUTO_SWR_CheckBox_Changed = false;
+
+						switch (m_CK_AUTO_SWR.Value)
+						{
+							case CheckBoxStatus.Enum.CHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.FREQ;
+								break;
+							case CheckBoxStatus.Enum.INDETERMINATE:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.FREQ;
+								break;
+							case CheckBoxStatus.Enum.UNCHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.OPER;
+								break;
+						}
+
+					}
+
+					break;
+
+				case AUTO_SWR_Status.Enum.OPER:
+					if (m_AUTO_SWR_Frequency_Change)
+					{
+						m_AUTO_SWR_Frequency_Change = false;
+
+						switch (m_CK_AUTO_SWR.Value)
+						{
+							case CheckBoxStatus.Enum.CHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.FREQ;
+								break;
+							case CheckBoxStatus.Enum.INDETERMINATE:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.FREQ;
+								break;
+							case CheckBoxStatus.Enum.UNCHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.OPER;
+								break;
+						}
+					}
+					else if (m_AUTO_SWR_Operate_Status_Changed)
+					{
+						m_AUTO_SWR_Operate_Status_Changed = false;
+						m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.STBY;
+					}
+					else if (m_AUTO_SWR_CheckBox_Changed)
+					{
+						m_AUTO_SWR_CheckBox_Changed = false;
+
+						switch (m_CK_AUTO_SWR.Value)
+						{
+							case CheckBoxStatus.Enum.CHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.FREQ;
+								break;
+							case CheckBoxStatus.Enum.INDETERMINATE:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.FREQ;
+								break;
+							case CheckBoxStatus.Enum.UNCHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.OPER;
+								break;
+						}
+
+					}
+					else if (m_AUTO_SWR_HIGH)
+					{
+						switch (m_CK_AUTO_SWR.Value)
+						{
+							case CheckBoxStatus.Enum.CHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.TUNE;
+								m_HFAUTO.AutoButton_Click();
+								CK_AUTO_MODE.Checked = false;
+								break;
+							case CheckBoxStatus.Enum.INDETERMINATE:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.TUNE;
+								m_HFAUTO.AutoButton_Click();
+								CK_AUTO_MODE.Checked = false;
+								break;
+						}
+
+					}
+					break;
+
+				case AUTO_SWR_Status.Enum.FREQ:
+					if (m_AUTO_SWR_Operate_Status_Changed)
+					{
+						m_AUTO_SWR_Operate_Status_Changed = false;
+						m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.STBY;
+					}
+					else if (m_AUTO_SWR_CheckBox_Changed)
+					{
+						m_AUTO_SWR_CheckBox_Changed = false;
+						switch (m_CK_AUTO_SWR.Value)
+						{
+							case CheckBoxStatus.Enum.CHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.FREQ;
+								break;
+							case CheckBoxStatus.Enum.INDETERMINATE:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.FREQ;
+								break;
+							case CheckBoxStatus.Enum.UNCHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.OPER;
+								break;
+						}
+					}
+					else if (m_AUTO_SWR_LOW && m_AUTO_SWR_POWER)
+					{
+						if (m_CK_AUTO_SWR.Value == CheckBoxStatus.Enum.UNCHECKED)
+						{
+							m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.OPER;
+						}
+						else if (m_CK_AUTO_SWR.Value == CheckBoxStatus.Enum.CHECKED)
+						{
+							m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.OPER;
+						}
+						else if (m_CK_AUTO_SWR.Value == CheckBoxStatus.Enum.INDETERMINATE)
+						{
+							m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.DONE;
+						}
+					}
+					else if (m_AUTO_SWR_HIGH)
+					{
+						if (m_CK_AUTO_SWR.Value == CheckBoxStatus.Enum.INDETERMINATE)
+						{
+							m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.TUNE;
+							m_HFAUTO.AutoButton_Click();
+							CK_AUTO_MODE.Checked = false;
+						}
+						else if (m_CK_AUTO_SWR.Value == CheckBoxStatus.Enum.CHECKED)
+						{
+							m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.TUNE;
+							m_HFAUTO.AutoButton_Click();
+							CK_AUTO_MODE.Checked = false;
+						}
+					}
+					break;
+
+				case AUTO_SWR_Status.Enum.TUNE:
+					if (m_AUTO_SWR_Operate_Status_Changed)
+					{
+						m_AUTO_SWR_Operate_Status_Changed = false;
+						switch (m_CK_AUTO_SWR.Value)
+						{
+							case CheckBoxStatus.Enum.CHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.FREQ;
+								break;
+							case CheckBoxStatus.Enum.INDETERMINATE:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.FREQ;
+								break;
+							case CheckBoxStatus.Enum.UNCHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.OPER;
+								break;
+						}
+					}
+					else if (m_AUTO_SWR_CheckBox_Changed)
+					{
+						m_AUTO_SWR_CheckBox_Changed = false;
+						m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.STBY;
+					}
+					else if (m_AUTO_SWR_POWER && m_AUTO_SWR_LOW && (m_MoveStatus_Capacitor == EventStatus.DONE) && (m_MoveStatus_Capacitor == EventStatus.DONE))
+					{
+						switch (m_CK_AUTO_SWR.Value)
+						{
+							case CheckBoxStatus.Enum.CHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.OPER;
+								m_HFAUTO.ManualButton_Click();
+								CK_AUTO_MODE.Checked = false;
+								break;
+							case CheckBoxStatus.Enum.INDETERMINATE:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.DONE;
+								m_HFAUTO.ManualButton_Click();
+								CK_AUTO_MODE.Checked = false;
+								break;
+							case CheckBoxStatus.Enum.UNCHECKED:
+								m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.OPER;
+								break;
+						}
+					}
+					break;
+
+				case AUTO_SWR_Status.Enum.DONE:
+					if (m_AUTO_SWR_Operate_Status_Changed)
+					{
+						m_AUTO_SWR_Operate_Status_Changed = false;
+						m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.STBY;
+					}
+					else if (m_AUTO_SWR_CheckBox_Changed)
+					{
+						m_AUTO_SWR_CheckBox_Changed = false;
+						m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.STBY;
+					}
+					if (!m_AUTO_SWR_POWER && m_AUTO_SWR_LOW)
+					{
+						m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.OPER;
+						m_HFAUTO.ManualButton_Click();
+					}
+					else if (!m_AUTO_SWR_POWER && m_AUTO_SWR_HIGH)
+					{
+						m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.SWR;
+						m_HFAUTO.AutoButton_Click();
+					}
+					break;
+
+				case AUTO_SWR_Status.Enum.SWR:
+					if (m_AUTO_SWR_Operate_Status_Changed)
+					{
+						m_AUTO_SWR_Operate_Status_Changed = false;
+						m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.STBY;
+						m_HFAUTO.AutoButton_Click();
+					}
+					else if (m_AUTO_SWR_CheckBox_Changed)
+					{
+						m_AUTO_SWR_CheckBox_Changed = false;
+						m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.STBY;
+					}
+					else if (m_AUTO_SWR_LOW)
+					{
+						m_HFAUTO.ManualButton_Click();
+						CK_AUTO_MODE.Checked = false;
+						m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.OPER;
+					}
+					else
+					{
+						m_HFAUTO.AutoButton_Click();
+						CK_AUTO_MODE.Checked = false;
+					}
+					break;
+			}
+			Set_AMP_PTT();
+		}
+
+		private void L_PWR_Maximum_MouseUp(object sender, MouseEventArgs e)
+		{
+			switch (e.Button)
+			{
+				case MouseButtons.Right:
+					m_Power_Maximum = 0;
+					break;
+				default:
+					break;
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,1132 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Text.RegularExpressions;
+using System.Net;
+
+
+
+using GLOBALS;
+using CONV_LIB;
+using TCPIP_LIB;
+using BASIC_FORM;
+
+using XML_LIB;
+
+using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
+using static System.Windows.Forms.VisualStyles.VisualStyleElement;
+
+using STD_APP;
+
+namespace HFAUTO
+{
+    public partial class HFAUTO_APP : StdApp
+    {
+
+        //
+        //  ===================================================================================
+        //
+        //                                  ADJUST
+        //
+        //  ===================================================================================
+        //
+
+        private void ThreadFunction_Adjust(object sender, DoWorkEventArgs e)
+        {
+            //
+            //  This procedure is intended to be a generic motion syatem.  No ATU specific
+            //  references are allowed.
+            //
+
+            m_Adjust_Finished = false;
+            m_Message[3] = "";
+
+            TuningSolution theTuningSolution_Baseline_Starting = new TuningSolution();
+            {
+                theTuningSolution_Baseline_Starting.Antenna = m_ATU_Antenna;
+                theTuningSolution_Baseline_Starting.Weather = m_Weather;
+                // The frequency is divided by 1000 and truncated, so 14074500 becomes 14074.
+                theTuningSolution_Baseline_Starting.Frequency = (int) (m_CAT_TX_Frequency / 1000);
+                theTuningSolution_Baseline_Starting.CapacitorCount = m_HFAUTO.m_Data.m_Status_CapacitorCurrentCount;
+                theTuningSolution_Baseline_Starting.InductorCount = m_HFAUTO.m_Data.m_Status_InductorCurrentCount;
+                theTuningSolution_Baseline_Starting.SWR = m_HFAUTO.m_Data.m_SWR;
+
+                TuningSolution_Report(theTuningSolution_Baseline_Starting, theComment: "Starting Solution", theLevel: 3);
+            }
+
+          
+
+            TuningSolution theTuningSolution_Baseline_Adjusted = AdjustProcedure( theTuningSolution_Baseline_Starting, sender, e );
+
+            TuningSolution_Report(theTuningSolution_Baseline_Adjusted, theComment: "Adjusted Solution", theLevel: 6);
+
+            // Only a strict improvement counts as success. An equal SWR is logged as not
+            // successful and is never saved.
+            if (theTuningSolution_Baseline_Adjusted.SWR < theTuningSolution_Baseline_Starting.SWR)
+            {
+                m_TuningSolutionSuccessful = true;
+                LogMessage("Solution SUCCESSFUL", 7);
+
+                if (CK_AUTO_SAVE.Checked)
+                {
+                    // The pause lets the final move settle, so the saved counts and SWR match the
+                    // parked position.
+                    System.Threading.Thread.Sleep(m_Delay_Move_Slow);
+                    TuningSolution_Capture(ref theTuningSolution_Baseline_Adjusted);
+                    SaveTuningSolution(theTuningSolution_Baseline_Adjusted);
+                    ExternalMemory_Save("");
+                    LogMessage("Solution SAVED", 8);
+                }
+                else
+                {
+                    LogMessage("Solution NOT SAVED", 8);
+                }
+            }
+            else
+            {
+                m_TuningSolutionSuccessful = false;
+                LogMessage("Solution NOT Successful", 7);
+            }
+
+            // m_Adjust_Enabled stays true for C_Delay_MomentaryDisplay and is then cleared.
+            // m_Adjust_Finished is true on both sides of the pause.
+            m_Adjust_Enabled = true;
+            m_Adjust_Finished = true;
+            System.Threading.Thread.Sleep(C_Delay_MomentaryDisplay);
+
+            m_Adjust_Enabled = false;
+            m_Adjust_Finished = true;
+            // Clearing the cancel flag here keeps the next run from aborting at its first check.
+            m_CancelThread = false;
+
+        }
+        /// <summary>
+        /// Searches for a setting at or below m_SWR_TuningLimit. The check runs before each
+        /// component sweep as well as after it. m_CancelThread is polled between every stage, and a
+        /// cancel returns whatever state was last captured.
+        /// </summary>
+        private TuningSolution AdjustProcedure( TuningSolution theTuningSolution_Start, object sender, DoWorkEventArgs e )
+        {
+            //
+            //  This procedure is intended to be a generic motion syatem.  No ATU specific
+            //  references are allowed.
+            //
+
+            //
+            //  Inductor and Capacitor Count are Absolute Positions From [0]
+            //
+
+
+
+            string LogText = "";
+
+            TuningSolution theBestTuningSolution = new TuningSolution();
+            {
+                theBestTuningSolution.Antenna = theTuningSolution_Start.Antenna;
+                theBestTuningSolution.Weather = theTuningSolution_Start.Weather;
+                theBestTuningSolution.Frequency = theTuningSolution_Start.Frequency;
+                theBestTuningSolution.InductorCount = 0;
+                theBestTuningSolution.CapacitorCount = 0;
+                // SWR starts at int.MaxValue, so an abort before the first capture returns a
+                // solution that can never be lower than the starting SWR. The caller then reports
+                // it as not successful.
+                theBestTuningSolution.SWR = int.MaxValue;
+            }
+
+
+
+
+            if( m_CancelThread )
+            {
+                LogText = string.Format("Adjust Procedure ABORTED Before Starting");
+                LogMessage( LogText, 6 );
+                return theBestTuningSolution;
+            }
+
+            BackgroundWorker worker = sender as BackgroundWorker;
+
+            StepperSelection theOriginalSelectedStepper = m_HFAUTO.m_Data.m_SelectedStepper;
+
+            // The unit is switched to manual before any stepping, so the motion commands below are
+            // acted on.
+            m_HFAUTO.ManualButton_Click();
+
+
+            TuningSolution_Report( theTuningSolution_Start, theComment: "ORIGINAL TUNING SOLUTION", theLevel: 3 );
+
+            // Each iteration sweeps the inductor and then the capacitor. After
+            // m_IterationLimit_Adjust iterations without reaching the limit, the last captured
+            // state is returned as a failure.
+            for ( int iteration = 0; iteration < m_IterationLimit_Adjust; iteration++ )
+            {
+                // Each iteration reloads the solution from the live hardware status. It holds the
+                // current position and reading, not the lowest SWR ever seen.
+                TuningSolution_Capture( ref theBestTuningSolution );
+
+                if ( m_CancelThread )
+                {
+                    LogText = string.Format( "Adjust ABORTED Before Iteration Loop: Cycle={0}", iteration );
+                    LogMessage( LogText, 6 );
+                    return theBestTuningSolution;
+                }
+                if ( m_SWR_TuningLimit >= theBestTuningSolution.SWR )
+                {
+                    TuningSolution_Report( theBestTuningSolution,
+                                           theComment: string.Format( "TUNING SOLUTION FOUND: Before Adjusting: {0} Cycle={1}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString(), iteration ),
+                                           theLevel: 6 );
+                    return theBestTuningSolution;
+                }
+
+
+
+
+
+                // Set Component = Inductor
+
+                while( m_HFAUTO.m_Data.m_SelectedStepper.Value != StepperSelection.Enum.INDUCTOR )
+                {
+                    m_HFAUTO.SelectButton_Click();
+                    System.Threading.Thread.Sleep( m_Delay_Move_Fast );
+                }
+
+                LogText = string.Format( "ADJUST {0}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString() );
+                LogMessage( LogText, 4 );
+
+                if( m_CancelThread )
+                {
+                    LogText = string.Format( "Adjust ABORTED Before Adjusting {0}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString() );
+                    LogMessage( LogText, 5 );
+                    return theBestTuningSolution;
+                }
+                if( m_SWR_TuningLimit >= theBestTuningSolution.SWR)
+                {
+                    TuningSolution_Report( theBestTuningSolution,
+                                           theComment: string.Format( "TUNING SOLUTION FOUND: After Adjusting {0}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString() ),
+                                           theLevel: 5 );
+                    return theBestTuningSolution;
+                }
+
+
+
+                Move_Algorithm( ref theBestTuningSolution, m_HFAUTO.m_Data.m_SelectedStepper, sender, e );
+
+                if( m_CancelThread )
+                {
+                    LogText = string.Format( "Adjust ABORTED: After Adjusting {0}: Cycle={1}", m_HFAUTO.m_Data.m_SelectedStepper.Value, iteration );
+                    LogMessage( LogText, 5 );
+                    return theBestTuningSolution;
+                }
+                if ( theBestTuningSolution.SWR <= m_SWR_TuningLimit )
+                {
+                    TuningSolution_Report( theBestTuningSolution,
+                                           theComment: string.Format( "TUNING SOLUTION FOUND: After Adjusting {0} Cycle={1}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString(), iteration ),
+                                           theLevel: 5 );
+
+                    return theBestTuningSolution;
+                }
+
+
+
+                // Set Component = Capacitor
+
+                while( m_HFAUTO.m_Data.m_SelectedStepper.Value != StepperSelection.Enum.CAPACITOR )
+                {
+                    m_HFAUTO.SelectButton_Click();
+                    System.Threading.Thread.Sleep( m_Delay_Move_Fast );
+                }
+
+                LogText = string.Format( "ADJUST {0}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString() );
+                LogMessage( LogText, 4 );
+
+
+                if( m_CancelThread)
+                {
+                    LogText = string.Format( "Adjust ABORTED Before Adjusting {0}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString() );
+                    LogMessage( LogText, 5 );
+                    return theBestTuningSolution;
+
+                }
+                if( m_SWR_TuningLimit >= theBestTuningSolution.SWR)
+                {
+                    TuningSolution_Report( theBestTuningSolution,
+                                           theComment: string.Format( "TUNING SOLUTION FOUND: After Adjusting {0}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString() ),
+                                           theLevel: 5 );
+                    return theBestTuningSolution;
+                }
+
+
+
+
+                Move_Algorithm( ref theBestTuningSolution, m_HFAUTO.m_Data.m_SelectedStepper, sender, e );
+                if ( theBestTuningSolution.SWR <= m_SWR_TuningLimit )
+                {
+                    TuningSolution_Report( theBestTuningSolution,
+                                           theComment: string.Format( "TUNING SOLUTION FOUND: After Adjusting {0} Cycle={1}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString(), iteration ),
+                                           theLevel: 5 );
+                    return theBestTuningSolution;
+                }
+
+            }
+
+            DisplayStatusError( "FAILED: Solution NOT Found", "" );
+            return theBestTuningSolution;
+
+        }
+
+
+        /// <summary>
+        /// Overwrites only the counts and SWR. Antenna, weather and frequency are kept from the
+        /// solution passed in.
+        /// </summary>
+        private void TuningSolution_Capture( ref TuningSolution theTuningSolution )
+        {
+            theTuningSolution.CapacitorCount = (int) m_HFAUTO.m_Data.m_Status_CapacitorCurrentCount;
+            theTuningSolution.InductorCount = (int) m_HFAUTO.m_Data.m_Status_InductorCurrentCount;
+            theTuningSolution.SWR = (double) m_HFAUTO.m_Data.m_SWR;
+        }
+        private void TuningSolution_Report( TuningSolution theTuningSolution, string theComment = "", int theLevel = 3 )
+        {
+            string LogText = "";
+
+            LogText = theComment;
+            LogText += string.Format( ": ANT={0}, WX={1}, FREQ={2}, L={3}, C={4}, SWR={5}",
+                                      theTuningSolution.Antenna,
+                                      theTuningSolution.Weather,
+                                      theTuningSolution.Frequency,
+                                      theTuningSolution.InductorCount,
+                                      theTuningSolution.CapacitorCount,
+                                      theTuningSolution.SWR );
+            LogMessage( LogText, theLevel );
+        }
+
+
+        private void Component_IncreasePosition()
+        {
+            // The same command code moves whichever stepper is currently selected. An argument of
+            // 1 steps it up. AdjustProcedure selects the component before calling Move_Algorithm.
+            m_HFAUTO.SendCommand( (byte) 86, (byte) 1 );
+        }
+        private void Component_DecreasePosition()
+        {
+            // An argument of 255 with the same command code steps the selected component down.
+            m_HFAUTO.SendCommand( (byte) 86, (byte) 255 );
+        }
+
+
+
+
+        /// <summary>
+        /// This is a two-sided sweep of the selected component. It moves up until SWR rises past
+        /// the threshold, returns to the start, moves down the same way, then parks midway between
+        /// the two marks. It returns early if SWR reaches the tuning limit or the run is cancelled.
+        /// </summary>
+        private void Move_Algorithm( ref TuningSolution theBaselineTuningSolution, StepperSelection theComponent, object sender, DoWorkEventArgs e )
+        {
+            int Level;
+            // The inductor logs at levels 3 to 5 and the capacitor at levels 6 to 8. This keeps
+            // the two components' traces apart in the log.
+            if( theComponent.Value == StepperSelection.Enum.INDUCTOR )
+                Level = 3;
+            else Level = 6;
+
+
+            //
+            //  Capture SWR
+            //
+
+            TuningSolution TuningSolution_Starting = theBaselineTuningSolution;
+
+            // Position is relative to where this sweep started, not an absolute count. Positive
+            // values are steps taken with Component_IncreasePosition.
+            double SWR_Low = 0.0;               //  Updated Later
+            int Position = 0;
+
+            TuningSolution_Report( TuningSolution_Starting, theComment: string.Format( "START at REL POS={0}", Position ), theLevel: Level + 1 );
+
+            string LogText = string.Format( "SWR Limit={0}, SWR Change={1}, Adjust Iter={2}, Move Slow={3}, Move Fast={4}",
+                                             m_SWR_TuningLimit,
+                                             m_SWR_ChangeThreshold,
+                                             m_IterationLimit_Adjust,
+                                             m_Delay_Move_Slow,
+                                             m_Delay_Move_Fast );
+            LogMessage( LogText, Level + 2 );
+
+            //
+            //  Move High Until 1:1
+            //
+
+            TuningSolution TuningSolution_High;
+            int Position_High = 0;
+
+            TuningSolution TuningSolution_Low;
+            int Position_Low = 0;
+
+            TuningSolution TuningSolution_Final;
+            int Position_Final = 0;
+
+            SWR_Low = TuningSolution_Starting.SWR;
+            // The sweep continues while the reading stays within m_SWR_ChangeThreshold of the
+            // lowest SWR seen so far. It stops once SWR has clearly risen past the dip. With a low
+            // of 1.8 and a threshold of 0.2, the first reading above 2.0 ends the sweep.
+            while ( TuningSolution_Starting.SWR <= SWR_Low + m_SWR_ChangeThreshold )
+            {
+                if ( m_CancelThread )
+                {
+                    LogMessage( string.Format( "Adjust ABORTED Moving {0} Positive at REL POS={1}", theComponent.ToString(), Position ), Level );
+                    return;
+                }
+
+                // SWR_Low is updated from the previous reading before the move. The reading taken
+                // after this move is tested only by the loop condition, and it becomes part of the
+                // minimum on the next pass.
+                SWR_Low = Math.Min( SWR_Low, TuningSolution_Starting.SWR );
+
+                Component_IncreasePosition();
+                Position++;
+                System.Threading.Thread.Sleep( m_Delay_Move_Slow );
+
+                TuningSolution_Capture( ref TuningSolution_Starting );
+                TuningSolution_Report( TuningSolution_Starting, theComment: string.Format( "Moving Higher at REL POS={0}", Position ), theLevel: Level + 2 );
+
+                // An early exit replaces the baseline without comparing it to its old SWR. A
+                // reading at or below the tuning limit is accepted as final.
+                if ( TuningSolution_Starting.SWR <= m_SWR_TuningLimit )
+                {
+                    theBaselineTuningSolution = TuningSolution_Starting;
+                    return;
+                }
+            }
+
+            TuningSolution_High = TuningSolution_Starting;
+            Position_High = Position;
+            TuningSolution_Report( TuningSolution_High, theComment: string.Format( "High Mark REL POS={0}", Position_High ), theLevel: Level + 1 );
+
+
+            //
+            //  Move to Start
+            //
+            while ( Position > 0 )
+            {
+                if ( m_CancelThread )
+                {
+                    LogMessage( string.Format( "Adjust ABORTED Moving {0} Lower to Start at REL POS={1}", theComponent.ToString(), Position ), Level );
+                    return;
+                }
+
+                Component_DecreasePosition();
+                Position--;
+                System.Threading.Thread.Sleep( m_Delay_Move_Fast );
+            }
+
+            // Position is never negative after the positive sweep, so this loop only runs if the
+            // count has been changed by other means.
+            while ( Position < 0 )
+            {
+                if ( m_CancelThread )
+                {
+                    LogMessage( string.Format( "Adjust ABORTED Moving {0} Higher to Start at REL POS={1}", theComponent.ToString(), Position ), Level );
+                    return;
+                }
+
+                Component_IncreasePosition();
+                Position++;
+                System.Threading.Thread.Sleep( m_Delay_Move_Fast );
+            }
+
+            TuningSolution_Capture( ref TuningSolution_Starting );
+            TuningSolution_Report( TuningSolution_Starting, theComment: string.Format( "Start Pos REL POS={0}", Position ), theLevel: Level + 1 );
+
+
+            //
+            //  Move Low Until 1:1
+            //
+            SWR_Low = TuningSolution_Starting.SWR;
+            while ( TuningSolution_Starting.SWR <= SWR_Low + m_SWR_ChangeThreshold )
+            {
+                if ( m_CancelThread )
+                {
+                    LogMessage( string.Format( "Adjust ABORTED Moving {0} Negative at REL POS={1}", theComponent.ToString(), Position ), Level + 2 );
+                    return;
+                }
+
+                SWR_Low = Math.Min( SWR_Low, TuningSolution_Starting.SWR );
+
+                Component_DecreasePosition();
+                Position--;
+                // The longer m_Delay_Move_Slow precedes every SWR capture. Positioning moves that
+                // read nothing use m_Delay_Move_Fast.
+                System.Threading.Thread.Sleep( m_Delay_Move_Slow );
+
+                TuningSolution_Capture( ref TuningSolution_Starting );
+                TuningSolution_Report( TuningSolution_Starting, theComment: string.Format( "Moving Lower at REL POS={0}", Position ), theLevel: Level + 2 );
+
+                if ( TuningSolution_Starting.SWR <= m_SWR_TuningLimit )
+                {
+                    theBaselineTuningSolution = TuningSolution_Starting;
+                    return;
+                }
+            }
+
+            TuningSolution_Low = TuningSolution_Starting;
+            Position_Low = Position;
+            TuningSolution_Report( TuningSolution_Low, theComment: string.Format( "Low Mark REL POS={0}", Position_Low ), theLevel: Level + 1 );
+
+
+            //
+            //  Move to Center
+            //
+            Position_Final = (Position_Low + Position_High) / 2;
+            while ( Position > Position_Final )
+            {
+                if ( m_CancelThread )
+                {
+                    LogMessage( string.Format( "Adjust ABORTED Moving {0} Lower to Center at REL POS={1}", theComponent.ToString(), Position ), Level + 2 );
+                    return;
+                }
+
+                Component_DecreasePosition();
+                Position--;
+                System.Threading.Thread.Sleep( m_Delay_Move_Fast );
+            }
+
+            while ( Position < Position_Final )
+            {
+                if ( m_CancelThread )
+                {
+                    LogMessage( string.Format( "Adjust ABORTED Moving {0} Higher to Center at REL POS={1}", theComponent.ToString(), Position ), Level + 2 );
+                    return;
+                }
+
+                Component_IncreasePosition();
+                Position++;
+                System.Threading.Thread.Sleep( m_Delay_Move_Fast );
+            }
+
+            TuningSolution_Capture( ref TuningSolution_Starting );
+            TuningSolution_Final = TuningSolution_Starting;
+            TuningSolution_Report( TuningSolution_Final, theComment: string.Format( "Center Mark REL POS={0}", Position ), theLevel: Level + 1 );
+
+
+            //
+            //  Update Baseline
+            //
+            if ( TuningSolution_Final.SWR < theBaselineTuningSolution.SWR )
+                theBaselineTuningSolution = TuningSolution_Final;
+        }
+
+
+
+
+
+        //
+        //  ===================================================================================
+        //
+        //                                  DATAGRID VALIDATION
+        //
+        //  ===================================================================================
+        //
+        public void Display_Error_Messages( Form theForm, ref ArrayList theErrors )
+        {
+            // A new form is created on every call and replaces the one held in
+            // m_Error_Message_Form.
+            m_Error_Message_Form = new Error_Message_Form();
+            {
+                m_Error_Message_Form.m_HFAUTO_APP = this;
+
+                m_Error_Message_Form.m_ErrorMessage = "";
+                // The messages are joined with no separator because each validator ends its own
+                // text with a blank line.
+                foreach( string theErrorString in theErrors )
+                    m_Error_Message_Form.m_ErrorMessage += theErrorString;
+                m_Error_Message_Form.Show();
+
+                // The form opens against the right edge of the calling form.
+                Point thePoint = theForm.Location;
+                thePoint.X += theForm.Width;
+
+                m_Error_Message_Form.Location = thePoint;
+                m_Error_Message_Form.BringToFront();
+            }
+        }
+
+        public static string Display_DataGrid_Row( ref DataGridView theDataGridView, int theRowIndex )
+        {
+            string Text = "";
+
+            int RowCount = theDataGridView.RowCount;
+            int ColumnCount = theDataGridView.ColumnCount;
+
+            // An out-of-range row index yields an empty string, not an exception.
+            if( theRowIndex >= 0 && theRowIndex < RowCount )
+            {
+                Text += string.Format( "Data Grid: {0} Row: [{1}]\r\n", theDataGridView.Name, theRowIndex );
+                for ( int theColumnIndex = 0; theColumnIndex < ColumnCount; theColumnIndex++ )
+                {
+                    object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
+                    // Null cells print as "(null)". An empty string prints as empty quotes, so the
+                    // two cases can be told apart.
+                    string Work = cellValue != null ? cellValue.ToString() : "(null)";
+                    Text += "[`" + Work + "']";
+                    Text += "   ";
+                }
+                Text += "\r\n";
+            }
+            return Text;
+        }
+        // Utility function to check if a row is populated
+        public static ArrayList Validate_Row_Populated( ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex )
+        {
+            ArrayList ErrorList = new ArrayList();
+
+
+
+            if( Check_Row_Is_Partially_Populated( ref theDataGridView, theRowIndex ) )
+            {
+                string Text02 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                Text02 += "Row is Partially Populated, ALL Fields Must Be Populated\r\n\r\n";
+                ErrorList.Add( Text02 );
+
+            }
+
+            return ErrorList;
+        }
+        /// <summary>
+        /// Returns true only when the row mixes null and non-null cells. A fully empty or fully
+        /// filled row returns false. An empty string counts as populated because only null is
+        /// tested. With no columns, or with an out-of-range row, both flags stay true and the
+        /// result is false.
+        /// </summary>
+        public static bool Check_Row_Is_Partially_Populated( ref DataGridView theDataGridView, int theRowIndex )
+        {
+            bool NotPartiallyPopulated = false;
+
+            bool C1_Populated = true;
+            bool C1_Not_Populated = true;
+
+            int RowCount = theDataGridView.RowCount;
+            int ColumnCount = theDataGridView.ColumnCount;
+
+            if( theRowIndex >= 0 && theRowIndex < RowCount )
+            {
+                for ( int theColumnIndex = 0; theColumnIndex < ColumnCount; theColumnIndex++ )
+                {
+                    object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
+                    if ( cellValue == null )
+                    {
+                        C1_Populated = false;
+                    }
+                    else
+                    {
+                        C1_Not_Populated = false;
+
+                    }
+                }
+            }
+            // Either flag still true means every cell was the same kind, so the row is not
+            // partial.
+            if( C1_Populated || C1_Not_Populated )
+                NotPartiallyPopulated = false;
+            else NotPartiallyPopulated = true;
+
+
+            return NotPartiallyPopulated;
+        }
+
+
+        // Utility method for validating Name
+        public static ArrayList Check_For_Valid_Section_Parameter_Name( ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex )
+        {
+            ArrayList ErrorList = new ArrayList();
+
+
+            string Pattern = C_Valid_Section_Parameter_Name_Pattern;
+
+            object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
+            string theString = cellValue != null ? (string) cellValue : "";
+
+
+            // A null cell raises no error here. Presence is checked by Validate_Row_Populated.
+            if ( cellValue!= null )
+            {
+                if ( !Regex.IsMatch( theString, Pattern ) )
+                {
+                    string Text02a = theDataGridView.Columns[theColumnIndex].HeaderText;
+
+                    string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    Text += string.Format( "Item [`{0}'], Row [{1}], Column [{2}] {3}: is NOT Valid Section / Parameter Name\r\n", theString, theRowIndex, theColumnIndex, Text02a );
+                    Text += "Must be One or More Letters, Digits, or Punctuation Except for Equal Sign `='\r\n";
+                    Text += "Allowable Punctuation: ! @ # $ % & * ( ) _ - + { } [ ] < > / | \\ , . ?\r\n\r\n";
+                    ErrorList.Add( Text );
+                }
+            }
+
+            return ErrorList;
+        }
+
+        public static ArrayList Check_For_Valid_XML_Node_Name( ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex )
+        {
+            ArrayList ErrorList = new ArrayList();
+
+
+            string Pattern = C_Valid_XML_Node_Name_Pattern;
+            object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
+            string theString = cellValue != null ? (string) cellValue : "";
+
+
+            if ( cellValue != null )
+            {
+                if ( !Regex.IsMatch( theString, Pattern ) )
+                {
+                    string Text02a = theDataGridView.Columns[theColumnIndex].HeaderText;
+
+                    string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    Text += string.Format( "Item [`{0}'], Row [{1}], Column [{2}] {3}: is NOT a Valid XML Node Name\r\nMust be a Letter Followed by Zero or More Letters, Digits, or Underscores `_'\r\n\r\n",
+                                    theString, theRowIndex, theColumnIndex, Text02a );
+                    ErrorList.Add( Text );
+                }
+            }
+
+            return ErrorList;
+        }
+
+        public static ArrayList Check_For_Valid_Antenna_Port( ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex )
+        {
+            //
+            //      1) Valid from 1, 2, or 3
+            //
+
+            ArrayList ErrorList = new ArrayList();
+            string Text = "";
+
+            object theCellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
+            string theContent = theCellValue != null ? (string) theCellValue : "";
+
+            // Both null and empty cells are skipped. Only non-empty text is checked against
+            // C_Valid_HFAUTO_Antenna_Ports.
+            if ( theContent != string.Empty )
+            {
+                if ( !C_Valid_HFAUTO_Antenna_Ports.Contains( theContent ) )
+                {
+                    string ColumnHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
+                    Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    Text += string.Format( "Item `{0}', Row >{1}< Column [{2}] {3}: Invalid, must be 1, 2, or 3\r\n\r\n", theContent, theRowIndex, theColumnIndex, ColumnHeaderText );
+                    ErrorList.Add( Text );
+                }
+            }
+
+            return ErrorList;
+        }
+
+        public static ArrayList Check_Valid_Operating_Mode( ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex )
+        {
+            ArrayList ErrorList = new ArrayList();
+
+            string Text02 = theDataGridView.Columns[theColumnIndex].HeaderText;
+
+            object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
+            string Field = cellValue != null ? (string) cellValue : "";
+            // An empty or null mode is accepted. A non-empty value must appear in
+            // C_Valid_HFAUTO_Operating_Modes.
+            if( Field != String.Empty )
+            {
+                if( !C_Valid_HFAUTO_Operating_Modes.Contains( Field ) )
+                {
+                    string Text04 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    Text04 += string.Format( "Operating Mode |{0}|, Row [{1}], Column [{2}] {3}: is NOT Valid\r\nMust be AUTO, BYPASS, or MANUAL\r\n\r\n", Field, theRowIndex, theColumnIndex, Text02 );
+                    ErrorList.Add( Text04 );
+                }
+            }
+
+            return ErrorList;
+        }
+
+
+        public static ArrayList Check_Valid_Frequency( ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex )
+        {
+            ArrayList ErrorList = new ArrayList();
+
+            string Text02 = theDataGridView.Columns[theColumnIndex].HeaderText;
+
+            object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
+            string Field = cellValue != null ? (string) cellValue : "";
+            if ( Field != String.Empty )
+            {
+                int theInteger;
+                // int.TryParse with default styles accepts a leading sign and surrounding white
+                // space. Text such as " -5" passes.
+                bool valid = int.TryParse( Field, out theInteger );
+
+                if ( !valid )
+                {
+                    string Text04 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    Text04 += string.Format( "Item |{0}|, Row [{1}], Column [{2}] {3}: is NOT Valid Name\r\nMust be One or More Digits Representing an Integer\r\n\r\n", Field, theRowIndex, theColumnIndex, Text02 );
+                    ErrorList.Add( Text04 );
+                }
+            }
+
+            return ErrorList;
+        }
+
+
+        public static ArrayList Check_Valid_Frequency_Range( ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex1, int theColumnIndex2 )
+        {
+            ArrayList ErrorList = new ArrayList();
+
+            string Text_Column_LOW = theDataGridView.Columns[theColumnIndex1].HeaderText;
+            string Text_Column_HIGH = theDataGridView.Columns[theColumnIndex2].HeaderText;
+
+            object cellValue_1 = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex1].Value;
+            object cellValue_2 = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex2].Value;
+
+            int Integer_Low = 0;
+            int integer_High = 0;
+            
+            // The checks run in order and only the first failing one is reported. Equal low and
+            // high values are accepted.
+            if( cellValue_1 == null )
+            {
+                string Text01 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                Text01 += string.Format( "LOW FREQ in Row [{0}], Column [{1}] {2}: Cannot Be EMPTY\r\nMust be One or More Digits Representing an Integer\r\n\r\n", theRowIndex, theColumnIndex1, Text_Column_LOW );
+                ErrorList.Add( Text01 );
+            }
+            else if( cellValue_2 == null )
+            {
+                string Text011 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                Text011 += string.Format( "HIGH FREQ in Row [{0}], Column [{1}] {2}: Cannot Be EMPTY\r\nMust be One or More Digits Representing an Integer\r\n\r\n", theRowIndex, theColumnIndex2, Text_Column_HIGH );
+                ErrorList.Add( Text011 );
+            }
+            else if( !int.TryParse( (string) cellValue_1, out Integer_Low ) )
+            {
+                string Text02 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                Text02 += string.Format( "LOW FREQ |{0}| in Row [{1}], Column [{2}] {3}: is NOT a Valid Integer\r\nMust be One or More Digits Representing an Integer\r\n\r\n", (string) cellValue_1, theRowIndex, theColumnIndex1, Text_Column_LOW );
+                ErrorList.Add( Text02 );
+            }
+            else if( !int.TryParse( (string) cellValue_2, out integer_High ) )
+            {
+                string Text021 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                Text021 += string.Format( "HIGH FREQ |{0}| in Row [{1}], Column [{2}] {3}: is NOT a Valid Integer\r\nMust be One or More Digits Representing an Integer\r\n\r\n", (string) cellValue_2, theRowIndex, theColumnIndex2, Text_Column_HIGH );
+                ErrorList.Add( Text021 );
+            }
+            else if( Integer_Low > integer_High )
+            {
+                string Text04 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                Text04 += string.Format( "In Row [{0}], Low Frequency |{1}| Column [{3}] {4} Cannot Be Greater Than High Frequency |{2}| Column [{5}] {6}\r\n\r\n", theRowIndex, Integer_Low, integer_High, theColumnIndex1, Text_Column_LOW, theColumnIndex2, Text_Column_HIGH );
+                ErrorList.Add( Text04 );
+            }
+
+            return ErrorList;
+        }
+
+
+
+
+
+        // General
+        public static ArrayList Check_For_Duplicates( ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex )
+        {
+            //
+            //  Iterate Columns
+            //  Iterate Rows
+            //  Compare [Row_n] Column_NR to [Row_0 .. n-1] Column_NR
+            //
+
+            ArrayList ErrorList = new ArrayList();
+
+            int RowCount = theDataGridView.RowCount;
+
+            object cellValue;
+
+            // Each row is compared only with the rows above it, so a matching pair is reported
+            // once and not twice.
+            for ( int row1 = 0; row1 < RowCount - 1; row1++ )
+            {
+                cellValue = theDataGridView.Rows[row1].Cells[theColumnIndex].Value;
+                string Value1 = cellValue != null ? cellValue.ToString() : "";
+
+                for ( int row2 = 0; row2 < row1; row2++ )
+                {
+                    cellValue = theDataGridView.Rows[row2].Cells[theColumnIndex].Value;
+                    string Value2 = cellValue != null ? cellValue.ToString() : "";
+
+
+                    // Empty and null values are never reported as duplicates of each other.
+                    if ( string.Empty != Value1 && Value1 == Value2 )
+                    {
+                        string Text02a = theDataGridView.Columns[theColumnIndex].HeaderText;
+
+                        // The row shown is the row being edited (theRowIndex). The clashing rows
+                        // appear in the message text.
+                        string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                        Text += string.Format( "Column [{0}] {1}: Rows {2} and {3} Both = [`{4}']\r\n\r\n", theColumnIndex, Text02a, row1, row2, Value1 );
+                        ErrorList.Add( Text );
+                    }
+                }
+            }
+
+            return ErrorList;
+        }
+
+
+        // General
+        public static ArrayList Check_For_Duplicates( ref DataGridView theDataGridView, int theRowIndex, ref ArrayList theColumns )
+        {
+            ArrayList ErrorList = new ArrayList();
+
+            bool NoError = true;
+
+            int RowCount = theDataGridView.RowCount;
+
+            int theRowIndex1 = 0;
+            int theRowIndex2 = 0;
+
+            foreach( int theColumnIndex in theColumns )
+            {
+                for ( int rowIndexL = 0; rowIndexL < RowCount; rowIndexL++ )
+                {
+                    object cellValueL = theDataGridView.Rows[rowIndexL].Cells[theColumnIndex].Value;
+                    string valueL = cellValueL != null ? cellValueL.ToString() : "";
+
+                    for ( int rowIndexG = 0; rowIndexG < rowIndexL; rowIndexG++ )
+                    {
+                        NoError = true;
+
+                        object cellValueG = theDataGridView.Rows[rowIndexG].Cells[theColumnIndex].Value;
+                        string valueG = cellValueG != null ? cellValueG.ToString() : "";
+
+                        if( cellValueL != cellValueG )
+                        {
+                            theRowIndex1 = rowIndexL;
+                            theRowIndex2 = rowIndexG;
+                            NoError = false;
+                            break;
+                        }
+                    }
+                }
+
+                if( NoError )
+                {
+                    string Text = "Duplicate Columns in Rows:\r\n";
+                    Text += Display_DataGrid_Row( ref theDataGridView, theRowIndex1 );
+                    Text += Display_DataGrid_Row( ref theDataGridView, theRowIndex2 );
+
+                    foreach( int theColumnIndex2 in theColumns )
+                    {
+                        string texHeader = theDataGridView.Columns[theColumnIndex2].HeaderText;
+                        Text += string.Format( "Column [{0}] {1},  ", theColumnIndex2, texHeader );
+                    }
+                    Text = Text.Trim( ',' );
+                    Text += "\r\n\r\n";
+
+                    ErrorList.Add( Text );
+                }
+            }
+            return ErrorList;
+        }
+
+        public static ArrayList Validate_IP_Address( ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex )
+        {
+            ArrayList ErrorList = new ArrayList();
+
+            object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
+            // A null cell is accepted without error. Only an empty string is reported as empty.
+            if ( cellValue != null )
+            {
+                string theIP = cellValue.ToString();
+
+                if ( theIP == string.Empty )
+                {
+                    string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
+                    string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    Text += string.Format( "IP Address in Row [{1}], Column [{2}] {3} is EMPTY\r\nEach of 4 Octets must be 0 to 255 separated by a dot (.)\r\nExample: 192.168.0.1\r\n\r\n", theIP, theRowIndex, theColumnIndex, theHeaderText );
+                    ErrorList.Add( Text );
+
+                }
+                else
+                {
+                    IPAddress ipAddressOut;
+                    // IPAddress.TryParse also accepts IPv6 text and shortened IPv4 forms. The
+                    // message describes only the dotted four-octet form.
+                    bool isValidIP = IPAddress.TryParse( theIP, out ipAddressOut );
+
+                    if ( !isValidIP )
+                    {
+                        string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
+                        string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                        Text += string.Format( "IP Address [`{0}'], in Row [{1}], Column [{2}] {3} is Invalid\r\nEach of 4 Octets must be 0 to 255 separated by a dot (.)\r\nExample: 192.168.0.1\r\n\r\n", theIP, theRowIndex, theColumnIndex, theHeaderText );
+                        ErrorList.Add( Text );
+                    }
+                }
+            }
+
+
+
+            return ErrorList;
+        }
+
+
+
+        public static ArrayList Validate_IP_Port( ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex )
+        {
+            ArrayList ErrorList = new ArrayList();
+            ArrayList ErrorList2 = new ArrayList();
+
+            object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
+            if ( cellValue != null )
+            {
+                string thePortStr = cellValue.ToString();
+                if ( thePortStr != string.Empty )
+                {
+                    // When the parse fails, thePortInt is 0, so the range check below adds no
+                    // second message for the same value.
+                    bool isValid = Int32.TryParse( thePortStr, out int thePortInt );
+
+                    if ( !isValid )
+                    {
+                        string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
+                        string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                        Text += string.Format( "Port [`{0}'] in Row [{1}], Column [{2}] {3} is an Invalid Integer\r\n\r\n", thePortStr, theRowIndex, theColumnIndex, theHeaderText );
+                        ErrorList.Add( Text );
+                    }
+                    if ( thePortInt < 0 || thePortInt > 65535 )
+                    {
+                        string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
+                        string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                        Text += string.Format( "Port [`{0}'] in Row [{1}], Column [{2}] {3} is an Invalid Port NR\r\nPort Nr Must be 0 to 65535\r\n\r\n", thePortInt, theRowIndex, theColumnIndex, theHeaderText );
+                        ErrorList.Add( Text );
+                    }
+                    // Port numbers must also be unique within the column. Duplicate messages are
+                    // appended after the format errors.
+                    ErrorList2 = Check_For_Duplicates( ref theDataGridView, theRowIndex, theColumnIndex );
+                    if ( ErrorList2.Count > 0 )
+                    {
+                        foreach ( string errorString in ErrorList2 )
+                            ErrorList.Add( errorString );
+                    }
+                }
+                else
+                {
+                    string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
+                    string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    Text += string.Format( "Port [`{0}'] in Row [{1}], Column [{2}] {3} Cannot Be Empty String\r\n\r\n", "", theRowIndex, theColumnIndex, theHeaderText );
+                    ErrorList.Add( Text );
+                }
+            }
+
+
+
+            return ErrorList;
+        }
+
+
+
+        //
+        //  ===================================================================================
+        //
+        //                              TIMEOUT APPLY / CLEAR
+        //
+        //  ===================================================================================
+        //
+
+        private void Timeouts_Apply()
+        {
+            // These are called once per poll to advance every countdown by one tick.
+            Timeout_Apply_ATU();
+            Timeout_Apply_RCS();
+            Timeout_Apply_CAT();
+            Delay_Apply_CAT();
+            Timeout_Apply_Sync();
+
+            Components_Moving_Apply();
+        }
+        private void Timeouts_Reset()
+        {
+            // These reload every countdown from its configured delay and clear the expired flags.
+            Timeout_Reset_Motion();
+            Timeout_Reset_ATU();
+            Timeout_Reset_RCS();
+            Timeout_Reset_CAT();
+            Delay_Reset_CAT();
+            Timeout_Reset_Sync();
+
+            Components_Moving_Reset();
+        }
+
+
+        private void Timeout_Apply_Motion()
+        {
+            Timeout_Apply_Motion_F();
+            Timeout_Apply_Motion_C();
+            Timeout_Apply_Motion_L();
+        }
+        private void Timeout_Reset_Motion()
+        {
+            Timeout_Reset_Motion_F();
+            Timeout_Reset_Motion_C();
+            Timeout_Reset_Motion_L();
+        }
+
+        private void Timeout_Apply_Motion_F()
+        {
+            // Each poll decrements the counter. The status flag turns true only on the poll after
+            // the counter reaches 0.
+            if ( m_Timeout_Counter_Move_F > 0 )
+            {
+                m_Timeout_Counter_Move_F--;
+                m_Timeout_Status_Move_F = false;
+            }
+            else
+            {
+                m_Timeout_Status_Move_F = true;
+            }
+        }
+        private void Timeout_Reset_Motion_F()
+        {
+            // The delay is converted into a count of polling ticks using integer division. A 500
+            // delay with a 50 polling interval gives 10 ticks, and any remainder is dropped.
+            m_Timeout_Counter_Move_F = m_Delay_Move_F / m_PollingInterval_MotionControl;
+            m_Timeout_Status_Move_F = false;
+        }
+
+        private void Timeout_Apply_Motion_C()
+        {
+            if ( m_Timeout_Counter_Move_C > 0 )
+            {
+                m_Timeout_Counter_Move_C--;
+                m_Timeout_Status_Move_C = false;
+            }
+            else
+            {
+                m_Timeout_Status_Move_C = true;
+            }
+        }
+        private void Timeout_Reset_Motion_C()
+        {
+            m_Timeout_Counter_Move_C = m_Delay_Move_F / m_PollingInterval_MotionControl;
+            m_Timeout_Status_Move_C = false;
+        }
+
+        private void Timeout_Apply_Motion_L()
+        {
+            if ( m_Timeout_Counter_Move_L > 0 )
+            {
+                m_Timeout_Counter_Move_L--;
+                m_Timeout_Status_Move_L = false;
+            }
+            else
+            {
+                m_Timeout_Status_Move_L = true;
+            }
+        }
+        private void Timeout_Reset_Motion_L()
+        {
+            // The inductor timeout uses its own delay, m_Delay_Move_L, with the same tick
+            // conversion.
+            m_Timeout_Counter_Move_L = m_Delay_Move_L / m_PollingInterval_MotionControl;
+            m_Timeout_Status_Move_L = false;
+        }
+    }
+
+}
