@@ -1,6 +1,5 @@
 using APP_LIB;
 using System.Windows.Forms;
-using XMLCFG_LIB;
 
 namespace XML_LIB
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using INICFG_LIB;
 
-using BASIC_FORM;
 
 namespace HFAUTO
 {

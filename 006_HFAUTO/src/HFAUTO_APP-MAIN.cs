@@ -5,7 +5,6 @@ using GLOBALS;
 using STD_APP;
 using HELP_LIB;
 using INICFG_LIB;
-using HFAUTO_DLL;
 using TCPIP_LIB;
 
 //=========================================================================================================================
@@ -48,7 +47,7 @@ namespace HFAUTO
         private bool m_Component_Move_In_Progress = false;
         private int m_Expire = -1;
         private int m_Warning = 7;
-        private HFAUTO_Mode m_HFAUTO_Mode_Startup = new HFAUTO_Mode(HFAUTO_Mode.Enum.UNKN);
+        private HFAUTO_Mode m_HFAUTO_Mode_Startup = new HFAUTO_Mode(HFAUTO_Mode.Enum.UNKNOWN);
         private int m_HFAUTO_AntennaPort_Startup = 1;
         private double m_SWR_AlertLimit = 3.0;
         private int m_Tune_Power_Limit = 90;
@@ -146,9 +145,9 @@ namespace HFAUTO
         //.... ATU STATUS
         private string m_ATU_Band = "";
         private string m_ATU_Antenna = "";
-        private HFAUTO_Mode.Enum m_ATU_OperatingMode = HFAUTO_Mode.Enum.UNKN;
-        private HFAUTO_Mode.Enum m_ATU_OperatingMode_Previous = HFAUTO_Mode.Enum.UNKN;
-        private HFAUTO_Mode.Enum m_ATU_OperatingMode_Saved = HFAUTO_Mode.Enum.UNKN;
+        private HFAUTO_Mode.Enum m_ATU_OperatingMode = HFAUTO_Mode.Enum.UNKNOWN;
+        private HFAUTO_Mode.Enum m_ATU_OperatingMode_Previous = HFAUTO_Mode.Enum.UNKNOWN;
+        private HFAUTO_Mode.Enum m_ATU_OperatingMode_Saved = HFAUTO_Mode.Enum.UNKNOWN;
         private string m_Weather = "";
         private string m_Weather_Default = "";
         private string m_ATU_Antenna_Previous = "";
@@ -361,7 +360,7 @@ namespace HFAUTO
         }
         //=========================================================================================================================
         //===== PROCEDURE TO PROCESS COMMAND LINE ARGUMENTS 
-        private void Process_Command_Line(string[] theArgs)
+        protected override void Process_Command_Line(string[] theArgs)
         {
             base.Process_Command_Line(theArgs);
         }
@@ -933,7 +932,7 @@ namespace HFAUTO
             {
                 // In manual-by-frequency mode the port is switched directly and the antenna is
                 // named by its port number, so port 2 becomes "ANT#2".
-                case AntennaSelectionMethod.Enum.MANUALLY_BY_FREQUENCY:
+                case AntennaSelectionMethod.Enum.NONE:
                 Set_HFAUTO_Port(thePortNr);
                 // The band is always derived from the current effective frequency, not from the
                 // antenna.
@@ -942,9 +941,9 @@ namespace HFAUTO
                 theStatus[0] = String.Format("Antenna Port={0} Selected Directly", thePortNr);
                 break;
 
-                case AntennaSelectionMethod.Enum.GROUP_BY_PORT:
-                case AntennaSelectionMethod.Enum.INDIVIDUALLY_BY_FREQUENCY:
-                case AntennaSelectionMethod.Enum.GROUP_BY_BAND:
+                case AntennaSelectionMethod.Enum.MANUAL:
+                case AntennaSelectionMethod.Enum.AUTO:
+                case AntennaSelectionMethod.Enum.HFAUTO:
                 string theAntenna = Get_Antenna_Name(thePortNr);
                 // When no configured antenna maps to the port, the port is still switched and the
                 // antenna name is set to empty.
@@ -982,7 +981,7 @@ namespace HFAUTO
                 }
                 break;
 
-                case AntennaSelectionMethod.Enum.FROM_CAT_INTERFACE:
+                case AntennaSelectionMethod.Enum.REMOTE:
                 // The extra ToString argument has no placeholder in the format string and never
                 // appears in the message.
                 theStatus[1] = String.Format("Cannot Do in Ant Sel Method={0}", m_ATU_AntennaSelectionMethod.Value, this.ToString());

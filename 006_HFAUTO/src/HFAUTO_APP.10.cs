@@ -457,7 +457,7 @@ namespace HFAUTO
                     m_HFAUTO.m_Data.m_Status_Store_Memory.Value = OP_Status.Enum.FAILED;
                     return_error2 = "Power Output TOO LOW < 20 Watts";
                 }
-                else if (m_HFAUTO.m_Data.m_Mode.Value != HFAUTO_Mode.Enum.MODE_MANUAL)
+                else if (m_HFAUTO.m_Data.m_Mode.Value != HFAUTO_Mode.Enum.MANUAL)
                 {
                     m_HFAUTO.m_Data.m_Status_Store_Memory.Value = OP_Status.Enum.FAILED;
                     return_error2 = "Must be in MANUAL Mode";

@@ -566,7 +566,7 @@ private void CB_SetupOptions_TextChanged(object sender, EventArgs e)
             string theDisplayErrorMessage = "";
 
             // proceed if in SETUP mode
-            if(m_HFAUTO.m_Data.m_Mode.Value == HFAUTO_Mode.Enum.MODE_SETUP)
+            if(m_HFAUTO.m_Data.m_Mode.Value == HFAUTO_Mode.Enum.SETUP)
             {
                 SetupSelection theSetupSelection = Lookup_SetupOption(CB_SetupOptions.Text);
 

@@ -6,7 +6,6 @@ using System.Threading;
 using System.Drawing;
 using System.IO;
 
-using STD_FORM;
 using STD_APP;
 using TCPIP_LIB;
 using CONV_LIB;
@@ -44,6 +43,37 @@ namespace HFAUTO
 			}
 		}
 		
+		/// <summary>
+		/// Controls tagged PRI are shown at every user level, SEC from Intermediate on and DET to
+		/// the Expert only; the DEV controls follow the development setting.
+		/// </summary>
+		private void Show_Controls_By_User_Level(string theUserLevel)
+		{
+			Show_Controls_By_Tag(Controls, "PRI", true);
+			Show_Controls_By_Tag(Controls, "SEC", (theUserLevel == "Intermediate") || (theUserLevel == "Expert"));
+			Show_Controls_By_Tag(Controls, "DET", theUserLevel == "Expert");
+			Show_DevelopmentDebugControls(m_DevelopmentRelease, m_EnableDebugging);
+		}
+
+		/// <summary>
+		/// The DEV controls are shown in a development release; the debugging information only
+		/// when debugging is enabled as well.
+		/// </summary>
+		private void Show_DevelopmentDebugControls(bool theDevelopmentRelease, bool theEnableDebugging)
+		{
+			Show_Controls_By_Tag(Controls, "DEV", theDevelopmentRelease);
+			L_DebuggingInfo.Visible = theDevelopmentRelease && theEnableDebugging;
+		}
+
+		private void Show_Controls_By_Tag(Control.ControlCollection theControls, string theTag, bool theVisible)
+		{
+			foreach (Control theControl in theControls)
+			{
+				if ((theControl.Tag as string) == theTag) theControl.Visible = theVisible;
+				Show_Controls_By_Tag(theControl.Controls, theTag, theVisible);
+			}
+		}
+
 		private void CB_UserLevel_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			string DisplayString = "Select User Level";
@@ -214,7 +244,7 @@ namespace HFAUTO
 			DisplayFunction(DisplayString);
 			LogFunction(DisplayString, 3);
 
-			if (m_HFAUTO.m_Data.m_SelectedStepper.Value != StepperSelection.Enum.CAPACITOR)
+			if (m_HFAUTO.m_Data.m_SelectedStepper.Value != StepperSelection.Enum.CAP)
 				m_HFAUTO.SelectButton_Click();
 
 			DisplayStatusError(Error, LogString);
@@ -230,7 +260,7 @@ namespace HFAUTO
 			DisplayFunction(DisplayString);
 			LogFunction(DisplayString, 3);
 
-			if (m_HFAUTO.m_Data.m_SelectedStepper.Value != StepperSelection.Enum.INDUCTOR)
+			if (m_HFAUTO.m_Data.m_SelectedStepper.Value != StepperSelection.Enum.IND)
 				m_HFAUTO.SelectButton_Click();
 
 			DisplayStatusError(Error, LogString);
@@ -346,6 +376,42 @@ namespace HFAUTO
 			string Prettified_Packet = Globals.ConfigFile.GetParameter(C_Section_UDP_Packet, C_Parm_CAT_Packet);
 
 			Decode_UDP_Packet(Prettified_Packet);
+		}
+
+		/// <summary>
+		/// Listens on the receive ports and sends to the broadcast addresses of [Network]. A port
+		/// that cannot be opened is reported, and the program goes on without the network.
+		/// </summary>
+		private void StartNetwork()
+		{
+			try
+			{
+				m_XCVR = new UDP_XCVR_GROUP(m_RCVR_Port_List, m_XMTR_Address_List, Receive_UDP_Packet, C_PortSharing, C_Broadcast);
+			}
+			catch (Exception ex)
+			{
+				m_XCVR = null;
+				DisplayStatusError("Network NOT Started", ex.Message);
+			}
+		}
+
+		private void StopNetwork()
+		{
+			if (m_XCVR != null) m_XCVR.Close();
+			m_XCVR = null;
+		}
+
+		// Every packet is counted; it is decoded only while CAT RECV is on.
+		private int Receive_UDP_Packet(string thePacket)
+		{
+			m_UDP_RECV++;
+			if (m_CK_CAT_RECV) Decode_UDP_Packet(thePacket);
+			return 0;
+		}
+
+		private void Decode_UDP_Packet(string thePacket)
+		{
+			throw new NotImplementedException();
 		}
 
 		private void RB_Radio_1_CheckedChanged(object sender, EventArgs e)

@@ -265,6 +265,62 @@ namespace HFAUTO
 
 		#endregion
 
+		#region Start and Stop
+
+		/// <summary>
+		/// Creates and starts the timers, starts the network, opens the serial port when it is to
+		/// connect at start, and reads the tuner's setup and last state.
+		/// </summary>
+		private void SystemStartup()
+		{
+			Setup_Timer_Display();
+			Setup_Timer_PositionStatus();
+			Setup_Timer_Motion();
+			StartTimers();
+			StartNetwork();
+			Start_Serial_IO();
+			Initialize_AfterStartup();
+		}
+
+		private void SystemShutdown()
+		{
+			StopTimers();
+			StopNetwork();
+			Stop_Serial_IO();
+		}
+
+		// The intervals are set again, since a reload of [Timing] may have changed them.
+		private void StartTimers()
+		{
+			m_Timer_Display.Interval = m_Polling_Interval_Display;
+			m_Timer_PositionStatus.Interval = m_PollingInterval_PositionStatus;
+			m_Timer_MotionControl.Interval = m_PollingInterval_MotionControl;
+			m_Timer_Display.Enabled = true;
+			m_Timer_PositionStatus.Enabled = true;
+			m_Timer_MotionControl.Enabled = true;
+		}
+
+		private void StopTimers()
+		{
+			m_Timer_Display.Enabled = false;
+			m_Timer_PositionStatus.Enabled = false;
+			m_Timer_MotionControl.Enabled = false;
+		}
+
+		private void Start_Serial_IO()
+		{
+			if (m_Startup_Serial_IO) SerialPortAutoOpen();
+			Display_Button_ConnectDisconnect();
+		}
+
+		private void Stop_Serial_IO()
+		{
+			if (m_HFAUTO.IsSerialPortOpen()) m_HFAUTO.SerialPort_ConnectDisconnect();
+			Display_Button_ConnectDisconnect();
+		}
+
+		#endregion
+
 		#region Setup Test Data
 
 		private void Setup_DummyData()
@@ -282,15 +338,15 @@ namespace HFAUTO
 
 			m_HFAUTO.m_Data.m_SelectedStepper.Value = StepperSelection.Enum.BOTH;
 
-			m_HFAUTO.m_Data.m_Setup = SetupSelection.Initialize;
+			m_HFAUTO.m_Data.m_Setup = SetupSelection.Operational_Mode;
 
 			m_HFAUTO.m_Data.m_SetupPowerRange = 1000;
 			m_HFAUTO.m_Data.m_SetupTuningLevel = 1;
 			
-			m_HFAUTO.m_Data.m_SetupBacklightOption.Value = BackLightOption.Enum.HALF;
+			m_HFAUTO.m_Data.m_SetupBacklightOption.Value = BackLightOption.Enum.DIM;
 			m_HFAUTO.m_Data.m_SetupPowerUpMode = new PowerUpMode(PowerUpMode.Enum.BYPASS);
 			m_HFAUTO.m_Data.m_Setup_Display_SWR_or_TX = new Display_SWR_or_TX(Display_SWR_or_TX.Enum.SWR); 
-			m_HFAUTO.m_Data.m_SetupStepperSpeed.Value = StepperSpeed.Enum.NORMAL;
+			m_HFAUTO.m_Data.m_SetupStepperSpeed.Value = StepperSpeed.Enum.MED;
 			
 			m_HFAUTO.m_Data.m_SetupAutoAntennaSwitchEnabled.Value = OnOff.Enum.ON;
 			
@@ -355,6 +411,16 @@ namespace HFAUTO
 				RB_REMOTE.Checked = false;
 				RB_NONE.Checked = false;
 			}
+		}
+		/// <summary>
+		/// The SetupSelection named by a text of the SetupOptions ComboBox; a text that names none
+		/// keeps the tuner's current setup item.
+		/// </summary>
+		private SetupSelection Lookup_SetupOption(string theText)
+		{
+			for (SetupSelection theOption = SetupSelection.Operational_Mode; theOption < SetupSelection.End_Of_List; theOption++)
+				if (theOption.ToString() == theText) return theOption;
+			return m_HFAUTO.m_Data.m_Setup;
 		}
 		private void ClearSetupComboBox()
 		{
@@ -517,6 +583,20 @@ namespace HFAUTO
 			if (m_ID.Length > 0) this.Text = m_ID + " - " + this.Text;
 			DisplayStatusError(sResult, sError);
 		} 
+
+        // m_Expire is the number of days left to this release, negative when it does not expire;
+        // the warning is given m_Warning days ahead.
+        private void Display_Message_Expiration()
+        {
+            if (m_Expire == 0)
+                MessageBox.Show("This Release of HFAUTO Has EXPIRED", this.Text);
+        }
+
+        private void Display_Message_ExpirationWarning()
+        {
+            if ((m_Expire > 0) && (m_Expire <= m_Warning))
+                MessageBox.Show(string.Format("This Release of HFAUTO Expires in {0} Days", m_Expire), this.Text);
+        }
 
         private void Startup_KLUDGE()
         {
@@ -1071,7 +1151,7 @@ namespace HFAUTO
 			// and never walks the setup options.
 			if (m_HFAUTO.m_Data.m_TotalByteCount <= 0) return;
 
-			m_HFAUTO.SelectSetupOption(SetupSelection.Display_Last_Power);
+			m_HFAUTO.SelectSetupOption(SetupSelection.Display_Last_PWR);
             
             // When Display_Last_Power is OFF, a Right click is sent while that option is shown.
             if (m_HFAUTO.m_Data.m_SetupDisplayLastPowerEnabled.Value == OnOff.Enum.OFF)
@@ -1079,7 +1159,7 @@ namespace HFAUTO
 
 			// Moving to the Pale option ends the setup walk before the mode button is pressed
 			// again.
-			m_HFAUTO.SelectSetupOption(SetupSelection.Pale);
+			m_HFAUTO.SelectSetupOption(SetupSelection.End_Of_List);
 			
 			// The tuner goes back to the mode it had before Setup was pressed. Any value not
 			// listed is treated as BYPASS.
@@ -1134,7 +1214,7 @@ namespace HFAUTO
                 // The Display_Last_Power value is saved to m_Last_PWR_Option before any change, so
                 // Restore_LastPowerOption can put it back later. If it is OFF, a Left click is
                 // sent.
-                if (m_HFAUTO.m_Data.m_Setup == SetupSelection.Display_Last_Power)
+                if (m_HFAUTO.m_Data.m_Setup == SetupSelection.Display_Last_PWR)
 				{
 					m_Last_PWR_Option = m_HFAUTO.m_Data.m_SetupDisplayLastPowerEnabled;
 					if (m_HFAUTO.m_Data.m_SetupDisplayLastPowerEnabled.Value == OnOff.Enum.OFF)
@@ -1142,7 +1222,7 @@ namespace HFAUTO
 
 				}
 				
-				if (m_HFAUTO.m_Data.m_Setup == SetupSelection.Pale) {break;}
+				if (m_HFAUTO.m_Data.m_Setup == SetupSelection.End_Of_List) {break;}
 				m_HFAUTO.SelectButton_Click();
             }
             // The mode was saved as text before Setup was pressed, so the tuner can be returned to
@@ -1192,11 +1272,11 @@ namespace HFAUTO
                 // A Left click is sent only when the current Display_Last_Power state differs from
                 // the value saved by GetSetupOptions. That leaves this option as it was when it
                 // was read.
-                if (m_HFAUTO.m_Data.m_Setup == SetupSelection.Display_Last_Power)
+                if (m_HFAUTO.m_Data.m_Setup == SetupSelection.Display_Last_PWR)
 					if (m_HFAUTO.m_Data.m_SetupDisplayLastPowerEnabled != m_Last_PWR_Option)
 					m_HFAUTO.LeftButton_Click();
 
-				if (m_HFAUTO.m_Data.m_Setup == SetupSelection.Pale) {break;}
+				if (m_HFAUTO.m_Data.m_Setup == SetupSelection.End_Of_List) {break;}
 				m_HFAUTO.SelectButton_Click();
             }
             restore_mode.Parse(current_string);

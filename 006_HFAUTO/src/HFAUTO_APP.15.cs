@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using BASIC_FORM;
 using DTG_LIB;
 using GLOBALS;
 using HELP_LIB;

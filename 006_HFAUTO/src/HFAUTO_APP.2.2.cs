@@ -78,9 +78,9 @@ namespace HFAUTO
         /// </summary>
         private void Perform_AutoSync()
         {
-            if (m_HFAUTO.m_Data.m_Status_Move_Frequency_F.Value != OP_Status.Enum.WORKING
-            && m_HFAUTO.m_Data.m_Status_Move_Capacitor_C.Value != OP_Status.Enum.WORKING
-            && m_HFAUTO.m_Data.m_Status_Move_Inductor_L.Value != OP_Status.Enum.WORKING)
+            if (m_HFAUTO.m_Data.m_Status_Move_Frequency_F.Value != OP_Status.Enum.WRKG
+            && m_HFAUTO.m_Data.m_Status_Move_Capacitor_C.Value != OP_Status.Enum.WRKG
+            && m_HFAUTO.m_Data.m_Status_Move_Inductor_L.Value != OP_Status.Enum.WRKG)
             {
                 B_SYNC_Functions();
             }

@@ -12,7 +12,6 @@ using System.Net;
 using GLOBALS;
 using CONV_LIB;
 using TCPIP_LIB;
-using BASIC_FORM;
 
 using XML_LIB;
 
@@ -186,7 +185,7 @@ namespace HFAUTO
 
                 // Set Component = Inductor
 
-                while( m_HFAUTO.m_Data.m_SelectedStepper.Value != StepperSelection.Enum.INDUCTOR )
+                while( m_HFAUTO.m_Data.m_SelectedStepper.Value != StepperSelection.Enum.IND )
                 {
                     m_HFAUTO.SelectButton_Click();
                     System.Threading.Thread.Sleep( m_Delay_Move_Fast );
@@ -232,7 +231,7 @@ namespace HFAUTO
 
                 // Set Component = Capacitor
 
-                while( m_HFAUTO.m_Data.m_SelectedStepper.Value != StepperSelection.Enum.CAPACITOR )
+                while( m_HFAUTO.m_Data.m_SelectedStepper.Value != StepperSelection.Enum.CAP )
                 {
                     m_HFAUTO.SelectButton_Click();
                     System.Threading.Thread.Sleep( m_Delay_Move_Fast );
@@ -328,7 +327,7 @@ namespace HFAUTO
             int Level;
             // The inductor logs at levels 3 to 5 and the capacitor at levels 6 to 8. This keeps
             // the two components' traces apart in the log.
-            if( theComponent.Value == StepperSelection.Enum.INDUCTOR )
+            if( theComponent.Value == StepperSelection.Enum.IND )
                 Level = 3;
             else Level = 6;
 

@@ -622,7 +622,7 @@ namespace HFAUTO
 
 
             if (m_CK_AUTO_MODE)
-                if (m_BandItem.OperatingMode.Value != HFAUTO_Mode.Enum.NONE)
+                if (m_BandItem.OperatingMode.Value != HFAUTO_Mode.Enum.UNKNOWN)
                     Set_HFAUTO_Mode(m_BandItem.OperatingMode.Value);
 
 

@@ -12,14 +12,8 @@ using System.Text;
 using System.Windows.Forms;
 
 using STD_APP;
-using BASIC_FORM;
-using BASIC_APP;
-using HFAUTO_DLL;
 using TCPIP_LIB;
 using GLOBALS;
-using BITMASK_LIB;
-using HLP;
-using CONV;
 
 namespace HFAUTO
 {
@@ -691,44 +685,6 @@ namespace HFAUTO
             this.Controls.SetChildIndex(this.L_RCS_BAND, 0);
             this.Controls.SetChildIndex(this.B_ConnectDisconnect, 0);
         }
-
-        static string C_Section_Antennas = ToStringXml(E_Section_Antennas.Antennas);
-
-        System.Windows.Forms.Label L_Test_Key;
-        System.Windows.Forms.Label L_Test_Section;
-        System.Windows.Forms.TextBox T_Test_Section;
-        System.Windows.Forms.TextBox T_Test_Key;
-        System.Windows.Forms.CheckedListBox CKLB_AvailableAntennas;
-        private System.Windows.Forms.Button B_Antennas;
-        System.Windows.Forms.CheckBox CK_AUTO_SWR;
-        System.Windows.Forms.ComboBox CB_Test_Function;
-        System.Windows.Forms.TextBox T_Test_Value;
-        System.Windows.Forms.ToolTip toolTip_STD_APP_1;
-        System.Windows.Forms.ToolTip toolTip_STD_APP_2;
-        System.Windows.Forms.ToolTip toolTip2;
-        System.Windows.Forms.Label L_SWR_TUNING_LIMIT;
-        System.Windows.Forms.Label L_SWR_CHANGE_THRESHOLD;
-        System.Windows.Forms.Label L_UserLevel;
-        System.Windows.Forms.Label L_FrequencyThreshold;
-        System.Windows.Forms.Label L_SWR_WARN_LIMIT;
-        System.Windows.Forms.Label L_Message2;
-        System.Windows.Forms.Label L_CAT_Timeout;
-        System.Windows.Forms.Label L_Average_Time_Constant;
-        System.Windows.Forms.Label L_CAT_Delay;
-        System.Windows.Forms.Label L_AUTO_SWR_TUNING_LIMIT;
-        System.Windows.Forms.Label L_Test_Value;
-        System.Windows.Forms.Label L_Test_Function;
-
-        System.Windows.Forms.Label L_UDP_RX;
-        System.Windows.Forms.Label L_UDP_TX;
-
-        System.Windows.Forms.Label L_SerialPort;
-        private System.Windows.Forms.Label L_AUTO_SWR_FREQ_DELTA;
-        private System.Windows.Forms.Label L_Testing;
-        private System.Windows.Forms.Label L_AUTO_SWR_FREQ_CHANGE;
-        private Label L_AUTO_SWR_POWER_STATUS;
-        private Label L_AUTO_SWR_STATUS;
-        private System.Windows.Forms.CheckBox CK_LinearDisplay;
         #endregion
     }
 }

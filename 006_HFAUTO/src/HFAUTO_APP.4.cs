@@ -4,17 +4,11 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using static System.Windows.Forms.Control;
 
-using static BASIC_FORM.BasicForm;
 using static System.Net.Mime.MediaTypeNames;
-using static GLOBALS.GLOBALS;
 using static HFAUTO.HFAUTO_APP;
-using static MODELS.MODELS;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using System.Windows.Forms.VisualStyles;
 
-using INTERFACE_LIB.IF_LIB;
-using static INICFG_LIB.INICFG_LIB;
-using static GLB_EXT_MEM.MEM_FILE;
 using System.Net.Mail;
 using CONV_LIB;
 using STD_APP;
@@ -98,8 +92,7 @@ namespace HFAUTO
             CK_StatusPoll.Checked = m_CK_StatusPoll = Conv.StringToBoolean(TempStr = Globals.ConfigFile.GetParameter("Function", C_Parm_Enable_POLL_STATUS));
             CK_DisplayPoll.Checked = m_CK_DisplayPoll = Conv.StringToBoolean(TempStr = Globals.ConfigFile.GetParameter("Function", C_Parm_Enable_POLL_DISPLAY));
             CK_ControlPoll.Checked = m_CK_ControlPoll = Conv.StringToBoolean(TempStr = Globals.ConfigFile.GetParameter("Function", C_Parm_Enable_POLL_CONTROL));
-            CK_DebugMsgs.Checked = Conv.StringToBoolean(TempStr = Globals.ConfigFile.GetParameter("Function", C_Parm_Enable_DebugMsgs));
-            CK_DebugLog.Checked = Conv.StringToBoolean(TempStr = Globals.ConfigFile.GetParameter("Function", C_Parm_Enable_DebugLog));
+            ConfigLoad_Section_Logging();
             CK_RECV_W.Checked = Conv.StringToBoolean(TempStr = Globals.ConfigFile.GetParameter("Function", C_Parm_Enable_RECV_W));
             // Copies the control state after it is set, so the data object matches what is shown.
             m_HFAUTO.m_Data.m_CK_RECV_W = CK_RECV_W.Checked;
@@ -224,6 +217,29 @@ namespace HFAUTO
             Globals.ConfigFile.SetParameter("Function", C_Parm_External_Memory_Erase_Tolerance, m_External_Memory_Erase_Tolerance.ToString("N2"), "External Memory Erase Freq Tolerance %");
             Globals.ConfigFile.SetParameter("Function", C_Parm_GOTO_F_Frequency_Change_Threshold, m_Frequency_Change_Threshold_GOTO_F_Command.ToString(), "GOTO F Frequency Change Threshold KHz");
             Globals.ConfigFile.SetParameter("Function", C_Parm_MAX_Queue_Count, m_HFAUTO.m_Buffer_Count_Limit.ToString(), "MAX Queue Count");
+            return Result;
+        }
+
+        /// <summary>
+        /// The debug messages and the debug log file, kept in the "Function" section.
+        /// </summary>
+        private bool ConfigLoad_Section_Logging()
+        {
+            string TempStr;
+
+            CK_DebugMsgs.Checked = Conv.StringToBoolean(TempStr = Globals.ConfigFile.GetParameter("Function", C_Parm_Enable_DebugMsgs));
+            CK_DebugLog.Checked = Conv.StringToBoolean(TempStr = Globals.ConfigFile.GetParameter("Function", C_Parm_Enable_DebugLog));
+
+            return true;
+        }
+
+        /// <summary>
+        /// Reloads the bar graph scaling; the linear display handler then applies it.
+        /// </summary>
+        private bool ConfigLoad_Section_Display()
+        {
+            bool Result = ConfigLoad_Section_Display_BarGraph();
+            Startup_KLUDGE();
             return Result;
         }
 

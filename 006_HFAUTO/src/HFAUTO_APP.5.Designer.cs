@@ -12,18 +12,15 @@ using System.Diagnostics.Eventing.Reader;
 using System.Diagnostics.PerformanceData;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using System.IO.Ports;
-using static GLOBALS.GlobalClass;
 using GLOBALS;
 using TCPIP_LIB;
 using INICFG_LIB;
 using CONV_LIB;
-using CONV;
 using DTG_LIB;
 using HELP_LIB;
 using JRNL_LIB;
 using XML_LIB;
 using static HFAUTO.HFAUTO_APP;
-using static HFAUTO.SWR;
 
 
 

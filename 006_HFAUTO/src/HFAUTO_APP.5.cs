@@ -78,7 +78,7 @@ namespace HFAUTO
                     BandItem bi_temp;
                     bi_temp = new BandItem();
 
-                    bi_temp.OperatingMode = new HFAUTO_Mode(HFAUTO_Mode.Enum.NONE);
+                    bi_temp.OperatingMode = new HFAUTO_Mode(HFAUTO_Mode.Enum.UNKNOWN);
 
                     bi_temp.BandName = KEY;
                     bi_temp.LowFreq = (S_Pieces.GetUpperBound(0) >= 0) ? Conv.StringToInt32(S_Pieces[0], 0) : 0;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
-using BASIC_FORM;
 using INICFG_LIB;
 using CONV_LIB;
 using DTG_LIB;
@@ -28,7 +27,7 @@ namespace HFAUTO
 					
 						// Recalled settings are applied only in AUTO or MANU, or in BYPS when CAT
 						// bypass is allowed.
-						if ((m_ATU_OperatingMode == HFAUTO_Mode.Enum.AUTO)||(m_ATU_OperatingMode == HFAUTO_Mode.Enum.MANU)||((m_ATU_OperatingMode == HFAUTO_Mode.Enum.BYPS)&&(m_CK_CAT_BYPASS == true)))
+						if ((m_ATU_OperatingMode == HFAUTO_Mode.Enum.AUTO)||(m_ATU_OperatingMode == HFAUTO_Mode.Enum.MANUAL)||((m_ATU_OperatingMode == HFAUTO_Mode.Enum.BYPASS)&&(m_CK_CAT_BYPASS == true)))
 						{
 							m_MoveValue_Capacitor = m_TuningSolution.CapacitorCount;
 							m_MoveValue_Inductor = m_TuningSolution.InductorCount;
@@ -46,7 +45,7 @@ namespace HFAUTO
 					{
 						// Without external memory, the tuner is sent the frequency instead of
 						// stored counts.
-						if ((m_ATU_OperatingMode == HFAUTO_Mode.Enum.AUTO)||(m_ATU_OperatingMode == HFAUTO_Mode.Enum.MANU)||((m_ATU_OperatingMode == HFAUTO_Mode.Enum.BYPS)&&(m_CK_CAT_BYPASS == true)))
+						if ((m_ATU_OperatingMode == HFAUTO_Mode.Enum.AUTO)||(m_ATU_OperatingMode == HFAUTO_Mode.Enum.MANUAL)||((m_ATU_OperatingMode == HFAUTO_Mode.Enum.BYPASS)&&(m_CK_CAT_BYPASS == true)))
 						{
 							m_MoveValue_Frequency = m_Effective_Frequency;
 							m_MoveEnabled_Frequency = true;
@@ -435,7 +434,7 @@ namespace HFAUTO
 			HFAUTO_Mode ModeScratchPad = new HFAUTO_Mode(HFAUTO_Mode.Enum.UNKNOWN);
 
 			// AUTO ANT and AUTO MODE
-			if ((m_ATU_AntennaSelectionMethod.Value == AntennaSelectionMethod.Enum.RCS)&&(CK_AUTO_MODE.Checked == true))
+			if ((m_ATU_AntennaSelectionMethod.Value == AntennaSelectionMethod.Enum.REMOTE)&&(CK_AUTO_MODE.Checked == true))
 			{
 				BandScratchPad =  Find_BandIndex_Frequency(Frequency, m_Weather, ref m_BandList); 
 				if (BandScratchPad.BandName.Length > 0)
@@ -468,7 +467,7 @@ namespace HFAUTO
 			}
 			
 			// AUTO ANT but NOT AUTO MODE
-			if (m_ATU_AntennaSelectionMethod.Value == AntennaSelectionMethod.Enum.RCS) 
+			if (m_ATU_AntennaSelectionMethod.Value == AntennaSelectionMethod.Enum.REMOTE) 
 			{
 				BandScratchPad = Find_BandIndex_Frequency_Antenna(Frequency, m_Weather, m_ATU_Antenna, ref m_BandList);	
 				if (BandScratchPad.BandName.Length > 0)
@@ -533,7 +532,7 @@ namespace HFAUTO
 			if (theBandItem.OperatingMode.Value != HFAUTO_Mode.Enum.UNKNOWN)
 			{
 				//	AUTO_ANT
-				if (m_ATU_AntennaSelectionMethod.Value == AntennaSelectionMethod.Enum.RCS)
+				if (m_ATU_AntennaSelectionMethod.Value == AntennaSelectionMethod.Enum.REMOTE)
 				{
 					// When the frequency sits exactly on the band's low or high edge, no antenna
 					// or mode click is sent. For example, with a band of 14000 to 14350, 14000 and
@@ -591,12 +590,12 @@ namespace HFAUTO
 					ReturnVal = 'b';
 					break;
 				}
-				case HFAUTO_Mode.Enum.BYPS:
+				case HFAUTO_Mode.Enum.BYPASS:
 				{
 					ReturnVal = 'b';
 					break;
 				}
-				case HFAUTO_Mode.Enum.MANU:
+				case HFAUTO_Mode.Enum.MANUAL:
 				{
 					ReturnVal = 'm';
 					break;
@@ -606,7 +605,7 @@ namespace HFAUTO
 					ReturnVal = 'a';
 					break;
 				}
-				case HFAUTO_Mode.Enum.STBY:
+				case HFAUTO_Mode.Enum.SETUP:
 				{
 					ReturnVal = 's';
 					break;
@@ -960,6 +959,79 @@ namespace HFAUTO
 			Display_SWR_Bar		(e, ItemOrigin2, theSWR,		ColorSWR);
 			Display_SWR_Bar		(e, ItemOrigin,  theSWR_Avg,	ColorSWR_Avg);
 			Display_SWR_TuningLevelMarker(e, ItemOrigin, theSWR_TuningLevel);
+		}
+
+
+		// The bar length of a power: the share of the range raised to the power exponent, so the
+		// non-linear exponent stretches the low end of the scale.
+		private int		Scale_PWR_Bar(double thePower, int thePowerRange)
+		{
+			double theShare = (thePowerRange <= 0) ? 0.0 : Math.Max(0.0, Math.Min(1.0, thePower / thePowerRange));
+			return (int)(m_BarGraphLength * Math.Pow(theShare, m_Exponent_Scaling_PWR));
+		}
+
+		// The bar length of an SWR: SWR 1.0 at the origin, MAX SWR at the end of the linear scale
+		// of m_SWR_ScalingFactor, bent by the SWR exponent.
+		private int		Scale_SWR_Bar(double theSWR)
+		{
+			double theSpan = m_BarGraphLength / m_SWR_ScalingFactor;
+			double theShare = Math.Max(0.0, Math.Min(1.0, (theSWR - 1.0) / theSpan));
+			return (int)(m_SWR_ScalingFactor * theSpan * Math.Pow(theShare, m_Exponent_Scaling_SWR));
+		}
+
+		private void	Display_PWR_Bar(PaintEventArgs e, Point theOrigin, int thePower, int thePowerRange, Color theColor)
+		{
+			using (SolidBrush theBrush = new SolidBrush(theColor))
+				e.Graphics.FillRectangle(theBrush, theOrigin.X, theOrigin.Y - 2, Scale_PWR_Bar(thePower, thePowerRange), 4);
+		}
+
+		// The peak is a black tick across the bar, the maximum since the last reset a red one.
+		private void	Display_PWR_Marker(PaintEventArgs e, Point theOrigin, int thePowerPeak, int thePowerMaximum, int thePowerRange)
+		{
+			int thePeakX = theOrigin.X + Scale_PWR_Bar(thePowerPeak, thePowerRange);
+			int theMaximumX = theOrigin.X + Scale_PWR_Bar(thePowerMaximum, thePowerRange);
+			e.Graphics.DrawLine(Pens.Red, theMaximumX, theOrigin.Y - 4, theMaximumX, theOrigin.Y + 4);
+			e.Graphics.DrawLine(Pens.Black, thePeakX, theOrigin.Y - 4, thePeakX, theOrigin.Y + 4);
+		}
+
+		// Ticks and watt labels at every tenth of the range, on the baseline.
+		private void	Display_PWR_GRID_Markings(PaintEventArgs e, Point theOrigin, int thePowerRange)
+		{
+			using (Font theFont = new Font("Microsoft Sans Serif", 6f))
+				for (int i = 0; i <= 10; i++)
+				{
+					double thePower = thePowerRange * i / 10.0;
+					int theX = theOrigin.X + Scale_PWR_Bar(thePower, thePowerRange);
+					e.Graphics.DrawLine(Pens.DarkRed, theX, theOrigin.Y, theX, theOrigin.Y - ((i % 5 == 0) ? 6 : 3));
+					if (i % 2 == 0)
+						e.Graphics.DrawString(thePower.ToString("0"), theFont, Brushes.DarkRed, theX - 6, theOrigin.Y - 18);
+				}
+		}
+
+		private void	Display_SWR_Bar(PaintEventArgs e, Point theOrigin, double theSWR, Color theColor)
+		{
+			using (SolidBrush theBrush = new SolidBrush(theColor))
+				e.Graphics.FillRectangle(theBrush, theOrigin.X, theOrigin.Y - 2, Scale_SWR_Bar(theSWR), 4);
+		}
+
+		// Ticks at every half SWR unit from 1.0 to MAX SWR, labelled on the whole units.
+		private void	Display_SWR_GRID_Markings(PaintEventArgs e, Point theOrigin)
+		{
+			using (Font theFont = new Font("Microsoft Sans Serif", 6f))
+				for (double theSWR = 1.0; theSWR <= m_MAX_SWR + 0.01; theSWR += 0.5)
+				{
+					int theX = theOrigin.X + Scale_SWR_Bar(theSWR);
+					bool theWholeUnit = Math.Abs(theSWR - Math.Round(theSWR)) < 0.01;
+					e.Graphics.DrawLine(Pens.ForestGreen, theX, theOrigin.Y, theX, theOrigin.Y - (theWholeUnit ? 6 : 3));
+					if (theWholeUnit)
+						e.Graphics.DrawString(theSWR.ToString("0.0"), theFont, Brushes.ForestGreen, theX - 6, theOrigin.Y - 18);
+				}
+		}
+
+		private void	Display_SWR_TuningLevelMarker(PaintEventArgs e, Point theOrigin, double theSWR_TuningLevel)
+		{
+			int theX = theOrigin.X + Scale_SWR_Bar(theSWR_TuningLevel);
+			e.Graphics.DrawLine(Pens.Blue, theX, theOrigin.Y - 4, theX, theOrigin.Y + 4);
 		}
 
 

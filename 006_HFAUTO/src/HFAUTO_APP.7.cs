@@ -7,11 +7,8 @@ using DTG_LIB;
 using CONV_LIB;
 using System.Media;
 using System.Linq;
-using BASIC_APP;
-using BASIC_FORM;
 using GLOBALS;
 using HELP_LIB;
-using HFAUTO_DLL;
 
 namespace HFAUTO
 {
@@ -22,6 +19,13 @@ namespace HFAUTO
 		{
 			Display_Warning_LastPowerON();
 			Display_Status_COMM();
+		}
+
+		private void Display_ATU()
+		{
+			Display_ATU_Info();
+			Display_ATU_Setup();
+			Display_ATU_Status();
 		}
 
 		private void Display_CAT_Info()

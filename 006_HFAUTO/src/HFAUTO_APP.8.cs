@@ -11,11 +11,8 @@ using JRNL_LIB;
 using DTG_LIB;
 using TCPIP_LIB;
 using HELP_LIB;
-using BASIC_FORM = BASIC_FORM_LIB.BasicForm; // Had to specify nameSpace and class since class name is same as form name.
 using STD_APP;
-using BASIC_APP;
 
-using HFAUTO_DLL;
 
 
 namespace HFAUTO
@@ -662,13 +659,13 @@ namespace HFAUTO
                     L_IND.BackColor = System.Drawing.SystemColors.Control;
                     L_IND.ForeColor = System.Drawing.Color.Black;
                     break;
-                case StepperSelection.Enum.CAPACITOR:
+                case StepperSelection.Enum.CAP:
                     L_CAP.BackColor = System.Drawing.Color.Red;
                     L_CAP.ForeColor = System.Drawing.Color.White;
                     L_IND.BackColor = System.Drawing.SystemColors.Control;
                     L_IND.ForeColor = System.Drawing.Color.Black;
                     break;
-                case StepperSelection.Enum.INDUCTOR:
+                case StepperSelection.Enum.IND:
                     L_CAP.BackColor = System.Drawing.SystemColors.Control;
                     L_CAP.ForeColor = System.Drawing.Color.Black;
                     L_IND.BackColor = System.Drawing.Color.Red;

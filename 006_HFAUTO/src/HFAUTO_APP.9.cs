@@ -10,8 +10,6 @@ using Button = System.Windows.Forms.Button;
 using Socket = System.Net.Sockets.Socket;
 using DTG_LIB;
 using INICFG_LIB;
-using HFAUTO_DLL;
-using LogWin = XML_LIB.LogWin;
 using XML_LIB;
 
 namespace HFAUTO

@@ -9,12 +9,9 @@ using System.Windows.Forms;
 using ComboBox = System.Windows.Forms.ComboBox;     // this is specified to remove ambiguity with cnostants defined elsewhere
 using ListBox = System.Windows.Forms.ListBox;      // this is needed as well
 
-using BASIC_APP;
 using STD_APP;
-using HFAUTO_DLL;
 using INICFG_LIB;
 using JRNL_LIB;
-using BASIC_LIB_DLL;
 using CONV_LIB;
 using XML_LIB;
 
@@ -41,6 +38,9 @@ namespace HFAUTO
         /// leading digit, an underscore or a dot makes the match fail.
         /// </summary>
         public const string C_Valid_XML_Node_Name_Pattern   = @"^[A-Za-z][A-Za-z0-9]*$";
+        // The antenna ports and operating modes that an antenna or band entry may name.
+        public static readonly string[] C_Valid_HFAUTO_Antenna_Ports = { "1", "2", "3" };
+        public static readonly string[] C_Valid_HFAUTO_Operating_Modes = { "AUTO", "BYPASS", "MANUAL" };
 
         // Defined sections
         public const string C_Section_Serial_IO = "Serial_IO";

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 
@@ -17,6 +18,54 @@ namespace HFAUTO
         /// This builds the two setup-menu prompt lines. Line 0 shows the current menu item and its
         /// value, and line 1 gives the button hint.
         /// </summary>
+        /// <summary>
+        /// Starts a display pass when the previous one has finished; the pass itself runs on the
+        /// UI thread when the worker completes. The reload and restart requests of the editors
+        /// and of the import are carried out here as well.
+        /// </summary>
+        private void TimerTick_DisplayTimer(object theSender, EventArgs e)
+        {
+            if (m_CK_DisplayPoll)
+            {
+                if (!m_Thread_Display.IsBusy)
+                {
+                    m_Thread_Display = new BackgroundWorker();
+                    m_Thread_Display.WorkerReportsProgress = false;
+                    m_Thread_Display.WorkerSupportsCancellation = true;
+                    m_Thread_Display.DoWork += new DoWorkEventHandler(ThreadFunction_Display);
+                    m_Thread_Display.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ThreadComplete_Display);
+                    m_Thread_Display.RunWorkerAsync();
+                }
+            }
+
+            if (m_Config_Reload) ConfigReload_Section(m_Section_Reload_Name);
+            if (m_Application_Restart)
+            {
+                m_Application_Restart = false;
+                ConfigReload_Section("*");
+            }
+        }
+
+        private void ThreadFunction_Display(System.Object sender, DoWorkEventArgs e)
+        {
+            m_Timer_Events_Total_Display++;
+        }
+
+        private void ThreadComplete_Display(System.Object sender, RunWorkerCompletedEventArgs e)
+        {
+            Display_Warnings();
+            Display_CAT_Info();
+            Display_ATU();
+            Display_DebugInfo();
+            Display_UDP_Packet();
+            Display_Button_Store();
+            Display_Button_Save();
+            Display_Button_Erase();
+            Display_Button_SYNC();
+            Display_Button_CAT_CTRL();
+            m_Timer_Display.Enabled = true;
+        }
+
         private void Display_Setup()
         {
             // Underscores in enum names are replaced with spaces for display, e.g.
@@ -30,7 +79,7 @@ namespace HFAUTO
 
             // The UDP indicators are visible only in operational mode and are hidden inside any
             // setup menu item.
-            if (SetupSelection.Setup == m_HFAUTO.m_Data.m_Setup)
+            if (SetupSelection.Operational_Mode == m_HFAUTO.m_Data.m_Setup)
             {
                 L_UDP_RX.Visible = true;
                 L_UDP_TX.Visible = true;
@@ -43,7 +92,7 @@ namespace HFAUTO
 
             switch (m_HFAUTO.m_Data.m_Setup)
             {
-                case SetupSelection.Setup:
+                case SetupSelection.Operational_Mode:
                 // Any setup value without its own case falls back to the operational-mode prompt
                 // text. Set_Message_Colors, however, gives such a value the setup colours.
                 default:
@@ -51,143 +100,143 @@ namespace HFAUTO
                     m_Message[1] = "C={50 to 195}  L={140 to 580}";
                     break;
 
-                case SetupSelection.Setup_Power_Range:
+                case SetupSelection.Power_Range:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_SetupPowerRange.ToString().Replace('_', ' ')} Watts";
                     m_Message[1] = "Use  <<  or  >>  buttons to select Power Range";
                     break;
 
-                case SetupSelection.Setup_Tuning_Level:
+                case SetupSelection.Tuning_Level:
                     // The tuning level is formatted with two decimals so that it lines up with the
                     // 1.05 to 1.65 range given in the hint.
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_SetupTuningLevel.ToString("F2").Replace('_', ' ')} SWR";
                     m_Message[1] = "Use  +  or  -  buttons to set SWR Tuning Limit = {1.05 to 1.65}";
                     break;
 
-                case SetupSelection.Setup_Backlight_Option:
+                case SetupSelection.Back_Light_Option:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_SetupBacklightOption.ToString().Replace('_', ' ')}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select Back Light Option";
                     break;
 
-                case SetupSelection.Setup_PowerUp_Mode:
+                case SetupSelection.Power_Up_Mode:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_SetupPowerUpMode.ToString().Replace('_', ' ')}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select Power Up Mode";
                     break;
 
-                case SetupSelection.Setup_SWR_or_TX:
+                case SetupSelection.Display_SWR_TX:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_Setup_Display_SWR_or_TX.ToString().Replace('_', ' ')}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select SWR or TX";
                     break;
 
-                case SetupSelection.Setup_Motor_Speed:
+                case SetupSelection.Stepper_Speed:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_SetupStepperSpeed.ToString().Replace('_', ' ')}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select Stepper Motor Speed";
                     break;
 
-                case SetupSelection.Setup_Auto_Antenna_Switch:
+                case SetupSelection.Auto_Antenna_Select:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_SetupAutoAntennaSwitchEnabled.ToString().Replace('_', ' ')}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select Auto Antenna Selection ON/OFF";
                     break;
 
-                case SetupSelection.Setup_Antenna_160:
+                case SetupSelection.Antenna_160m:
                     // Antenna menu items go through ANT_or_BYP rather than the raw value's
                     // ToString.
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.ANT_or_BYP(m_HFAUTO.m_Data.m_SetupAntenna160)}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select 160m Antenna";
                     break;
 
-                case SetupSelection.Setup_Antenna_80:
+                case SetupSelection.Antenna_80m:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.ANT_or_BYP(m_HFAUTO.m_Data.m_SetupAntenna80)}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select 80m Antenna";
                     break;
 
-                case SetupSelection.Setup_Antenna_60:
+                case SetupSelection.Antenna_60m:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.ANT_or_BYP(m_HFAUTO.m_Data.m_SetupAntenna60)}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select 60m Antenna";
                     break;
 
-                case SetupSelection.Setup_Antenna_40:
+                case SetupSelection.Antenna_40m:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.ANT_or_BYP(m_HFAUTO.m_Data.m_SetupAntenna40)}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select 40m Antenna";
                     break;
 
-                case SetupSelection.Setup_Antenna_30:
+                case SetupSelection.Antenna_30m:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.ANT_or_BYP(m_HFAUTO.m_Data.m_SetupAntenna30)}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select 30m Antenna";
                     break;
 
-                case SetupSelection.Setup_Antenna_20:
+                case SetupSelection.Antenna_20m:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.ANT_or_BYP(m_HFAUTO.m_Data.m_SetupAntenna20)}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select 20m Antenna";
                     break;
 
-                case SetupSelection.Setup_Antenna_17:
+                case SetupSelection.Antenna_17m:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.ANT_or_BYP(m_HFAUTO.m_Data.m_SetupAntenna17)}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select 17m Antenna";
                     break;
 
-                case SetupSelection.Setup_Antenna_15:
+                case SetupSelection.Antenna_15m:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.ANT_or_BYP(m_HFAUTO.m_Data.m_SetupAntenna15)}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select 15m Antenna";
                     break;
 
-                case SetupSelection.Setup_Antenna_12:
+                case SetupSelection.Antenna_12m:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.ANT_or_BYP(m_HFAUTO.m_Data.m_SetupAntenna12)}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select 12m Antenna";
                     break;
 
-                case SetupSelection.Setup_Antenna_10:
+                case SetupSelection.Antenna_10m:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.ANT_or_BYP(m_HFAUTO.m_Data.m_SetupAntenna10)}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select 10m Antenna";
                     break;
 
-                case SetupSelection.Setup_Antenna_6:
+                case SetupSelection.Antenna_6m:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.ANT_or_BYP(m_HFAUTO.m_Data.m_SetupAntenna6)}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select 6m Antenna";
                     break;
 
-                case SetupSelection.Setup_RetuneDelay:
+                case SetupSelection.Retune_Delay:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_SetupRetuneDelay.ToString().Replace('_', ' ')} Seconds";
                     m_Message[1] = "Use  <<  or  >>  buttons to select Retune Delay";
                     break;
 
-                case SetupSelection.Setup_PowerUp_Antenna:
+                case SetupSelection.Power_Up_Antenna:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_SetupPowerUpAntenna.ToString().Replace('_', ' ')}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select Power Up Antenna";
                     break;
 
-                case SetupSelection.Setup_Auto_Store:
+                case SetupSelection.Auto_Store:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_SetupAutoStoreEnabled.ToString().Replace('_', ' ')}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select Auto Store ON/OFF";
                     break;
 
-                case SetupSelection.Setup_Retune_Delay_Enabled:
+                case SetupSelection.Delay_Tune_SWR:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_SetupRetuneDelayEnabled.ToString().Replace('_', ' ')}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select Delay Tune SWR ON/OFF";
                     break;
 
-                case SetupSelection.Setup_Display_Last_SWR:
+                case SetupSelection.Display_Last_SWR:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_SetupDisplayLast_SWR_Enabled.ToString().Replace('_', ' ')}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select Display Last SWR ON/OFF";
                     break;
 
-                case SetupSelection.Setup_Display_Last_Power:
+                case SetupSelection.Display_Last_PWR:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_SetupDisplayLastPowerEnabled.ToString().Replace('_', ' ')}";
                     m_Message[1] = "Use  <<  or  >>  buttons to select Display Last Power ON/OFF";
                     break;
 
                 // The L/C MIN and MAX items show no value on line 0; only the instructions on line
                 // 1 apply.
-                case SetupSelection.Setup_L_C_MIN:
+                case SetupSelection.MARS_Min_L_Tune:
                     m_Message[0] = $"Setup: {setup_Value}";
                     m_Message[1] = "Use  >>  button to set  L  to MIN, then  +  or  -  to Adjust  C";
                     break;
 
-                case SetupSelection.Setup_L_C_MAX:
+                case SetupSelection.MARS_Max_L_Tune:
                     m_Message[0] = $"Setup: {setup_Value}";
                     m_Message[1] = "Use  >>  button to set  L  to MAX, then  +  or  -  to Adjust  C";
                     break;
 
-                case SetupSelection.Setup_MARS_Frequency:
+                case SetupSelection.MARS_Freq_Adjust:
                     m_Message[0] = $"Setup: {setup_Value}: {m_HFAUTO.m_Data.m_Setup_MARS_Frequency.ToString().Replace('_', ' ')}";
                     m_Message[1] = "Use  +  or  -  buttons to set MARS Frequency Limit";
                     break;
@@ -212,7 +261,7 @@ namespace HFAUTO
                     m_Message_BackColor[1] = System.Drawing.Color.White;
                     break;
 
-                case SetupSelection.Setup:
+                case SetupSelection.Operational_Mode:
                     m_Message_ForeColor[0] = System.Drawing.Color.Black;
                     m_Message_ForeColor[1] = System.Drawing.Color.Black;
 

@@ -8,9 +8,6 @@ using System.Net.Sockets; // UdpClient
 using System.Net; // IPEndPoint
 
 using STD_APP;
-using BASIC_DLL;
-using Spec = HFAUTO_Spec;
-using Data = HFAUTO_Data;
 
 namespace HFAUTO
 {
@@ -215,14 +212,14 @@ namespace HFAUTO
         }
 
         /// <summary>
-        /// Treated as in progress when either the inductor or the capacitor move status is Close,
-        /// or when the frequency move status is Close.
+        /// Treated as in progress when either the inductor or the capacitor move status is WRKG,
+        /// or when the frequency move status is WRKG.
         /// </summary>
         private bool Check_Component_Move_In_Progress()
         {
-            if ((!((m_HFAUTO.m_Data.m_Status_Move_Inductor_L.Value != (Data.OP_Status.Enum.Close))
-                && (m_HFAUTO.m_Data.m_Status_Move_Capacitor_C.Value != (Data.OP_Status.Enum.Close))))
-                || (m_HFAUTO.m_Data.m_Status_Move_Frequency_F.Value == (Data.OP_Status.Enum.Close)))
+            if ((!((m_HFAUTO.m_Data.m_Status_Move_Inductor_L.Value != (OP_Status.Enum.WRKG))
+                && (m_HFAUTO.m_Data.m_Status_Move_Capacitor_C.Value != (OP_Status.Enum.WRKG))))
+                || (m_HFAUTO.m_Data.m_Status_Move_Frequency_F.Value == (OP_Status.Enum.WRKG)))
             {
                 m_Component_Move_In_Progress = true;
             }
@@ -428,7 +425,7 @@ namespace HFAUTO
 
         #endregion
 
-        public bool ConfigLoad_Section_Debugging()
+        public override bool ConfigLoad_Section_Debugging()
         {
             bool returnValue = true;
 

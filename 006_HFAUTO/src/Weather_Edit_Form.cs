@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using BASIC_FORM;
 using DTG_LIB;
 using GLOBALS;
 using HFAUTO;

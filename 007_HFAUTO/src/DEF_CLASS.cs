@@ -59,6 +59,13 @@ namespace HFAUTO
             RANGE,
             OFF,            // For RF_PWR
             ON,             // For RF_PWR
+            WAIT,           // A move is queued and not yet sent
+            ERRR,           // The tuner refused or rejected the command
+            READY,          // Ready for the next event
+            FAILED,
+            SUCCESS,
+            ENABLED,        // For the unsolicited messages
+            DISABLED,
 
             INVALID,
             };
@@ -149,8 +156,8 @@ namespace HFAUTO
         public void Parse( String theString )
             {
             Value = Enum.UNKNOWN;
-            // Parsing starts at 0, the value shared by UNKNOWN and NONE, so CAP is 1, IND is 2 and
-            // INVALID is 3.
+            // Parsing starts at 0, the value shared by UNKNOWN and NONE, so CAP is 1, IND is 2, BOTH
+            // is 3 and INVALID is 4.
             for( Enum theOption = StepperSelection.Enum.UNKNOWN; theOption <= Enum.INVALID; theOption++  )  if( theString == theOption.ToString() )  Value = theOption;
             }
 
@@ -163,6 +170,7 @@ namespace HFAUTO
             NONE = 0,
             CAP,
             IND,
+            BOTH,
 
             INVALID,
             };
@@ -376,6 +384,13 @@ namespace HFAUTO
             REMOTE,
             HFAUTO,
             NONE,
+            // The selection methods that the remote antenna switch reports
+            None,
+            Auto,
+            Manual,
+            CW,
+            SSB,
+            Digital,
 
             INVALID,
             };

@@ -480,9 +480,9 @@ namespace HFAUTO
             // wire.
             m_SerialPort.BaudRate = 4800;
             m_SerialPort.DataBits = 8;
-            // Zero bytes are kept in the input stream, so a message may contain 0x00 without
-            // losing a byte and shifting the fixed-length framing.
-            m_SerialPort.DiscardNull = false;
+            // Zero bytes are kept in the input stream (DiscardNull is false by default and is not
+            // set: Mono's SerialPort does not implement its setter), so a message may contain 0x00
+            // without losing a byte and shifting the fixed-length framing.
             m_SerialPort.DtrEnable = false;
             // The encoding only affects the string-based read and write calls. Byte-array reads
             // and writes pass the raw bytes through unchanged.

@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Builds HFAUTO, starts the tuner stand-in on a pseudo-terminal and starts the program on the display (Xvfb :99 when
+# there is none). Pick the printed serial port in the window's Serial Port box, then press Disconnected to connect.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build HFAUTO.csproj -v q -nologo
+PORT=$(bash stubs/start_tuner.sh 0)
+echo "Serial port of the tuner stand-in: $PORT"
+if [ -z "${DISPLAY:-}" ]; then
+    Xvfb :99 -screen 0 1400x1000x24 >/dev/null 2>&1 &
+    export DISPLAY=:99
+    sleep 1
+fi
+LD_PRELOAD="$PWD/stubs/serial_shim.so" MONO_IOMAP=all mono bin/Debug/net48/HFAUTO.exe "$@"
