@@ -11,6 +11,7 @@ fi
 dotnet build tests/HFAUTO.Tests/HFAUTO.Tests.csproj -v q -nologo || exit 1
 RUNNER=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 
+export HFAUTO_REPO=$PWD
 export HFAUTO_TEST_PORT=$(bash stubs/start_tuner.sh 7)
 Xvfb :97 -screen 0 1400x1000x24 >/dev/null 2>&1 &
 XVFB=$!

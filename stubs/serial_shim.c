@@ -39,6 +39,17 @@ static void publish(int fd)
     fclose(f);
 }
 
+/* A descriptor that is closed and opened again (the same port reconnected) starts with the lines of a new port. */
+int close(int fd)
+{
+    static int (*real_close)(int);
+    if (real_close == NULL)
+        real_close = (int (*)(int)) dlsym(RTLD_NEXT, "close");
+    if (fd >= 0 && fd < MAX_FDS)
+        known[fd] = 0;
+    return real_close(fd);
+}
+
 int ioctl(int fd, unsigned long request, ...)
 {
     va_list ap;

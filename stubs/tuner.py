@@ -7,6 +7,7 @@ Keying: the tuner "sees" RF of --power watts at --freq kHz. While running, write
 /tmp/hfauto_tuner.ctl, or --control) holding "power=<W> freq=<kHz>"; it is re-read whenever it changes, e.g.
   echo "power=50 freq=7100" > /tmp/hfauto_tuner_ttyUSB0.ctl     # key at 50 W on 7100 kHz
   echo "power=0" > /tmp/hfauto_tuner_ttyUSB0.ctl                # unkey
+  echo "silent=1" > /tmp/hfauto_tuner_ttyUSB0.ctl               # stop sending (a pulled cable); silent=0 resumes
 
 Simulates: modes AUTO/MANUAL/BYPASS/SETUP, antenna ports 1-3, L (140-580) and C (50-195) motors moving at the
 stepper speed, an SWR with its minimum at an L/C pair that depends on the frequency and port, auto-tune in AUTO with
@@ -43,6 +44,7 @@ class Tuner:
         self.memory = {}                                        # (port, kHz) -> (L, C)
         self.rx = b""
         self.ctl_mtime = None
+        self.silent = False
 
     # ---- model -------------------------------------------------------------------------------------------------
     def optimum(self, freq=None, port=None):
@@ -70,6 +72,8 @@ class Tuner:
 
     # ---- output ------------------------------------------------------------------------------------------------
     def send(self, msg):
+        if self.silent:
+            return
         msg = bytes(msg[:11]) + bytes([sum(msg[:11]) & 0xFF, self.status()])
         try:
             os.write(self.fd, msg)
@@ -224,6 +228,8 @@ class Tuner:
                     self.power = max(0, int(float(val)))
                 elif key == "freq" and val:
                     self.freq = int(float(val))
+                elif key == "silent" and val:
+                    self.silent = val != "0"
 
     def tick(self, dt):
         self.read_control()

@@ -20,10 +20,9 @@ namespace HFAUTO
             Value = theInitialValue;
         }
         /// <summary>
-        /// Hides object.ToString rather than overriding it; the loop in Parse relies on this
-        /// returning the enum name.
+        /// Overrides object.ToString; the loop in Parse relies on this returning the enum name.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             string TextValue = Value.ToString();
             return TextValue;

@@ -141,7 +141,7 @@ namespace HFAUTO
                     theFieldsStr = (string)theFields[1];
 
                     // The whole value field goes into the port column unsplit.
-                    DG_Antennas.Rows.Add(new object[] { theKey,         theFieldsStr,      theDescription });
+                    HFAUTO_APP.Add_DataGrid_Row(DG_Antennas, theKey,         theFieldsStr,      theDescription);
                 }
             }
         }
@@ -184,7 +184,7 @@ namespace HFAUTO
                     string theAnt = (3 <= theFrequencyMode.GetUpperBound(0)) ? theFrequencyMode[3] : "";
                     string theWeather = (4 <= theFrequencyMode.GetUpperBound(0)) ? theFrequencyMode[4] : "";
 
-                    DG_Bands.Rows.Add(new object[] { theKey, loFreq, hiFreq, theMode, theAnt, theWeather, theDescription });
+                    HFAUTO_APP.Add_DataGrid_Row(DG_Bands, theKey, loFreq, hiFreq, theMode, theAnt, theWeather, theDescription);
                 }
             }
         }
@@ -333,6 +333,7 @@ namespace HFAUTO
             {
                 this.Close();
                 m_HFAUTO_APP.m_Section_Reload_Name = "Antennas";
+                m_HFAUTO_APP.m_Config_Reload = true;
             }
         }
 
@@ -1170,13 +1171,14 @@ namespace HFAUTO
             // DG_Antennas
             // 
             this.DG_Antennas.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
-            this.DG_Antennas.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.DG_Antennas.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.DG_Antennas.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DG_Antennas.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Antenna_Name,
             this.Antenna_Port,
             this.Antenna_Comment});
+            // Set once the columns exist: Mono's grid sizes the cells of the new-row line as each column is added.
+            this.DG_Antennas.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.DG_Antennas.Location = new System.Drawing.Point(15, 47);
             this.DG_Antennas.Name = "DG_Antennas";
             this.DG_Antennas.Size = new System.Drawing.Size(908, 591);
@@ -1212,7 +1214,6 @@ namespace HFAUTO
             // 
             this.DG_Bands.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.DG_Bands.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.DG_Bands.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.DG_Bands.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DG_Bands.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -1223,6 +1224,8 @@ namespace HFAUTO
             this.Band_Antenna,
             this.Band_Weather,
             this.Band_Comment});
+            // Set once the columns exist: Mono's grid sizes the cells of the new-row line as each column is added.
+            this.DG_Bands.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.DG_Bands.Location = new System.Drawing.Point(487, 47);
             this.DG_Bands.Name = "DG_Bands";
             this.DG_Bands.Size = new System.Drawing.Size(758, 591);

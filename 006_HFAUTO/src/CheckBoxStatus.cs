@@ -16,10 +16,9 @@ namespace HFAUTO
             Value = theInitialValue;
         }
         /// <summary>
-        /// Hides object.ToString rather than overriding it, so a call through an object reference
-        /// returns the type name instead of the enum name.
+        /// Overrides object.ToString, so a call through an object reference also returns the enum name.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             string TextValue = Value.ToString();
             return TextValue;

@@ -77,7 +77,9 @@ namespace HFAUTO
 
                 while (true)
                 {
-                    int WordBeginIndex = theRT.Find(theWord, StartIndex, RichTextBoxFinds.None);
+                    // The text is searched as RichTextBox.Find with no options would, ignoring case, and
+                    // an empty word is not found; Mono's Find runs past the end of its document.
+                    int WordBeginIndex = (theWord.Length == 0) ? -1 : theRT.Text.IndexOf(theWord, StartIndex, StringComparison.CurrentCultureIgnoreCase);
 
                     if (WordBeginIndex >= 0)
                     {

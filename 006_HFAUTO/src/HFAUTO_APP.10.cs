@@ -247,7 +247,7 @@ namespace HFAUTO
             int inductorMinimum = m_HFAUTO.m_Data.m_Status_InductorMinimumCount;
             int inductorMaximum = m_HFAUTO.m_Data.m_Status_InductorMaximumCount;
             if (theInductorCount < inductorMinimum) return_error[1] = string.Format("Inductor L={0} is too LOW < {1}", theInductorCount, inductorMinimum);
-            if (theInductorCount > inductorMaximum) return_error[1] = string.Format("Inductor C={0} is too HIGH >{1}", theInductorCount, inductorMaximum);
+            if (theInductorCount > inductorMaximum) return_error[1] = string.Format("Inductor L={0} is too HIGH >{1}", theInductorCount, inductorMaximum);
             return return_error;
         }
         #endregion SET_INDUCTOR
@@ -293,15 +293,15 @@ namespace HFAUTO
             {
                 case OP_Status.Enum.ENABLED:
                     m_HFAUTO.ButtonClick('k');
-                    theFunctionName = "Enable Autotune Response";
+                    theFunctionName = "Disable Autotune Response";
                     break;
                 case OP_Status.Enum.DISABLED:
                     m_HFAUTO.ButtonClick('j');
-                    theFunctionName = "Disable Autotune Response";
+                    theFunctionName = "Enable Autotune Response";
                     break;
                 default:
                     m_HFAUTO.ButtonClick('j');
-                    theFunctionName = "Disable Autotune Response";
+                    theFunctionName = "Enable Autotune Response";
                     break;
             }
 
@@ -340,8 +340,7 @@ namespace HFAUTO
             // timer-driven pass of the same work.
             if (!m_CK_DisplayPoll)
             {
-                Request_TuningElement_Status();
-                Perform_Automatic_Control();
+                Display_ATU();
             }
             else
                 return_error1 = "Timer Still Enabled";
@@ -362,7 +361,8 @@ namespace HFAUTO
             // The one-shot runs only while status polling is off, for the same reason.
             if (!m_CK_StatusPoll)
             {
-                Display_ATU();
+                Request_TuningElement_Status();
+                Perform_Automatic_Control();
             }
             else
                 return_error1 = "Timer Still Enabled";

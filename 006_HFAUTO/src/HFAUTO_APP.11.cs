@@ -766,7 +766,7 @@ private void CB_SetupOptions_TextChanged(object sender, EventArgs e)
                     m_ATU_AntennaSelectionMethod.Value = AntennaSelectionMethod.Enum.REMOTE;
 
                     // make sure that the remote will be in remote
-                    if (m_RCS_AntennaSelectionMethod.Value != AntennaSelectionMethod.Enum.REMOTE) theStatusErrorMessage = "EXT ANT SEL is REMOTE, Change It to REMOTE";
+                    if (m_RCS_AntennaSelectionMethod.Value != AntennaSelectionMethod.Enum.REMOTE) theStatusErrorMessage = "EXT ANT SEL is NOT REMOTE, Change It to REMOTE";
 
                     // if auto antenna switching is enabled, turn it off
                     if (m_HFAUTO.m_Data.m_SetupAutoAntennaSwitchEnabled.Value == OnOff.Enum.ON) m_HFAUTO.ToggleAutoAntennaSelect();
@@ -1317,7 +1317,7 @@ private void CB_SetupOptions_TextChanged(object sender, EventArgs e)
             if (m_CK_DebugLogging)
             {
                 // create the debug filename
-                m_Debug_Log_Filename = Globals.ConfigFile.Directory + "\\LOGS\\" + "HFAUTO Debug " + DTG_LIB.DTG.Create_Filename_DTG_Suffix("T", "") + ".log";
+                m_Debug_Log_Filename = Globals.ConfigFile.Directory + "\\Logs\\" + "HFAUTO Debug " + DTG_LIB.DTG.Create_Filename_DTG_Suffix("T", "") + ".log";
 
                 // Log and display the function
                 DisplayFunction(theFunctionName);

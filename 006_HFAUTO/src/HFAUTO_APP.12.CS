@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
 using System.IO;
+using System.Xml;
 
 using STD_APP;
 using TCPIP_LIB;
@@ -208,6 +209,19 @@ namespace HFAUTO
 			LogStatusError(Error, LogString, 4, 5);
 		}
 
+		/// <summary>
+		/// While the chart is on, a row "Antenna, Frequency, SWR" is written each time the tuner's
+		/// frequency changes.
+		/// </summary>
+		private void Record_SWR_Chart()
+		{
+			if (!m_SWR_ChartActive || m_HFAUTO.m_Data.m_Frequency == m_SWR_Frequency_Previous) return;
+
+			m_SWR_Frequency_Previous = m_HFAUTO.m_Data.m_Frequency;
+			File.AppendAllText(m_SWR_Filename, string.Format(System.Globalization.CultureInfo.InvariantCulture,
+				"{0}, {1}, {2:0.00}\r\n", m_ATU_Antenna, m_SWR_Frequency_Previous, m_HFAUTO.m_Data.m_SWR));
+		}
+
 		private void CB_Weather_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			string DisplayString = "Select Weather Condition";
@@ -308,7 +322,7 @@ namespace HFAUTO
 
 		private void CK_ALWAYS_ON_TOP_CheckedChanged(object sender, System.EventArgs e)
 		{
-			string DisplayString = string.Format("{0} Always On Top",CK_ALWAYS_ON_TOP.Checked ? "Disable " : "Enable "); 
+			string DisplayString = string.Format("{0} Always On Top",CK_ALWAYS_ON_TOP.Checked ? "Enable " : "Disable "); 
 			string Error = "";
 			string LogString = "";
 
@@ -409,9 +423,184 @@ namespace HFAUTO
 			return 0;
 		}
 
+		// The last status sent by CAT SEND, and when it went out.
+		private string m_UDP_Status_Sent = "";
+		private DateTime m_UDP_Status_Time = DateTime.MinValue;
+
+		/// <summary>
+		/// Decodes a received packet, XML text, by its root element and counts it by source:
+		/// RadioInfo, a logging program's radio (App names the program, N1MM when absent; Freq and
+		/// TXFreq in units of 10 Hz; only the radio chosen by the N1MM radio selection is taken);
+		/// the USER form ([Network] USER.XML_DocName as root, USER.XML_FreqField in kHz);
+		/// RCS_Status from the antenna switch (Antenna, Band, Method: None, Auto, Manual, CW, SSB,
+		/// Digital or REMOTE, which counts as its REMOTE status), RCS_Command and RCS_Host; N1MM's
+		/// contactinfo, N1MMRotor and AppInfo, and HFAUTO's own status. Known packets that carry
+		/// nothing used here are ignored; text that is not XML, or has another root, is unknown.
+		/// Runs on the socket thread, so it sets fields only.
+		/// </summary>
 		private void Decode_UDP_Packet(string thePacket)
 		{
-			throw new NotImplementedException();
+			XmlDocument theDocument = new XmlDocument();
+			bool isIgnored = false;
+
+			try
+			{
+				theDocument.LoadXml(thePacket);
+			}
+			catch (XmlException)
+			{
+				m_UDP_UnknownPacket++;
+				Keep_UDP_Packet(thePacket, true);
+				return;
+			}
+
+			XmlElement theRoot = theDocument.DocumentElement;
+
+			if (string.Equals(theRoot.Name, m_User_XML_DocName, StringComparison.OrdinalIgnoreCase))
+			{
+				m_UDP_RadioInfo_User++;
+				m_CAT_RX_Frequency = (long)(1000 * Conv.StringToDouble(Get_UDP_Field(theRoot, m_User_XML_FreqField)));
+				m_CAT_TX_Frequency = m_CAT_RX_Frequency;
+				m_CAT_Source = m_User_CAT_Source;
+				Timeout_Reset_CAT();
+				Keep_UDP_Packet(thePacket, false);
+				return;
+			}
+
+			switch (theRoot.Name.ToUpper())
+			{
+				case "RADIOINFO":
+					m_UDP_RadioInfo_ALL++;
+					string theApp = Get_UDP_Field(theRoot, "App");
+					if (theApp == string.Empty) theApp = "N1MM";
+					switch (theApp.ToUpper())
+					{
+						case "N1MM": m_UDP_RadioInfo_N1MM++; break;
+						case "DXLAB": m_UDP_RadioInfo_DXLAB++; break;
+						case "DXLOG": m_UDP_RadioInfo_DXLog++; break;
+						case "LOGGER32": m_UDP_RadioInfo_Logger32++; break;
+						case "FRSTACK": m_UDP_RadioInfo_FRStack++; break;
+						case "LOG4OM": m_UDP_RadioInfo_Log4OM++; break;
+						case "FLDIGI": m_UDP_RadioInfo_FLDIGI++; break;
+						case "W1TR": m_UDP_RadioInfo_W1TR++; break;
+						case "DDUTIL": m_UDP_DDUTIL++; break;
+					}
+					if (Is_Selected_Radio(theRoot))
+					{
+						m_CAT_RX_Frequency = Conv.Freq_10HZ_to_1HZ(Get_UDP_Field(theRoot, "Freq"));
+						m_CAT_TX_Frequency = Conv.Freq_10HZ_to_1HZ(Get_UDP_Field(theRoot, "TXFreq"));
+						m_CAT_Source = theApp;
+						Timeout_Reset_CAT();
+					}
+					else
+					{
+						isIgnored = true;
+					}
+					break;
+
+				case "RCS_STATUS":
+					m_RCS_Antenna = Get_UDP_Field(theRoot, "Antenna");
+					m_RCS_Band = Get_UDP_Field(theRoot, "Band");
+					m_RCS_AntennaSelectionMethod.Parse(Get_UDP_Field(theRoot, "Method"));
+					if (m_RCS_AntennaSelectionMethod.Value == AntennaSelectionMethod.Enum.REMOTE)
+						m_UDP_RCS_REMOTE_Status++;
+					else
+						m_UDP_RCS_8_10_Status++;
+					// With antenna selection REMOTE the switch's antenna is the tuner's antenna.
+					if (m_ATU_AntennaSelectionMethod.Value == AntennaSelectionMethod.Enum.REMOTE) m_ATU_Antenna = m_RCS_Antenna;
+					Timeout_Reset_RCS();
+					break;
+
+				case "RCS_COMMAND": m_UDP_RCS_8_10_Command++; isIgnored = true; break;
+				case "RCS_HOST": m_UDP_RCS_8_10_Host++; isIgnored = true; break;
+				case "CONTACTINFO": m_UDP_N1MM_ContactInfo++; isIgnored = true; break;
+				case "N1MMROTOR": m_UDP_N1MM_ROTOR++; isIgnored = true; break;
+				case "APPINFO": m_UDP_N1MM_AppInfo++; isIgnored = true; break;
+				case "HFAUTO": m_UDP_HFAUTO++; isIgnored = true; break;
+
+				default:
+					m_UDP_UnknownPacket++;
+					Keep_UDP_Packet(thePacket, true);
+					return;
+			}
+
+			if (isIgnored) m_UDP_IgnoredPacket++;
+			Keep_UDP_Packet(thePacket, isIgnored);
+		}
+
+		/// <summary>
+		/// Keeps the packet for the display tick when Show packet (a decoded one) or Show ignored
+		/// packet (an ignored or unknown one) asks for it; the ignored request is taken once.
+		/// </summary>
+		private void Keep_UDP_Packet(string thePacket, bool isIgnored)
+		{
+			if (!isIgnored && m_UDP_Show_Packet) m_UDP_Packet_Display = thePacket;
+			if (isIgnored && m_UDP_Show_Packet_Ignored)
+			{
+				m_UDP_Show_Packet_Ignored = false;
+				m_UDP_Packet_Display = thePacket;
+			}
+		}
+
+		/// <summary>
+		/// The text of the root's child element of that name, whatever its case; "" when absent.
+		/// </summary>
+		private string Get_UDP_Field(XmlElement theRoot, string theName)
+		{
+			foreach (XmlNode theNode in theRoot.ChildNodes)
+				if (string.Equals(theNode.Name, theName, StringComparison.OrdinalIgnoreCase)) return theNode.InnerText.Trim();
+			return "";
+		}
+
+		/// <summary>
+		/// Whether a RadioInfo packet is of the radio that the N1MM radio selection names: radio
+		/// 1 to 4, the radio with the focus, the active radio, or all. An empty or unknown
+		/// selection shows Radio 1 checked, and is taken as Radio 1.
+		/// </summary>
+		private bool Is_Selected_Radio(XmlElement theRadioInfo)
+		{
+			string theRadioNr = Get_UDP_Field(theRadioInfo, "RadioNr");
+
+			switch (m_RadioSelection)
+			{
+				case "RB_Radio_2": return theRadioNr == "2";
+				case "RB_Radio_3": return theRadioNr == "3";
+				case "RB_Radio_4": return theRadioNr == "4";
+				case "RB_Radio_Focus": return theRadioNr == Get_UDP_Field(theRadioInfo, "FocusRadioNr");
+				case "RB_Radio_Active": return theRadioNr == Get_UDP_Field(theRadioInfo, "ActiveRadioNr");
+				case "RB_Radio_ALL": return true;
+				default: return theRadioNr == "1";
+			}
+		}
+
+		/// <summary>
+		/// While CAT SEND is ticked, sends the tuner's status to the broadcast addresses as an XML
+		/// packet of source HFAUTO: mode, frequency (kHz), power (W), SWR, antenna port, L and C
+		/// counts. It goes out when the status changes, and once a second while it does not.
+		/// Runs on the display tick.
+		/// </summary>
+		private void Send_UDP_Status()
+		{
+			if (!m_CK_CAT_SEND || m_XCVR == null) return;
+
+			string thePacket = string.Format(System.Globalization.CultureInfo.InvariantCulture,
+				"<?xml version=\"1.0\" encoding=\"utf-8\"?><HFAUTO><App>HFAUTO</App><Mode>{0}</Mode><Freq>{1}</Freq><Power>{2}</Power><SWR>{3:0.00}</SWR><Antenna>{4}</Antenna><L>{5}</L><C>{6}</C></HFAUTO>",
+				m_HFAUTO.m_Data.m_Mode.Value, m_HFAUTO.m_Data.m_Frequency, m_HFAUTO.m_Data.m_Power, m_HFAUTO.m_Data.m_SWR,
+				m_HFAUTO.m_Data.m_AntennaPort, m_HFAUTO.m_Data.m_Status_InductorCurrentCount, m_HFAUTO.m_Data.m_Status_CapacitorCurrentCount);
+
+			if ((thePacket == m_UDP_Status_Sent) && (DateTime.Now < m_UDP_Status_Time.AddSeconds(1))) return;
+
+			m_UDP_Status_Sent = thePacket;
+			m_UDP_Status_Time = DateTime.Now;
+			try
+			{
+				m_XCVR.Send(thePacket);
+				m_UDP_SEND++;
+			}
+			catch (Exception ex)
+			{
+				DisplayStatusError("CAT SEND Failed", ex.Message);
+			}
 		}
 
 		private void RB_Radio_1_CheckedChanged(object sender, EventArgs e)
@@ -578,7 +767,7 @@ namespace HFAUTO
 
 		private void CK_DebugTrap_CheckedChanged(object sender, EventArgs e)
 		{
-			string DisplayString = string.Format("{0} Debug Trap",CK_DebugTrap.Checked ? "Disable " : "Enable "); 
+			string DisplayString = string.Format("{0} Debug Trap",CK_DebugTrap.Checked ? "Enable " : "Disable "); 
 			string Error = "";
 			string LogString = "";
 
@@ -593,7 +782,7 @@ namespace HFAUTO
 
 		private void CK_POLL_CURR_CheckedChanged(object sender, EventArgs e)
 		{
-			string DisplayString = string.Format("{0} Poll Cur L/C",CK_POLL_CURR.Checked ? "Disable " : "Enable "); 
+			string DisplayString = string.Format("{0} Poll Cur L/C",CK_POLL_CURR.Checked ? "Enable " : "Disable "); 
 			string Error = "";
 			string LogString = "";
 
@@ -608,7 +797,7 @@ namespace HFAUTO
 
 		private void CK_POLL_MAX_CheckedChanged(object sender, EventArgs e)
 		{
-			string DisplayString = string.Format("{0} Poll Max L/C", CK_POLL_MAX.Checked ? "Disable " : "Enable ");
+			string DisplayString = string.Format("{0} Poll Max L/C", CK_POLL_MAX.Checked ? "Enable " : "Disable ");
 			string Error = "";
 			string LogString = "";
 
@@ -878,7 +1067,7 @@ namespace HFAUTO
 						m_AUTO_SWR_CheckBox_Changed = false;
 						m_AUTO_SWR_Status.Value = AUTO_SWR_Status.Enum.STBY;
 					}
-					else if (m_AUTO_SWR_POWER && m_AUTO_SWR_LOW && (m_MoveStatus_Capacitor == EventStatus.DONE) && (m_MoveStatus_Capacitor == EventStatus.DONE))
+					else if (m_AUTO_SWR_POWER && m_AUTO_SWR_LOW && (m_MoveStatus_Capacitor == EventStatus.DONE) && (m_MoveStatus_Inductor == EventStatus.DONE))
 					{
 						switch (m_CK_AUTO_SWR.Value)
 						{

@@ -143,7 +143,7 @@ namespace HFAUTO
 
         // Establish Debug Log name since Smart Tuner may be installed on Read Only Volume
 
-            m_Debug_Log_Filename = Globals.ConfigFile.Directory + @"\LOGS" + @"\HFAUTO Debug " + DTG.Get_Current_DTG_Marker() + ".log";
+            m_Debug_Log_Filename = Globals.ConfigFile.Directory + @"\Logs" + @"\HFAUTO Debug " + DTG.Get_Current_DTG_Marker() + ".log";
 
         // Startup Initialization is COMPLETE
         //
@@ -639,6 +639,8 @@ namespace HFAUTO
 			
 			Install_Menu_Export_User_Sections();
 			Install_Menu_Import_User_Sections();
+
+			Install_Menu_ViewMessageLogs();
 		}
 
 
@@ -1082,7 +1084,7 @@ namespace HFAUTO
                     m_Section_Reload_Name    = "*";
 		            break;
 				case DialogResult.Cancel:
-		            funcmsg[0]               = "External Memory NOT IMPORTED";
+		            funcmsg[0]               = "User Sections NOT IMPORTED";
 		            break;
             }
 
@@ -1096,7 +1098,7 @@ namespace HFAUTO
 		/// <param name="e"></param>
 		private void MessageLogs_View(object sender, System.EventArgs e)
 		{
-			const string FunctionName = "IMPORT Antennas and Bands";
+			const string FunctionName = "VIEW Message Logs";
 			string  sResult           = "";
 			string  sError            = "";
 			

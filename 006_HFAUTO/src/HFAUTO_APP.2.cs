@@ -551,6 +551,18 @@ namespace HFAUTO
             }
         }
 
+        /// <summary>
+        /// Adds a row read from the settings file. Its cells hold their values before the row joins
+        /// the grid, so no half-filled row is validated (Mono's Rows.Add raises CellValueChanged
+        /// for each cell it fills).
+        /// </summary>
+        public static void Add_DataGrid_Row( DataGridView theDataGridView, params object[] theValues )
+        {
+            DataGridViewRow theRow = new DataGridViewRow();
+            theRow.CreateCells( theDataGridView, theValues );
+            theDataGridView.Rows.Add( theRow );
+        }
+
         public static string Display_DataGrid_Row( ref DataGridView theDataGridView, int theRowIndex )
         {
             string Text = "";
@@ -682,7 +694,7 @@ namespace HFAUTO
                     string Text02a = theDataGridView.Columns[theColumnIndex].HeaderText;
 
                     string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                    Text += string.Format( "Item [`{0}'], Row [{1}], Column [{2}] {3}: is NOT a Valid XML Node Name\r\nMust be a Letter Followed by Zero or More Letters, Digits, or Underscores `_'\r\n\r\n",
+                    Text += string.Format( "Item [`{0}'], Row [{1}], Column [{2}] {3}: is NOT a Valid XML Node Name\r\nMust be a Letter Followed by Zero or More Letters or Digits\r\n\r\n",
                                     theString, theRowIndex, theColumnIndex, Text02a );
                     ErrorList.Add( Text );
                 }
@@ -883,6 +895,8 @@ namespace HFAUTO
 
             foreach( int theColumnIndex in theColumns )
             {
+                NoError = true;
+
                 for ( int rowIndexL = 0; rowIndexL < RowCount; rowIndexL++ )
                 {
                     object cellValueL = theDataGridView.Rows[rowIndexL].Cells[theColumnIndex].Value;
@@ -890,12 +904,11 @@ namespace HFAUTO
 
                     for ( int rowIndexG = 0; rowIndexG < rowIndexL; rowIndexG++ )
                     {
-                        NoError = true;
-
                         object cellValueG = theDataGridView.Rows[rowIndexG].Cells[theColumnIndex].Value;
                         string valueG = cellValueG != null ? cellValueG.ToString() : "";
 
-                        if( cellValueL != cellValueG )
+                        // Empty and null values are never reported as duplicates of each other.
+                        if( valueL != string.Empty && valueL == valueG )
                         {
                             theRowIndex1 = rowIndexL;
                             theRowIndex2 = rowIndexG;
@@ -905,7 +918,7 @@ namespace HFAUTO
                     }
                 }
 
-                if( NoError )
+                if( !NoError )
                 {
                     string Text = "Duplicate Columns in Rows:\r\n";
                     Text += Display_DataGrid_Row( ref theDataGridView, theRowIndex1 );

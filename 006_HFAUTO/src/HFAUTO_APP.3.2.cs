@@ -651,7 +651,8 @@ namespace HFAUTO
 
                 Delay_Reset_CAT();
 
-                AUTO_SWR_Status_Change();
+                // On the window's thread: the state machine sets CK_AUTO_MODE.
+                Invoke(new Action(AUTO_SWR_Status_Change));
             }
         }
 

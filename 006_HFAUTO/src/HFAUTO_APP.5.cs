@@ -222,7 +222,8 @@ namespace HFAUTO
                 case AntennaSelectionMethod.Enum.MANUAL: RB_MANUAL.Checked = true; break;
                 case AntennaSelectionMethod.Enum.REMOTE: RB_REMOTE.Checked = true; break;
                 case AntennaSelectionMethod.Enum.NONE: RB_NONE.Checked = true; break;
-                default: RB_HFAUTO.Checked = true; break;
+                // A method not saved yet shows HFAUTO, and takes it even when that button is checked already.
+                default: RB_HFAUTO.Checked = true; theAntennaSelectionMethod.Value = AntennaSelectionMethod.Enum.HFAUTO; break;
             }
         }
 

@@ -70,9 +70,14 @@ namespace HFAUTO
 			}
 		}
 
+		/// <summary>
+		/// Moves the AUTO SWR state machine on whenever one of its inputs changed: the check box,
+		/// STBY/OPER, a frequency change, or the SWR high / low and power flags of the display.
+		/// The state machine sets CK_AUTO_MODE, so it runs on the window's thread.
+		/// </summary>
 		private void Perform_AUTO_SWR()
 		{
-
+			if (Detect_AUTO_SWR_Change()) Invoke(new Action(AUTO_SWR_Status_Change));
 		}
 
 
@@ -136,35 +141,35 @@ namespace HFAUTO
 		{
 			string ReturnVal = "NONE";
 
-			// Thresholds are tested from highest to lowest, and each is exclusive, so an exact
-			// lower edge falls into the range below. For example, 14000 gives "10-14 MHz", while
-			// 14001 gives "20m". Zero or negative values give "N/A".
+			// Thresholds are tested from highest to lowest. A band includes both of its edges, so
+			// 14000 and 14350 give "20m", while 14351 gives "14-18 MHz". Zero or negative values
+			// give "N/A".
 			if (theFrequency > 54000) ReturnVal = "VHF";
-			else if (theFrequency > 50000) ReturnVal = "6m";
+			else if (theFrequency >= 50000) ReturnVal = "6m";
 			else if (theFrequency > 29700) ReturnVal = "30-50 MHz";
-			else if (theFrequency > 28000) ReturnVal = "10m";
-			else if (theFrequency > 28000) ReturnVal = "10m";
+			else if (theFrequency >= 28000) ReturnVal = "10m";
+			else if (theFrequency >= 28000) ReturnVal = "10m";
 			else if (theFrequency > 27500) ReturnVal = "27 MHz";
 			else if (theFrequency > 26900) ReturnVal = "CB";
 			else if (theFrequency > 24990) ReturnVal = "25-27 Mhz";
-			else if (theFrequency > 24890) ReturnVal = "12m";
+			else if (theFrequency >= 24890) ReturnVal = "12m";
 			else if (theFrequency > 21450) ReturnVal = "22-25 Mhz";
-			else if (theFrequency > 21000) ReturnVal = "15m";
+			else if (theFrequency >= 21000) ReturnVal = "15m";
 			else if (theFrequency > 18168) ReturnVal = "18-21 MHz";
-			else if (theFrequency > 18068) ReturnVal = "17m";
+			else if (theFrequency >= 18068) ReturnVal = "17m";
 			else if (theFrequency > 14350) ReturnVal = "14-18 MHz";
-			else if (theFrequency > 14000) ReturnVal = "20m";
+			else if (theFrequency >= 14000) ReturnVal = "20m";
 			else if (theFrequency > 10150) ReturnVal = "10-14 MHz";
-			else if (theFrequency > 10100) ReturnVal = "30m";
+			else if (theFrequency >= 10100) ReturnVal = "30m";
 			else if (theFrequency >  7300) ReturnVal = "7-10 MHz";
-			else if (theFrequency >  7000) ReturnVal = "40m";
+			else if (theFrequency >= 7000) ReturnVal = "40m";
 			else if (theFrequency >  5405) ReturnVal = "5-7 MHz";
-			else if (theFrequency >  5330) ReturnVal = "60m";
+			else if (theFrequency >= 5330) ReturnVal = "60m";
 			else if (theFrequency >  4000) ReturnVal = "4-5 Mhz";
-			else if (theFrequency >  3500) ReturnVal = "80m";
+			else if (theFrequency >= 3500) ReturnVal = "80m";
 			else if (theFrequency >  3000) ReturnVal = "3 MHz";
 			else if (theFrequency >  C_Delay_MomentaryDisplay) ReturnVal = "2 MHz";
-			else if (theFrequency >  1800) ReturnVal = "160m";
+			else if (theFrequency >= 1800) ReturnVal = "160m";
 			else if (theFrequency >   500) ReturnVal = "AM BCST";
 			else if (theFrequency >  0) ReturnVal = "LF";
 			else ReturnVal = "N/A";

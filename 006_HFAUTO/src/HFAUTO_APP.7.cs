@@ -514,11 +514,10 @@ namespace HFAUTO
 			char theResponse = ' ';
 			string HexMessage = "";
 
-			// Byte 2 is read as a signed sequence number: values above 128 wrap negative, e.g. 200
-			// becomes -56 and 255 becomes -1, while 128 itself stays 128 because the test is
-			// strict.
+			// Byte 2 is read as a signed sequence number: values from 128 up wrap negative, e.g.
+			// 128 becomes -128, 200 becomes -56 and 255 becomes -1.
 			theSequenceNumber = Convert.ToInt32(theCommand[2]);
-			if (theSequenceNumber > 128) theSequenceNumber -= 256;
+			if (theSequenceNumber >= 128) theSequenceNumber -= 256;
 			theMessageSequenceNumber = Convert.ToInt32(theCommand[0]);
 			theResponse = Convert.ToChar(theCommand[1]);
 
@@ -753,16 +752,12 @@ namespace HFAUTO
 		{
 			L_FirmwareVersion.ForeColor = Color.White;
 			L_FirmwareVersion.BackColor = Color.Red;
-			// Message 0 takes no colour here, while the colours for slot 2 are set without text.
-			// The firmware warning depends on whatever else fills those slots.
 			m_Message[0] = "USING INCOMPATIBLE FIRMWARE VERSION - Possible Failure";
-			m_Message_ForeColor[1] = Color.White;
-			m_Message_BackColor[1] = Color.Red;
-			// The text asks for the current version, even though the branch was chosen by
-			// comparing against the minimum.
-			m_Message[1] = string.Format("Firmware Version {0} or Higher Must Be Installed", m_Firmware_Version_Current.ToString("F2"));
-			m_Message_ForeColor[2] = Color.Red;
-			m_Message_BackColor[2] = SystemColors.Control;
+			m_Message_ForeColor[0] = Color.White;
+			m_Message_BackColor[0] = Color.Red;
+			m_Message[1] = string.Format("Firmware Version {0} or Higher Must Be Installed", m_Firmware_Version_Minimum.ToString("F2"));
+			m_Message_ForeColor[1] = Color.Red;
+			m_Message_BackColor[1] = SystemColors.Control;
 
 			L_FirmwareComment.Text = "Incompatible Version?";
 			L_FirmwareComment.ForeColor = Color.White;
@@ -774,13 +769,11 @@ namespace HFAUTO
 			L_FirmwareVersion.ForeColor = Color.White;
 			L_FirmwareVersion.BackColor = Color.Red;
 			m_Message[0] = "USING INCOMPATIBLE FIRMWARE VERSION - Possible Function Errors";
-			m_Message_ForeColor[1] = Color.White;
-			m_Message_BackColor[1] = Color.Red;
-			// The text names the current version, even though the branch was chosen by comparing
-			// against the maximum.
-			m_Message[1] = string.Format("Firmware Version {0} or Lower Should Be Installed", m_Firmware_Version_Current.ToString("F2"));
-			m_Message_ForeColor[2] = Color.Red;
-			m_Message_BackColor[2] = SystemColors.Control;
+			m_Message_ForeColor[0] = Color.White;
+			m_Message_BackColor[0] = Color.Red;
+			m_Message[1] = string.Format("Firmware Version {0} or Lower Should Be Installed", m_Firmware_Version_Maximum.ToString("F2"));
+			m_Message_ForeColor[1] = Color.Red;
+			m_Message_BackColor[1] = SystemColors.Control;
 
 			L_FirmwareComment.Text = "Function Errors?";
 			L_FirmwareComment.ForeColor = Color.White;

@@ -212,15 +212,15 @@ namespace HFAUTO
 
             // Search for the Start of the Block 
             isBlockFound = false;
-            // Weather is matched by substring anywhere in the line, so an empty weather accepts
-            // the first line containing the antenna text. This depends on the list being sorted so
+            // Antenna and weather are matched as the line's first two fields, so an empty weather
+            // accepts the first line of the antenna. This depends on the list being sorted so
             // each antenna/weather block is contiguous.
             for (i = 0; i < m_ExternalMemory.Count; i++)
             {
                 theTemp = (string)m_ExternalMemory[i];
-                if (theTemp.Contains(theAntenna))
+                if (theTemp.StartsWith(theAntenna + ","))
                 {
-                    if (theWeather == string.Empty || theTemp.Contains(theWeather))
+                    if (theWeather == string.Empty || theTemp.StartsWith(theAntenna + "," + theWeather + ","))
                     {
                         isBlockFound = true;
                         break;
@@ -477,11 +477,11 @@ namespace HFAUTO
                 theTemp = (string)m_ExternalMemory[i];
 
                 // Check for Antenna Match
-                if (theAntenna.Length > 0 && !theTemp.Contains(theAntenna))
+                if (theAntenna.Length > 0 && !theTemp.StartsWith(theAntenna + ","))
                     continue;
 
                 // Check for Weather Match
-                if (theWeather.Length > 0 && !theTemp.Contains(theWeather))
+                if (theWeather.Length > 0 && (theTemp + ",").Split(theStringDelimiter)[1] != theWeather)
                     continue;
 
                 // Parse to Extract the Frequency

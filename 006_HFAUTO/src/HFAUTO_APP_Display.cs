@@ -58,11 +58,13 @@ namespace HFAUTO
             Display_ATU();
             Display_DebugInfo();
             Display_UDP_Packet();
+            Send_UDP_Status();
             Display_Button_Store();
             Display_Button_Save();
             Display_Button_Erase();
             Display_Button_SYNC();
             Display_Button_CAT_CTRL();
+            Record_SWR_Chart();
             m_Timer_Display.Enabled = true;
         }
 
@@ -536,7 +538,7 @@ namespace HFAUTO
                 m_HFAUTO.m_Data.m_CommandCount_1, m_HFAUTO.m_Data.m_CommandCount_2, m_HFAUTO.m_Data.m_CommandCount_3));
             debugInfo.Append(string.Format(
                 "   DISABLE={0}, ENABLE={1}\r\n",
-                m_HFAUTO.m_Data.m_CommandCount_j, m_HFAUTO.m_Data.m_CommandCount_k));
+                m_HFAUTO.m_Data.m_CommandCount_k, m_HFAUTO.m_Data.m_CommandCount_j));
             debugInfo.Append(string.Format(
                 "   REQ MAX={0}, REQ CUR={1}, STORE={2}\r\n",
                 m_HFAUTO.m_Data.m_CommandCount_l, m_HFAUTO.m_Data.m_CommandCount_v, m_HFAUTO.m_Data.m_CommandCount_r));

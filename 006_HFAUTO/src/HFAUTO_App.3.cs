@@ -151,10 +151,9 @@ namespace HFAUTO
         {
             var returnValue = true;
 
-            // Check_Component_Counts_Changed also stores the new counts as the previous ones.
-            // Calling it anywhere else in the same poll makes this call see no change, so the
-            // order of calls matters.
-            if (Check_Component_Counts_Changed()) 
+            // Timeout_Apply_Sync has already compared the counts in this poll (the compare stores
+            // the new counts as the previous ones), so the flag it refreshed tells of a change.
+            if (m_Component_Counts_Changed) 
             {
                 m_Timeout_Counter_Components_Moving = m_Timeout_Limit_SYNC / m_PollingInterval_MotionControl;
             }
@@ -179,9 +178,8 @@ namespace HFAUTO
         /// </summary>
         private bool Timeout_Apply_Sync()
         {
-            // Both checks run first to refresh the flags tested below. This also overwrites the
-            // stored previous counts, which affects a later Components_Moving_Apply in the same
-            // poll.
+            // Both checks run first to refresh the flags tested below; Components_Moving_Apply
+            // later in the same poll reads the counts-changed flag refreshed here.
             Check_Component_Counts_Changed();
             Check_Component_Move_In_Progress();
 
@@ -300,10 +298,7 @@ namespace HFAUTO
             returnValue &= ConfigLoad_Section_Antennas_Names();
             returnValue &= ConfigLoad_Section_Antennas_PortAssignments();
             returnValue &= ConfigLoad_Section_Bands();
-            // Assignment, not &=: the result of every load step above is discarded and the method
-            // reports only whether the network lists are valid. A failed section load is not seen
-            // by the caller unless this line changes.
-            returnValue = Validate_Parameters_Network();
+            returnValue &= Validate_Parameters_Network();
             m_ConfigIsLoading = false;
 
             return returnValue;
@@ -341,13 +336,12 @@ namespace HFAUTO
         {
             bool returnValue = true;
 
-            // The flag is set again after the base save rather than cleared, so it stays true once
-            // a data save has run.
+            // Raised for the length of the data save.
             m_ConfigIsLoading = true;
 
             returnValue &= base.ConfigSave_Data();
 
-            m_ConfigIsLoading = true;
+            m_ConfigIsLoading = false;
 
             return returnValue;
         }
@@ -629,8 +623,9 @@ namespace HFAUTO
             m_HFAUTO.m_Data.m_Timeout_Limit_ATU = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_ATU), m_HFAUTO.m_Data.m_Timeout_Limit_ATU);
 
             // Turned into display ticks at load time: 3000 ms at a 250 ms display interval gives
-            // 12. A zero display interval throws here.
-            m_Timeout_PowerPeak = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_PowerPeak), m_Timeout_PowerPeak) / m_Polling_Interval_Display;
+            // 12. A missing entry falls back to the default 3000 ms, not to the field, which
+            // already holds ticks. A zero display interval throws here.
+            m_Timeout_PowerPeak = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_PowerPeak), 3000) / m_Polling_Interval_Display;
            
             // These delays fall back to the shared default when their entry is missing, not to
             // their current field value.

@@ -111,8 +111,8 @@ namespace HFAUTO
 
                 ArrayList theFields = IniConfigFile.Get_Entry_Fields(ref theEntry);
 
-                String theIPAddressPort = (theFields.Count >= 0) ? (String)theFields[0] : "";
-                String theIPPort = (theFields.Count >= 1) ? (String)theFields[1] : "";
+                String theIPAddressPort = (theFields.Count >= 1) ? (String)theFields[0] : "";
+                String theIPPort = (theFields.Count >= 2) ? (String)theFields[1] : "";
                 // A value with no colon yields the whole text as the address and an empty port.
                 String[] theIPPortFields = theIPPort.Split(':');// address:port
 
@@ -123,7 +123,7 @@ namespace HFAUTO
                 String theComment = (theFields.Count >= 3) ? (string)theFields[theFields.Count - 1] : "";
                 theComment = theComment.Trim();
 
-                DG_Broadcast_Address.Rows.Add(theIPAddress, theIPPortNr, theComment);
+                HFAUTO_APP.Add_DataGrid_Row(DG_Broadcast_Address, theIPAddress, theIPPortNr, theComment);
 
             }
         }
@@ -144,13 +144,13 @@ namespace HFAUTO
 
                 ArrayList theFields = IniConfigFile.Get_Entry_Fields(ref theEntry);
 
-                String theComment = (theFields.Count >= 0) ? (string)theFields[theFields.Count - 1] : "";
+                String theComment = (theFields.Count >= 1) ? (string)theFields[theFields.Count - 1] : "";
                 theComment = theComment.Trim();
 
                 for (int j = 1; j < theFields.Count - 1; j++)
                 {
                     String theIPPort = (String)theFields[j];
-                    DG_Receive_Ports.Rows.Add(theIPPort, theComment);
+                    HFAUTO_APP.Add_DataGrid_Row(DG_Receive_Ports, theIPPort, theComment);
                 }
             }
         }
@@ -170,21 +170,16 @@ namespace HFAUTO
 
                 ArrayList theFields = IniConfigFile.Get_Entry_Fields(ref theEntry);
 
-                for (int j = 1; j < theFields.Count - 1; j++)
+                // One row an entry: field 0 is the parameter name, the fields between it and the last
+                // are its value and the last field is the comment.
                 {
-                    if (theFields.Count < 1)// Minimum of 1 Field
-                    {
-                        continue;
-                    }
-
-                    // Field 0 is the parameter name, field 1 its value and field 2 the comment.
                     String theParmName = (string)theFields[0];
 
-                    String theParmValue = (string)theFields[1];
-                    String theComment = (string)theFields[2];
+                    String theParmValue = string.Join(" ", theFields.GetRange(1, Math.Max(0, theFields.Count - 2)).ToArray());
+                    String theComment = (theFields.Count >= 2) ? (string)theFields[theFields.Count - 1] : "";
                     theComment = theComment.Trim();
 
-                    DG_User_CAT_Packet.Rows.Add(theParmName, theParmValue, theComment);
+                    HFAUTO_APP.Add_DataGrid_Row(DG_User_CAT_Packet, theParmName, theParmValue, theComment);
                 }
             }
         }
@@ -1170,12 +1165,13 @@ namespace HFAUTO
             // 
             this.DG_Broadcast_Address.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.DG_Broadcast_Address.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.DG_Broadcast_Address.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.DG_Broadcast_Address.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.COL_BCST_Address,
             this.COL_BCST_Port,
             this.COL_BCST_Comment});
+            // Set once the columns exist: Mono's grid sizes the cells of the new-row line as each column is added.
+            this.DG_Broadcast_Address.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.DG_Broadcast_Address.Location = new System.Drawing.Point(12, 51);
             this.DG_Broadcast_Address.Name = "DG_Broadcast_Address";
             this.DG_Broadcast_Address.Size = new System.Drawing.Size(510, 163);

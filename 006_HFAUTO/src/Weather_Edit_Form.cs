@@ -96,7 +96,7 @@ namespace HFAUTO
                 string wValueComment = (string)wEntryFields[2];
                 wValueComment = wValueComment.Trim();
 
-                DG_Weather_Conditions.Rows.Add(wValueName, wValueComment);
+                HFAUTO_APP.Add_DataGrid_Row(DG_Weather_Conditions, wValueName, wValueComment);
             }
         }
 

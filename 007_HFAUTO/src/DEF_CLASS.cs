@@ -12,7 +12,7 @@ namespace HFAUTO
             Value  = theInitialValue;
             }
 
-        public String ToString()
+        public override string ToString()
             {
             // BLANK and N_A are written in their display forms, "" and "N/A". Parse maps these
             // back, so the two methods must change together.
@@ -80,7 +80,7 @@ namespace HFAUTO
             Value  = theInitialValue;
             }
 
-        public String ToString()
+        public override string ToString()
             {
             String result = Value.ToString();
             return result;
@@ -116,7 +116,7 @@ namespace HFAUTO
             Value  = theInitialValue;
             }
 
-        public String ToString()
+        public override string ToString()
             {
             String result = Value.ToString();
             return result;
@@ -147,7 +147,7 @@ namespace HFAUTO
             Value  = theInitialValue;
             }
 
-        public String ToString()
+        public override string ToString()
             {
             String result = Value.ToString();
             return result;
@@ -185,7 +185,7 @@ namespace HFAUTO
             Value = theInitialValue;
             }
 
-        public String ToString()
+        public override string ToString()
             {
             String result = Value.ToString();
             return result;
@@ -218,7 +218,7 @@ namespace HFAUTO
             Value = theInitialValue;
             }
 
-        public String ToString()
+        public override string ToString()
             {
             String result = Value.ToString();
             return result;
@@ -251,7 +251,7 @@ namespace HFAUTO
             Value = theInitialValue;
             }
 
-        public String ToString()
+        public override string ToString()
             {
             String result = Value.ToString();
             return result;
@@ -287,7 +287,7 @@ namespace HFAUTO
             Value = theInitialValue;
             }
 
-        public String ToString()
+        public override string ToString()
             {
             String result = Value.ToString();
             return result;
@@ -325,7 +325,7 @@ namespace HFAUTO
             Value = theInitialValue;
             }
 
-        public String ToString()
+        public override string ToString()
             {
             String result = Value.ToString();
             return result;
@@ -362,7 +362,7 @@ namespace HFAUTO
             Value = Enum.UNKNOWN;
             }
 
-        public String ToString()
+        public override string ToString()
             {
             String result = Value.ToString();
             return result;
@@ -406,7 +406,7 @@ namespace HFAUTO
             Value = Enum.UNKNOWN;
             }
 
-        public String ToString()
+        public override string ToString()
             {
             String result = Value.ToString();
             return result;

@@ -35,6 +35,11 @@
 // Framing: a message starts with 'W' or 'Y'; other leading bytes are dropped and counted once per run as a sync
 // loss. A 13-byte frame with a bad checksum counts as a checksum error of its kind and only its first byte is
 // dropped, so the framing resynchronises on the next header.
+//
+// Diagnostics (m_Data): m_CK_RECV_W / m_CK_RECV_Y show the last W / Y in hex (m_MessageHexDisplay1/2);
+// m_RECV_DATA, m_RECV_BUFFER and m_RECV_MESSAGES write each block read, the framing buffer left after each block and
+// each framed message in hex to the trace listeners (as m_Cmds does for the commands sent). Each one-shot
+// (m_RECV_W_OneShot, m_RECV_Data_OneShot, ...) shows or writes the next one once.
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -103,7 +108,7 @@ namespace HFAUTO
         private const byte C_Header_Y = (byte)'Y';
         private const int C_Message_Length = 13;
         private const int C_Wait_Tuner_ms = 300;        // longest wait for the W that follows a button command
-        private const int C_Wait_Reply_ms = 500;        // longest wait for the 'v' reply of Check_Version2_Hardware
+        private const int C_Wait_Reply_ms = 2000;       // longest wait for the 'v' reply of Check_Version2_Hardware (ends at the reply)
         private const int C_Status_Hold_ms = 250;       // a DONE status is held this long before READY
         private const int C_Default_Poll_ms = 50;       // motion poll interval used when none is known
         private const int C_Setup_Walk_Max = 34;        // Select presses that visit every setup item
@@ -561,6 +566,11 @@ namespace HFAUTO
                 Array.Copy(theBuffer, theBlock, theCount);
                 m_Data.m_Serial_IO_Events++;
                 m_Data.m_TotalByteCount += theCount;
+                if (m_Data.m_RECV_DATA || m_Data.m_RECV_Data_OneShot)
+                {
+                    m_Data.m_RECV_Data_OneShot = false;
+                    TraceHex("RX DATA", theBlock, theCount);
+                }
                 m_Data.m_CK_RX_QUEUE_Flag = true;
                 lock (m_Queue_Buffer)
                 {
@@ -569,6 +579,11 @@ namespace HFAUTO
                 }
                 m_BufferEvent.Set();
             }
+        }
+
+        private void TraceHex(string theWhat, byte[] theBytes, int theLength)
+        {
+            System.Diagnostics.Trace.WriteLine(string.Format("HFAUTO {0}: {1}", theWhat, BitConverter.ToString(theBytes, 0, theLength).Replace('-', ' ')));
         }
 
         private void TrackQueue(Queue<byte[]> theQueue, ref long theMaxCount, ref long theResetCount)
@@ -595,9 +610,12 @@ namespace HFAUTO
                         theBlock = m_Queue_Buffer.Dequeue();
                     }
                     m_Data.m_BufferCount++;
-                    m_Data.m_RECV_Buffer_OneShot = false;
-                    m_Data.m_RECV_Data_OneShot = false;
                     int theMessages = Frame(theBlock);
+                    if (m_Data.m_RECV_BUFFER || m_Data.m_RECV_Buffer_OneShot)
+                    {
+                        m_Data.m_RECV_Buffer_OneShot = false;
+                        TraceHex(string.Format("RX BUFFER {0} messages, left", theMessages), m_Framing.ToArray(), m_Framing.Count);
+                    }
                     if (theMessages == 0) m_Data.m_SIO_Timer_Events_NoMessages++;
                     else if (theMessages > 1) m_Data.m_SIO_Timer_Events_MultipleMessages++;
                     while (true)
@@ -607,6 +625,11 @@ namespace HFAUTO
                         {
                             if (m_Queue_Message.Count == 0) break;
                             theMessage = m_Queue_Message.Dequeue();
+                        }
+                        if (m_Data.m_RECV_MESSAGES || m_Data.m_RECV_Message_OneShot)
+                        {
+                            m_Data.m_RECV_Message_OneShot = false;
+                            TraceHex("RX MESSAGE", theMessage, theMessage.Length);
                         }
                         try
                         {
@@ -680,7 +703,6 @@ namespace HFAUTO
             Array.Copy(theMessage, m_Data.m_HFAUTO_Message, C_Message_Length);
             m_LastMessageTime = DateTime.UtcNow;
             m_Data.m_ResponseCount_Total++;
-            m_Data.m_RECV_Message_OneShot = false;
             // Any message proves the tuner is there: reload its availability counter, counted in motion-poll ticks
             // like the application's own Timeout_Reset_ATU (the display interval stands in for the motion interval;
             // both default to 50 ms).

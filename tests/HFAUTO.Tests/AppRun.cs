@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,6 +15,9 @@ namespace HFAUTO.Tests
     /// </summary>
     public static class AppRun
     {
+        /// <summary>The repository folder, for the stand-ins in stubs/.</summary>
+        public static string Repository => Environment.GetEnvironmentVariable("HFAUTO_REPO");
+
         public static string TunerPort => Environment.GetEnvironmentVariable("HFAUTO_TEST_PORT") ?? "/dev/ttyUSB7";
 
         /// <summary>A new settings folder with the shipped HFAUTO.ini; returns the path of that file.</summary>
@@ -29,6 +33,7 @@ namespace HFAUTO.Tests
 
         public static HFAUTO_APP Start()
         {
+            Application.ThreadException += (o, e) => File.AppendAllText("/tmp/app_exceptions.txt", e.Exception + "\n");
             HFAUTO_APP theApp = new HFAUTO_APP(new string[0]);
             theApp.Show();
             Pump(1500);
@@ -70,8 +75,44 @@ namespace HFAUTO.Tests
 
         public static HFAUTO Driver(HFAUTO_APP theApp) => (HFAUTO)Get(theApp, "m_HFAUTO");
 
+        /// <summary>The open form of the given type, e.g. an editor the Tools menu opened.</summary>
+        public static T OpenForm<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().LastOrDefault();
+        }
+
+        /// <summary>
+        /// Answers the next modal dialog (file dialog, message box, ERASE dialog) as a user would: types the
+        /// file name into its name box when one is given, then presses the button with that text.
+        /// </summary>
+        public static void Answer(string theButton, string theFileName = null, Action<Form> theFill = null)
+        {
+            System.Windows.Forms.Timer theTimer = new System.Windows.Forms.Timer { Interval = 200 };
+            theTimer.Tick += (o, e) =>
+            {
+                Form theDialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (theDialog == null) return;
+                theTimer.Stop();
+                if (theFileName != null) All<ComboBox>(theDialog).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = theFileName;
+                theFill?.Invoke(theDialog);
+                All<Button>(theDialog).First(b => b.Text.Replace("&", "") == theButton).PerformClick();
+            };
+            theTimer.Start();
+        }
+
+        private static System.Collections.Generic.IEnumerable<T> All<T>(Control theParent) where T : Control
+        {
+            foreach (Control theChild in theParent.Controls)
+            {
+                if (theChild is T) yield return (T)theChild;
+                foreach (T theInner in All<T>(theChild)) yield return theInner;
+            }
+        }
+
+        /// <summary>Closes the window and every other form the test left open.</summary>
         public static void Close(Form theForm)
         {
+            foreach (Form theOther in Application.OpenForms.Cast<Form>().Where(f => f != theForm).ToList()) theOther.Close();
             theForm.Close();
             Pump(300);
         }
