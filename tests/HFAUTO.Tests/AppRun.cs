@@ -33,7 +33,6 @@ namespace HFAUTO.Tests
 
         public static HFAUTO_APP Start()
         {
-            Application.ThreadException += (o, e) => File.AppendAllText("/tmp/app_exceptions.txt", e.Exception + "\n");
             HFAUTO_APP theApp = new HFAUTO_APP(new string[0]);
             theApp.Show();
             Pump(1500);
