@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Builds HFAUTO, starts the tuner stand-in on a pseudo-terminal and starts the program on the display (Xvfb :99 when
 # there is none). Pick the printed serial port in the window's Serial Port box, then press Disconnected to connect.
-# [Options] Browser, Editor and SpreadSheet of the settings file are pointed at stubs/open.exe.
+# [Options] Browser, Editor and SpreadSheet of the settings file are pointed at stubs/open.exe. The driver's trace
+# lines (REC DATA / BUF / MSG, the Recv one-shots, the commands sent) go to the console.
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build HFAUTO.csproj -v q -nologo
@@ -18,4 +19,4 @@ if [ -z "${DISPLAY:-}" ]; then
     export DISPLAY=:99
     sleep 1
 fi
-LD_PRELOAD="$PWD/stubs/serial_shim.so" MONO_IOMAP=all mono bin/Debug/net48/HFAUTO.exe "$@"
+LD_PRELOAD="$PWD/stubs/serial_shim.so" MONO_IOMAP=all MONO_TRACE_LISTENER=Console.Error mono bin/Debug/net48/HFAUTO.exe "$@"

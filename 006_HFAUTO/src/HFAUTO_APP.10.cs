@@ -672,7 +672,7 @@ namespace HFAUTO
 
         private void B_ADJUST_Click(object sender, EventArgs e)
         {
-            string theAdjustEnabled = m_Adjust_Enabled ? "Enable " : "Disable ";
+            string theAdjustEnabled = m_Adjust_Enabled ? "Disable " : "Enable ";
             string theFunctionName = theAdjustEnabled + "AutoTune Solution Adjustment";
             string return_error1 = "";
             string return_error2 = "";

@@ -348,7 +348,7 @@ namespace HFAUTO
 			m_HFAUTO.m_Data.m_Setup_Display_SWR_or_TX = new Display_SWR_or_TX(Display_SWR_or_TX.Enum.SWR); 
 			m_HFAUTO.m_Data.m_SetupStepperSpeed.Value = StepperSpeed.Enum.MED;
 			
-			m_HFAUTO.m_Data.m_SetupAutoAntennaSwitchEnabled.Value = OnOff.Enum.ON;
+			m_HFAUTO.m_Data.m_SetupAutoAntennaSwitchEnabled.Value = OnOff.Enum.OFF;
 			
 			m_HFAUTO.m_Data.m_SetupAntenna160 = 1;
 			m_HFAUTO.m_Data.m_SetupAntenna80 = 2;

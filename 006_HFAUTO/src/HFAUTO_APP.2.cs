@@ -98,7 +98,9 @@ namespace HFAUTO
 
             m_Adjust_Enabled = false;
             m_Adjust_Finished = true;
-            // Clearing the cancel flag here keeps the next run from aborting at its first check.
+            // A cancelled run is reported as such to ThreadComplete_Adjust. Clearing the cancel
+            // flag here keeps the next run from aborting at its first check.
+            e.Cancel = m_CancelThread;
             m_CancelThread = false;
 
         }

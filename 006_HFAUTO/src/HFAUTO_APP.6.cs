@@ -313,9 +313,10 @@ namespace HFAUTO
 
 			// These checks look for a crossing of the MARS setup frequency between the CAT and
 			// tuner values, in either direction. They also look for a jump larger than the GOTO-F
-			// threshold. Any of these sets the extra inductor event. A threshold of 0 or less
-			// turns off the distance test. The event is only ever set here, never cleared.
-			if (CAT_TX_Frequency != HFAUTO_Frequency)
+			// threshold. Any of these sets the extra inductor event, but only while there is a
+			// CAT frequency. A threshold of 0 or less turns off the distance test. The event is
+			// only ever set here, never cleared.
+			if (CAT_TX_Frequency > 0 && CAT_TX_Frequency != HFAUTO_Frequency)
 			{
 				if ((CAT_TX_Frequency > m_HFAUTO.m_Data.m_Setup_MARS_Frequency) && !(HFAUTO_Frequency > m_HFAUTO.m_Data.m_Setup_MARS_Frequency))
 				{

@@ -443,16 +443,16 @@ namespace HFAUTO
 
 		private void Display_PWR_SWR()
 		{
-			// Unchecked scales to the held peak. Checked uses the tuner's own range, falling back
-			// to the peak when the tuner reports zero or less. Indeterminate scales to the
-			// configured maximum power.
+			// Unchecked scales to the held peak. Checked uses the tuner's own range in watts (its
+			// range codes 0, 1 and 2 are 15, 120 and 1500 W), falling back to the peak for any
+			// other code. Indeterminate scales to the configured maximum power.
 			switch (m_CK_PWR_RANGE_CheckState)
 			{
 				case CheckState.Unchecked:
 					m_PowerRange = CalculatePowerRange(m_Power_Peak);
 					break;
 				case CheckState.Checked:
-					if (m_HFAUTO.m_Data.m_PowerRange <= 0) m_PowerRange = CalculatePowerRange(m_Power_Peak); else m_PowerRange = m_HFAUTO.m_Data.m_PowerRange; 
+					if (m_HFAUTO.m_Data.m_PowerRange < 0 || m_HFAUTO.m_Data.m_PowerRange > 2) m_PowerRange = CalculatePowerRange(m_Power_Peak); else m_PowerRange = new[] { 15, 120, 1500 }[m_HFAUTO.m_Data.m_PowerRange];
 					break;
 				case CheckState.Indeterminate:
 					m_PowerRange = CalculatePowerRange((int)m_MAX_PWR);

@@ -627,6 +627,18 @@ namespace HFAUTO
         }
 
         //**********************************************************************************
+        // STBY / OPER: the AUTO SWR state, and the RTS line that Set_AMP_PTT drives
+        //**********************************************************************************
+        private void Display_Button_STBY_OPER()
+        {
+            m_AUTO_SWR_Status.GetProperties();
+            B_STBY_OPER.Text = m_AUTO_SWR_Status.m_Caption;
+            B_STBY_OPER.ForeColor = m_AUTO_SWR_Status.m_ForeColor;
+            B_STBY_OPER.BackColor = m_AUTO_SWR_Status.m_BackColor;
+            L_AMP_PTT.Text = m_HFAUTO.m_Data.m_SerialPort.RtsEnable ? "PTT↑" : "PTT↓";
+        }
+
+        //**********************************************************************************
         // CAT Control
         //**********************************************************************************
         private void Display_Button_CAT_CTRL()

@@ -64,6 +64,7 @@ namespace HFAUTO
             Display_Button_Erase();
             Display_Button_SYNC();
             Display_Button_CAT_CTRL();
+            Display_Button_STBY_OPER();
             Record_SWR_Chart();
             m_Timer_Display.Enabled = true;
         }

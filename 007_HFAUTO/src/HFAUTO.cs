@@ -960,8 +960,8 @@ namespace HFAUTO
 
         /// <summary>
         /// Status byte of every message. RF power: SUCCESS while RF is measured, DONE when it stops, READY after the
-        /// hold time. Auto-tune: WRKG while the tuner tunes; a Y e makes it DONE (see DecodeY), then READY after the
-        /// hold time; a tune that ends without a Y e (messages off) goes straight back to READY.
+        /// hold time. Auto-tune: WRKG while the tuner tunes; DONE when the status leaves 'A' or a Y e comes (see
+        /// DecodeY), so the end of a tune is seen with the asynchronous messages off too; READY after the hold time.
         /// </summary>
         private void DecodeStatus(byte theStatus)
         {
@@ -988,6 +988,12 @@ namespace HFAUTO
             if (theStatus == (byte)'A')
             {
                 m_Data.m_Status_AutoTune.Value = OP_Status.Enum.WRKG;
+            }
+            else if (m_Data.m_Status_AutoTune.Value == OP_Status.Enum.WRKG)
+            {
+                m_Data.m_Status_AutoTune.Value = OP_Status.Enum.DONE;
+                m_Data.m_AutoTuneDone = true;
+                m_AutoTuneDoneTime = theNow;
             }
             else if ((m_Data.m_Status_AutoTune.Value != OP_Status.Enum.DONE) || ((theNow - m_AutoTuneDoneTime).TotalMilliseconds >= C_Status_Hold_ms))
             {

@@ -25,14 +25,19 @@ namespace HFAUTO.Tests
             Assert.False(AppRun.Find<Label>(theApp, "L_Setup_AutoStore").Visible);
             Assert.False(AppRun.Find<Label>(theApp, "L_Message0").Visible);
             Assert.True(AppRun.Find<Button>(theApp, "B_AUTO").Visible);
+            AppRun.Find<RadioButton>(theApp, "RB_AUTO").Checked = true;
             AppRun.Close(theApp);
 
             Assert.Equal("Beginner", new IniConfigFile(theIni, false).GetParameter("Function", "UserLevel"));
+            Assert.Equal("AUTO", new IniConfigFile(theIni, false).GetParameter("Function", "Antenna.Method.Selection"));
             Assert.Equal("BYPASS", new IniConfigFile(theIni, false).GetParameter("HFAUTO", "HFAUTO.MODE"));
 
             theApp = AppRun.Start();
             Assert.Equal("Beginner", AppRun.Find<ComboBox>(theApp, "CB_UserLevel").Text);
+            // Before any tuner reports, the saved antenna selection method is the one shown and used.
+            Assert.True(AppRun.Find<RadioButton>(theApp, "RB_AUTO").Checked);
             AppRun.Close(theApp);
+            Assert.Equal("AUTO", new IniConfigFile(theIni, false).GetParameter("Function", "Antenna.Method.Selection"));
         }
 
         [Fact]

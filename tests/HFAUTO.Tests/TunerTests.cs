@@ -194,8 +194,11 @@ namespace HFAUTO.Tests
 
             SetValue(theApp, "B_SetFrequency", "7100");
             Assert.True(AppRun.Pump(8000, () => theDriver.m_Data.m_Frequency == 7100 && AppRun.Get(theApp, "m_MoveStatus_Frequency").ToString() == "DONE"));
+            // Without a CAT frequency a C or L move is made as it is, with no auto-tune before it.
+            long theTunes = theDriver.m_Data.m_CommandCount_a + theDriver.m_Data.m_CommandCount_t;
             SetValue(theApp, "B_SetCapacitor", "100");
             Assert.True(AppRun.Pump(8000, () => theDriver.m_Data.m_Capacitor == 100 && theDriver.m_Data.m_Status_CapacitorCurrentCount == 100));
+            Assert.Equal(theTunes, theDriver.m_Data.m_CommandCount_a + theDriver.m_Data.m_CommandCount_t);
             SetValue(theApp, "B_SetInductor", "400");
             Assert.True(AppRun.Pump(8000, () => theDriver.m_Data.m_Inductor == 400 && theDriver.m_Data.m_Status_InductorCurrentCount == 400));
 
@@ -242,9 +245,18 @@ namespace HFAUTO.Tests
             Assert.True(AppRun.Pump(2000, () => theDriver.m_Data.m_SWR > 2.0));
             double theStart = theDriver.m_Data.m_SWR;
 
+            // A second press cancels: the run ends as an abort.
+            Click(theApp, "B_ADJUST");
+            Assert.Equal("Enable AutoTune Solution Adjustment", StatusText(theApp, "L_STD_APP_Function"));
+            Click(theApp, "B_ADJUST");
+            Assert.Equal("Disable AutoTune Solution Adjustment", StatusText(theApp, "L_STD_APP_Function"));
+            Assert.True(AppRun.Pump(10000, () => StatusText(theApp) == "ABORT ADJUST"), StatusText(theApp));
+            Assert.True(AppRun.Pump(5000, () => !(bool)AppRun.Get(theApp, "m_Adjust_Enabled")));
+
             Click(theApp, "B_ADJUST");
             Assert.True(AppRun.Pump(60000, () => (bool)AppRun.Get(theApp, "m_Adjust_Finished") && !(bool)AppRun.Get(theApp, "m_Adjust_Enabled")));
             Assert.True((bool)AppRun.Get(theApp, "m_TuningSolutionSuccessful"));
+            Assert.True(AppRun.Pump(5000, () => StatusText(theApp) == "FINISHED ADJUST"), StatusText(theApp));
             Assert.True(theDriver.m_Data.m_SWR < 1.2, "SWR " + theStart + " -> " + theDriver.m_Data.m_SWR);
             Assert.NotEqual(330, theDriver.m_Data.m_Inductor);
             Assert.NotEqual(110, theDriver.m_Data.m_Capacitor);
@@ -275,14 +287,22 @@ namespace HFAUTO.Tests
                 Assert.True(AppRun.Pump(8000, () => theDriver.m_Data.m_Status_InductorCurrentCount == 330));
                 Func<string> theStatus = () => AppRun.Get(theApp, "m_AUTO_SWR_Status").ToString();
 
-                // STBY / OPER: the RTS line enables the amplifier's PTT only in OPER (RTS low).
+                // STBY / OPER: the RTS line enables the amplifier's PTT only in OPER (RTS low). The button shows
+                // the state, the PTT label the line.
+                Button theButton = AppRun.Find<Button>(theApp, "B_STBY_OPER");
+                Func<string, string, bool> theShown = (theCaption, thePTT) =>
+                    AppRun.Pump(1000, () => theButton.Text == theCaption && AppRun.Find<Label>(theApp, "L_AMP_PTT").Text == thePTT);
                 Assert.Equal("RTS=1 DTR=0", File.ReadAllText(theLines).Trim());
+                Assert.True(theShown("STBY", "PTT↑"));
                 Click(theApp, "B_STBY_OPER");
                 Assert.Equal("OPER", theStatus());
                 Assert.Equal("RTS=0 DTR=0", File.ReadAllText(theLines).Trim());
+                Assert.True(theShown("OPER", "PTT↓"));
+                Assert.Equal(System.Drawing.Color.Red, theButton.BackColor);
                 Click(theApp, "B_STBY_OPER");
                 Assert.Equal("STBY", theStatus());
                 Assert.Equal("RTS=1 DTR=0", File.ReadAllText(theLines).Trim());
+                Assert.True(theShown("STBY", "PTT↑"));
                 Click(theApp, "B_STBY_OPER");
 
                 // AUTO SWR: a high SWR under power makes the tuner AUTO tune, then MANUAL and OPER again.
@@ -322,9 +342,8 @@ namespace HFAUTO.Tests
             Click(theApp, "B_1");
             SetValue(theApp, "B_SetCapacitor", "90");
             Assert.True(AppRun.Pump(8000, () => theDriver.m_Data.m_Status_CapacitorCurrentCount == 90));
-            Click(theApp, "B_EnableAutotuneResponse");
-            Assert.Equal("Enable Autotune Response", StatusText(theApp, "L_STD_APP_Function"));
-            Assert.True(AppRun.Pump(1000, () => theDriver.m_Data.m_Status_Unsolicited_Messages.Value == OP_Status.Enum.ENABLED));
+            // A connect leaves the tuner's asynchronous messages off: the end of the tune is seen in its status.
+            Assert.Equal(OP_Status.Enum.DISABLED, theDriver.m_Data.m_Status_Unsolicited_Messages.Value);
             Check(theApp, "CK_AUTO_SAVE", true);
             Check(theApp, "CK_HFAUTO_FREQ", true);
             Mode(theApp, "B_AUTO", HFAUTO_Mode.Enum.AUTO);
@@ -334,8 +353,25 @@ namespace HFAUTO.Tests
             string theEntry = (string)((System.Collections.ArrayList)AppRun.Get(theApp, "m_ExternalMemory"))[0];
             Assert.StartsWith("Dipole,DRY,14200," + theDriver.m_Data.m_Status_InductorCurrentCount + "," + theDriver.m_Data.m_Status_CapacitorCurrentCount + ",", theEntry);
             Assert.True(theDriver.m_Data.m_SWR < 1.3);
+            Assert.Equal(0, theDriver.m_Data.m_ResponseCount_Y_e);
             Key(0, 14200);
             Mode(theApp, "B_MANUAL", HFAUTO_Mode.Enum.MANUAL);
+
+            Click(theApp, "B_EnableAutotuneResponse");
+            Assert.Equal("Enable Autotune Response", StatusText(theApp, "L_STD_APP_Function"));
+            Assert.True(AppRun.Pump(1000, () => theDriver.m_Data.m_Status_Unsolicited_Messages.Value == OP_Status.Enum.ENABLED));
+        }
+
+        [Fact]
+        public void J15_PWR_Range_Scales_The_Power_Bar_To_The_Tuners_Range_In_Watts()
+        {
+            HFAUTO_APP theApp = StartConnected();
+            AppRun.Find<CheckBox>(theApp, "CK_PWR_RANGE").CheckState = CheckState.Checked;
+            Key(50, 14200);
+            Assert.True(AppRun.Pump(2000, () => (int)AppRun.Get(theApp, "m_PowerRange") == 120), AppRun.Get(theApp, "m_PowerRange").ToString());
+            Key(10, 14200);
+            Assert.True(AppRun.Pump(2000, () => (int)AppRun.Get(theApp, "m_PowerRange") == 15), AppRun.Get(theApp, "m_PowerRange").ToString());
+            Key(0, 14200);
         }
 
         [Fact]
