@@ -464,8 +464,10 @@ namespace HFAUTO
                 break;
 
                 // Reloading antennas also reloads bands and resets control events, because band
-                // data is loaded together with the antenna assignments.
+                // data is loaded together with the antenna assignments. A new antenna gets its
+                // [ActiveAntennas] entry first, so the list and the band search take it at once.
                 case "Antennas":
+                Initialize_ActiveAntennas();
                 ConfigLoad_Section_Antennas();
                 ConfigLoad_Section_Bands();
                 Set_Control_Events();

@@ -185,6 +185,7 @@ namespace HFAUTO
 			else
 			{
 				m_SWR_ChartActive = true;
+				m_SWR_Frequency_Previous = 0;	// a new recording starts with the current frequency
 				B_SWR.ForeColor = Color.White;
 				B_SWR.BackColor = Color.Green;
 

@@ -908,7 +908,7 @@ namespace HFAUTO
 			
 			System.Windows.Forms.SaveFileDialog lf_dialog = new System.Windows.Forms.SaveFileDialog();
 
-			lf_dialog.AddExtension     = false;
+			lf_dialog.AddExtension     = true;
             lf_dialog.CheckFileExists  = false;
             lf_dialog.CheckPathExists  = true;
             lf_dialog.DefaultExt       = "csv";
@@ -1009,7 +1009,7 @@ namespace HFAUTO
 			
 			System.Windows.Forms.SaveFileDialog lf_dialog = new System.Windows.Forms.SaveFileDialog();
 
-			lf_dialog.AddExtension     = false;
+			lf_dialog.AddExtension     = true;
             lf_dialog.CheckFileExists  = false;
             lf_dialog.CheckPathExists  = true;
             lf_dialog.DefaultExt       = "ini";

@@ -232,11 +232,10 @@ namespace HFAUTO
         {
             switch (theAntennaDisplayMethod.Value)
             {
-                // Only ALL and BEST also refresh the antenna display; an unknown value just checks
-                // the ALL button.
+                // An unknown value is shown as ALL.
                 case AntennaDisplayMethod.Enum.ALL: RB_ALL.Checked = true; Display_AvailableAntennas_All(); break;
                 case AntennaDisplayMethod.Enum.BEST: RB_BEST.Checked = true; Display_AvailableAntennas_Best(); break;
-                default: RB_ALL.Checked = true; break;
+                default: RB_ALL.Checked = true; Display_AvailableAntennas_All(); break;
             }
         }
 

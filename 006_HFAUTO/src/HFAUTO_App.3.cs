@@ -327,7 +327,8 @@ namespace HFAUTO
             returnValue &= ConfigSave_Section_Serial_IO();
             returnValue &= ConfigSave_Section_Timing();
             returnValue &= ConfigSave_Section_Function();
-            returnValue &= ExternalMemory_Save("");
+            // The external memory is held only while EXT MEM is on; unticking it saved the file.
+            if (m_CK_EXT_MEM) returnValue &= ExternalMemory_Save("");
 
             return returnValue;
         }

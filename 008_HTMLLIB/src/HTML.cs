@@ -34,7 +34,7 @@ namespace HTML_LIB
         //#########################################################################################
         public static AppErrorCode Get_HTTP( string theURL, ref string theHTML )
         {
-            // Never changed, so this method always reports CC_Okay, even when the download fails.
+            // CC_Error_Network when the download fails.
             AppErrorCode ReturnValue = AppErrorCode.CC_Okay;
             string URL = Add_HTTP_Prefix( theURL );
             string Result = "";
@@ -55,6 +55,7 @@ namespace HTML_LIB
                 // On failure theHTML holds the URL line followed by the exception text, trimmed,
                 // rather than page content.
                 Result += ex.Message + "\r\n";
+                ReturnValue = AppErrorCode.CC_Error_Network;
             }
 
             theHTML = Result.Trim();

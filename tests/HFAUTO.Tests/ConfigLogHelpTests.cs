@@ -32,7 +32,7 @@ namespace HFAUTO.Tests
             HFAUTO_APP theApp = AppRun.Start();
             ((Timer)AppRun.Get(theApp, "m_Timer_Display")).Enabled = false;
 
-            AppRun.Answer("Save", theExport);
+            AppRun.Answer("Save", Path.ChangeExtension(theExport, null));
             AppRun.Call(theApp, "Export_User_Sections", theApp, EventArgs.Empty);
             Assert.Equal("3", new IniConfigFile(theExport, false).GetParameter("Antennas", "Beam"));
 
@@ -113,6 +113,12 @@ namespace HFAUTO.Tests
             string theChart = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(theIni), "SWR"), "SWR Beam *.csv").Single();
             Assert.True(AppRun.Pump(2000, () => File.ReadAllLines(theChart).Length == 2));
             Assert.Equal(new[] { "Antenna, Frequency, SWR", "Beam, 7100, 1.50" }, File.ReadAllLines(theChart));
+
+            // Off and on again: the new recording starts with the current frequency.
+            AppRun.Find<Button>(theApp, "B_SWR").PerformClick();
+            AppRun.Find<Button>(theApp, "B_SWR").PerformClick();
+            Func<int> theRows = () => Directory.GetFiles(Path.GetDirectoryName(theChart), "SWR Beam *.csv").SelectMany(File.ReadAllLines).Count(theLine => theLine == "Beam, 7100, 1.50");
+            Assert.True(AppRun.Pump(2000, () => theRows() == 2));
             AppRun.Close(theApp);
         }
     }

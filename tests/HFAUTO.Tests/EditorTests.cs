@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 using INICFG_LIB;
 using Xunit;
@@ -28,9 +29,14 @@ namespace HFAUTO.Tests
             DataGridView theAntennas = AppRun.Find<DataGridView>(theForm, "DG_Antennas");
             Assert.Equal("Dipole", theAntennas.Rows[0].Cells[0].Value);
             HFAUTO_APP.Add_DataGrid_Row(theAntennas, "Loop", "2", "Small Loop");
+            AppRun.Find<DataGridView>(theForm, "DG_Bands").Rows[3].Cells[4].Value = "Loop";
             AppRun.Find<Button>(theForm, "B_SAVE_ANT").PerformClick();
             Assert.True(AppRun.Pump(2000, () => ((ArrayList)AppRun.Get(theApp, "m_ConfiguredAntennas")).Contains("Loop")));
             Assert.Equal("2", new IniConfigFile(theIni, false).GetParameter("Antennas", "Loop"));
+            // The new antenna is listed and chosen by its band at once.
+            Assert.Contains("Loop", AppRun.Find<CheckedListBox>(theApp, "CKLB_AvailableAntennas").Items.Cast<object>());
+            BandItem theBand = (BandItem)AppRun.Call(theApp, "Find_BandIndex_Frequency", 7150, "DRY", AppRun.Get(theApp, "m_BandList"));
+            Assert.Equal("Loop", theBand.AntennaName);
 
             theForm = Open<Antennas_Bands_Edit_Form>(theApp, "AntennasBandsSections_Edit");
             AppRun.Find<DataGridView>(theForm, "DG_Antennas").Rows[0].Cells[1].Value = "4";

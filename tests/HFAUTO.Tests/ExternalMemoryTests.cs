@@ -71,6 +71,16 @@ namespace HFAUTO.Tests
             AppRun.Close(theApp);
         }
 
+        [Fact]
+        public void Closing_With_EXT_MEM_Off_Leaves_The_File_As_Last_Saved()
+        {
+            HFAUTO_APP theApp = Start_With_Memory(out string theCsv, "Beam,DRY,14000,100,60,1.10", "Beam,DRY,14400,200,80,1.20");
+            AppRun.Find<CheckBox>(theApp, "CK_EXT_MEM").Checked = false;
+            AppRun.Close(theApp);
+            AppRun.Close(AppRun.Start());
+            Assert.Equal(new[] { "Beam,DRY,14000,100,60,1.10", "Beam,DRY,14400,200,80,1.20" }, File.ReadAllLines(theCsv));
+        }
+
         private static Control[] Controls_Of(Form theForm)
         {
             Control[] theControls = new Control[theForm.Controls.Count];
@@ -91,7 +101,7 @@ namespace HFAUTO.Tests
             Assert.Contains("ExternalMemory.csv", File.ReadAllText(theOpenLog));
 
             string theExport = Path.Combine(Path.GetDirectoryName(theCsv), "Export.csv");
-            AppRun.Answer("Save", theExport);
+            AppRun.Answer("Save", Path.ChangeExtension(theExport, null));
             AppRun.Call(theApp, "ExternalMemory_Export", theApp, EventArgs.Empty);
             Assert.Equal(File.ReadAllLines(theCsv), File.ReadAllLines(theExport));
 

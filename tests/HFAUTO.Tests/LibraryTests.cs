@@ -133,7 +133,7 @@ namespace HFAUTO.Tests
             Assert.Equal(AppErrorCode.CC_Error_Network, HTML.HTML_GetHttps(ref theError, string.Format("http://127.0.0.1:{0}/", theClosedPort)));
             Assert.StartsWith("URL=", theError);
             string theFailedPage = "";
-            HTML.Get_HTTP(string.Format("http://127.0.0.1:{0}/", theClosedPort), ref theFailedPage);
+            Assert.Equal(AppErrorCode.CC_Error_Network, HTML.Get_HTTP(string.Format("http://127.0.0.1:{0}/", theClosedPort), ref theFailedPage));
             Assert.StartsWith(string.Format("URL=http://127.0.0.1:{0}/\r\n", theClosedPort), theFailedPage);
         }
 
