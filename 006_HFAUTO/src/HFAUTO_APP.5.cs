@@ -232,9 +232,9 @@ namespace HFAUTO
         {
             switch (theAntennaDisplayMethod.Value)
             {
-                // An unknown value is shown as ALL.
-                case AntennaDisplayMethod.Enum.ALL: RB_ALL.Checked = true; Display_AvailableAntennas_All(); break;
                 case AntennaDisplayMethod.Enum.BEST: RB_BEST.Checked = true; Display_AvailableAntennas_Best(); break;
+                // An unknown value is shown as ALL.
+                case AntennaDisplayMethod.Enum.ALL:
                 default: RB_ALL.Checked = true; Display_AvailableAntennas_All(); break;
             }
         }

@@ -878,9 +878,7 @@ namespace HFAUTO
                 case 'e':
                     m_Data.m_ResponseCount_Y_e++;
                     SetCounts(theMessage);
-                    m_Data.m_Status_AutoTune.Value = OP_Status.Enum.DONE;
-                    m_Data.m_AutoTuneDone = true;
-                    m_AutoTuneDoneTime = DateTime.UtcNow;
+                    AutoTuneDone(DateTime.UtcNow);
                     m_Data.m_ErrorMessage = string.Format("AutoTune complete: SWR {0:F2}", Word(theMessage, 9) / 100.0);
                     break;
                 case 'j':
@@ -919,6 +917,14 @@ namespace HFAUTO
                 case 0: m_Data.m_ResponseCount_Y_12_0++; break;
                 default: m_Data.m_ResponseCount_Y_12++; break;
             }
+        }
+
+        /// <summary>The auto-tune has ended: DONE, held from this time until READY (see DecodeStatus).</summary>
+        private void AutoTuneDone(DateTime theTime)
+        {
+            m_Data.m_Status_AutoTune.Value = OP_Status.Enum.DONE;
+            m_Data.m_AutoTuneDone = true;
+            m_AutoTuneDoneTime = theTime;
         }
 
         private void SetCounts(byte[] theMessage)
@@ -991,9 +997,7 @@ namespace HFAUTO
             }
             else if (m_Data.m_Status_AutoTune.Value == OP_Status.Enum.WRKG)
             {
-                m_Data.m_Status_AutoTune.Value = OP_Status.Enum.DONE;
-                m_Data.m_AutoTuneDone = true;
-                m_AutoTuneDoneTime = theNow;
+                AutoTuneDone(theNow);
             }
             else if ((m_Data.m_Status_AutoTune.Value != OP_Status.Enum.DONE) || ((theNow - m_AutoTuneDoneTime).TotalMilliseconds >= C_Status_Hold_ms))
             {
