@@ -164,8 +164,8 @@ namespace CONV_LIB
 		}
 
 		/// <summary>
-		/// Only the uppercase digits 0 to 9 and A to F are recognized. Any other character counts
-		/// as 0, so "1g" gives 0x10 and "ff" gives 0x00.
+		/// The digits 0 to 9 and A to F, in either case, are recognized. Any other character counts
+		/// as 0, so "1g" gives 0x10.
 		/// </summary>
 		public static byte HexToByte(string theHexPair)
 		{	// Converts a 2-character string into a Byte
@@ -178,8 +178,8 @@ namespace CONV_LIB
 			if (theHexPair.Length != 2) // Is this a hex pair?
 				return returnValue;        // If not return 0x00
 
-			string first_char = theHexPair.Substring(0, 1);
-			string second_char = theHexPair.Substring(1, 1);
+			string first_char = theHexPair.Substring(0, 1).ToUpperInvariant();
+			string second_char = theHexPair.Substring(1, 1).ToUpperInvariant();
 
 			int pos1 = "0123456789ABCDEF".IndexOf(first_char);
 			pos1 = (pos1 >= 0) ? pos1 : 0;
@@ -729,9 +729,9 @@ namespace CONV_LIB
 			{
 				double freqInMHz = Convert.ToDouble(theFrequencyMHzString);
 
-				// The cast truncates rather than rounds. A product that lands just below a whole
-				// number, from binary rounding of the input, comes out 1 Hz low.
-				long temp = (long)(freqInMHz * 1000000.0f);
+				// Rounded, so that a product that lands just below a whole number, from binary
+				// rounding of the input, does not come out 1 Hz low.
+				long temp = (long)Math.Round(freqInMHz * 1000000.0f);
 
 				retVal = Convert.ToString(temp);
 			}
@@ -751,9 +751,8 @@ namespace CONV_LIB
 			{
 				double freqInKHz = Convert.ToDouble(theFrequencyKHzString);
 
-				// Only values up to about 2147483 kHz fit an int. Outside that range the unchecked
-				// cast does not throw, so the catch does not cover it.
-				int temp = (int)(freqInKHz * 1000);
+				// A long holds frequencies above 2147483 kHz; rounded as in Freq_MHz_to_Hz.
+				long temp = (long)Math.Round(freqInKHz * 1000);
 
 				retVal = Convert.ToString(temp);
 			}
@@ -980,8 +979,7 @@ namespace CONV_LIB
 
 		/// <summary>
 		/// Odd-length input returns a one-byte array holding 0x00. An empty string gives an empty
-		/// array, and null throws. Each pair goes through HexToByte, so only uppercase digits are
-		/// recognized.
+		/// array, and null throws. Each pair goes through HexToByte.
 		/// </summary>
 		public static byte[] HexToBytes(string theHexString)
 		{	// Expects a hex pair string in the format: "F0350014"

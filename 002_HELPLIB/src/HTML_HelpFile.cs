@@ -153,9 +153,9 @@ namespace HELP_LIB
 			{
 				// A tag selects a variant page next to the main file, e.g. C:\Cfg\App.htm with tag
 				// "Setup" gives C:\Cfg\App_Setup.htm.
-				filename = Path.GetDirectoryName(m_HelpFullpath)
-				+ @"\" + Path.GetFileNameWithoutExtension(m_HelpFullpath)
-				+ "_" + theTag + Path.GetExtension(m_HelpFullpath);
+				filename = Path.Combine(Path.GetDirectoryName(m_HelpFullpath),
+				Path.GetFileNameWithoutExtension(m_HelpFullpath)
+				+ "_" + theTag + Path.GetExtension(m_HelpFullpath));
 			}
 			else
 			{
@@ -286,9 +286,8 @@ namespace HELP_LIB
 			string controlTypeNameLong = ""; // veryLongTypeName
 			string controlTypeName = "";
 
-			// Type names are shortened by cutting this prefix. This assumes every control type is
-			// in System.Windows.Forms. A type whose full name is shorter than the prefix makes
-			// Substring throw.
+			// Type names are compared without their namespace, so a control of another namespace
+			// is matched by its own short name.
 			int lenNameSpace = ("System.Windows.Forms.").Length;  // Cheat here
 
 			// Only the form's direct children are visited, plus the children of tab pages inside a
@@ -299,7 +298,7 @@ namespace HELP_LIB
 				containerName = cControl.Name;
 				containerType = cControl.GetType();
 				containerTypeNameLong = containerType.ToString();
-				containerTypeName = containerTypeNameLong.Substring(lenNameSpace);
+				containerTypeName = containerType.Name;
 
 				// Control that are in main tabs require a special treatment!
 				// i.e., Different controls will have different context sensitive help responses!
@@ -310,7 +309,7 @@ namespace HELP_LIB
 						tabName = cControl2.Name;
 						tabType = cControl2.GetType();
 						tabTypeNameLong = tabType.ToString();
-						tabTypeName = tabTypeNameLong.Substring(lenNameSpace);
+						tabTypeName = tabType.Name;
 
 						if (tabTypeName == "TabPage")
 						{
@@ -328,7 +327,7 @@ namespace HELP_LIB
 								controlName = cControl3.Name;
 								controlType = cControl3.GetType();
 								controlTypeNameLong = controlType.ToString();
-								controlTypeName = controlTypeNameLong.Substring(lenNameSpace);
+								controlTypeName = controlType.Name;
 
 								// A control qualifies if either its type or its name is listed.
 								// The excluded-name list overrides both.
@@ -341,11 +340,11 @@ namespace HELP_LIB
 								{
 									if ((cControl.Tag == null) || (cControl.Tag.ToString() == string.Empty))
 									{
-										cControl3.HelpRequested += theHelpDelegate;
+										cControl3.HelpRequested += theNoHelpDelegate;
 									}
 									else
 									{
-										cControl.HelpRequested += theHelpDelegate;
+										cControl3.HelpRequested += theHelpDelegate;
 									}
 								}
 
@@ -365,7 +364,7 @@ namespace HELP_LIB
 					{
 						if ((cControl.Tag == null) || (cControl.Tag.ToString() == string.Empty))
 						{
-							cControl.HelpRequested += theHelpDelegate;
+							cControl.HelpRequested += theNoHelpDelegate;
 						}
 						else
 						{

@@ -101,7 +101,7 @@ namespace GLOBALS
             //Determine the complete filename of the log file.
             string s_LogFileName = m_WorkingDirectory + "\\Logs" + "\\" + Application.ProductName + ".log";
 
-            m_Journal = new Journal("");
+            m_Journal = new Journal(s_LogFileName);
         }
 
         /// <summary>

@@ -18,13 +18,18 @@ namespace HTML_LIB
             Stream responseStream = response.GetResponseStream();
             StreamReader reader = new StreamReader( responseStream );
 
-            theResult += reader.ReadToEnd();
+            try
+            {
+                theResult += reader.ReadToEnd();
 
-            // The status text is appended straight after the file content, with no separator.
-            theResult += response.StatusDescription;
-
-            reader.Close();
-            response.Close();
+                // The status text is appended straight after the file content, with no separator.
+                theResult += response.StatusDescription;
+            }
+            finally
+            {
+                reader.Close();
+                response.Close();
+            }
         }
     }
 }

@@ -18,16 +18,16 @@ namespace HTML_LIB
         //#########################################################################################
         public static string Add_HTTP_Prefix( string theURL )
         {
-            if ( Regex.IsMatch( theURL, "http://", RegexOptions.IgnoreCase ) ) return theURL;
-            if ( Regex.IsMatch( theURL, "https://", RegexOptions.IgnoreCase ) ) return theURL;
+            if ( Regex.IsMatch( theURL, "^http://", RegexOptions.IgnoreCase ) ) return theURL;
+            if ( Regex.IsMatch( theURL, "^https://", RegexOptions.IgnoreCase ) ) return theURL;
             return "http://" + theURL;
         }
 
         //#########################################################################################
         public static string Add_HTTPS_Prefix( string theURL )
         {
-            if ( Regex.IsMatch( theURL, "http://", RegexOptions.IgnoreCase ) ) return theURL;
-            if ( Regex.IsMatch( theURL, "https://", RegexOptions.IgnoreCase ) ) return theURL;
+            if ( Regex.IsMatch( theURL, "^http://", RegexOptions.IgnoreCase ) ) return theURL;
+            if ( Regex.IsMatch( theURL, "^https://", RegexOptions.IgnoreCase ) ) return theURL;
             return "https://" + theURL;
         }
 
@@ -80,18 +80,17 @@ namespace HTML_LIB
 
             try
             {
-                // On failure m_HtmlString keeps whatever an earlier fetch or load left in it, and
-                // that text is still appended below.
+                // On failure m_HtmlString keeps whatever an earlier fetch or load left in it, but
+                // that text is not appended.
                 m_HtmlString = m_WebClient.DownloadString( URL );
             }
             catch ( Exception ex )
             {
                 theResultString += ex.Message + "\r\n";
+                return AppErrorCode.CC_Error_Network;
             }
 
             theResultString += m_HtmlString;
-            // Always CC_Okay; a failed fetch shows up only as the exception message in
-            // theResultString.
             return AppErrorCode.CC_Okay;
         }
 
@@ -144,13 +143,14 @@ namespace HTML_LIB
 
             // Sends the credentials of the current Windows user to the server.
             wrq.Credentials = CredentialCache.DefaultCredentials;
+            WebResponse wrs = null;
 
             try
             {
                 // Increase Timeout to 10 seconds  
                 wrq.Timeout = 10000;
 
-                WebResponse wrs = wrq.GetResponse();
+                wrs = wrq.GetResponse();
 
                 theResultString += string.Format( "Content length is {0}\r\n", wrs.ContentLength );
                 theResultString += string.Format( "Content type is {0}\r\n", wrs.ContentType );
@@ -160,7 +160,8 @@ namespace HTML_LIB
                 StreamReader strmReader = new StreamReader( strmResponse, Encoding.UTF8 );
 
                 // The body is always decoded as UTF-8, whatever charset the content type names.
-                theResultString += strmReader.ReadToEnd();
+                // It is kept in m_HtmlString and appended below.
+                m_HtmlString = strmReader.ReadToEnd();
 
                 // Stop "talkng" with host  
                 wrs.Close();
@@ -168,13 +169,12 @@ namespace HTML_LIB
             }
             catch ( Exception ex )
             {
+                if ( wrs != null ) wrs.Close();
                 // The message is appended with no trailing line break, so the next entry starts on
                 // the same line.
                 theResultString += ex.Message;
                 return AppErrorCode.CC_Error_Network;
             }
-            // Appends the cached m_HtmlString after the freshly read body; this body itself is
-            // never stored in m_HtmlString.
             theResultString += m_HtmlString;
             return AppErrorCode.CC_Okay;
         }
@@ -196,13 +196,14 @@ namespace HTML_LIB
             WebRequest wrq = WebRequest.Create( ur );
 
             wrq.Credentials = CredentialCache.DefaultCredentials;
+            WebResponse wrs = null;
 
             try
             {
                 // Increase Timeout to 10 seconds  
                 wrq.Timeout = 10000;
 
-                WebResponse wrs = wrq.GetResponse();
+                wrs = wrq.GetResponse();
 
                 theResult += string.Format( "Content length is {0}\r\n", wrs.ContentLength );
                 theResult += string.Format( "Content type is {0}\r\n", wrs.ContentType );
@@ -211,7 +212,7 @@ namespace HTML_LIB
                 Stream strmResponse = wrs.GetResponseStream();
                 StreamReader strmReader = new StreamReader( strmResponse, Encoding.UTF8 );
 
-                theResult += strmReader.ReadToEnd();
+                m_HtmlString = strmReader.ReadToEnd();
 
                 // Stop "talkng" with host  
                 wrs.Close();
@@ -219,6 +220,7 @@ namespace HTML_LIB
             }
             catch ( Exception ex )
             {
+                if ( wrs != null ) wrs.Close();
                 theResult += ex.Message;
                 return AppErrorCode.CC_Error_Network;
             }

@@ -42,6 +42,7 @@ namespace HTML_LIB
                 ReturnValue = AppErrorCode.CC_Error_File_System;
             }
 
+            FileOpener.Dispose();
             return ReturnValue;
         }
 
@@ -77,6 +78,7 @@ namespace HTML_LIB
                 Rc = AppErrorCode.CC_Error_File_System;
             }
 
+            FileSaver.Dispose();
             return Rc;
         }
     }

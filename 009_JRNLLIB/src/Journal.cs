@@ -53,8 +53,8 @@ namespace JRNL_LIB {
 
         public void Write( string theJournalEntry, int theLoggingLevel = c_Default_LogingLevel, string theAlternateJournalFullpath = "" ) {
 		    // The folder is checked on every call because Fullpath or Directory may have been
-		    // changed since construction.
-		    if ( false == System.IO.Directory.Exists( Directory ) ) System.IO.Directory.CreateDirectory( Directory );
+		    // changed since construction. A bare file name or an empty Fullpath has none to create.
+		    if ( m_JournalFullpath.Length > 0 && Directory.Length > 0 && false == System.IO.Directory.Exists( Directory ) ) System.IO.Directory.CreateDirectory( Directory );
 		    int theLoggingThreshold = c_Default_LogingLevel;
 		    // A negative level or c_Default_LogingLevel resolves to this Journal's own threshold,
 		    // so such an entry always passes the check below. Any other level is compared as
@@ -74,7 +74,7 @@ namespace JRNL_LIB {
 		}
 
 		public void WriteTS( string theJournalEntry, int theLoggingLevel = c_Default_LogingLevel, string theAlternateJournalFullpath = "" ) {
-		    if ( false == System.IO.Directory.Exists( Directory ) ) System.IO.Directory.CreateDirectory( Directory );
+		    if ( m_JournalFullpath.Length > 0 && Directory.Length > 0 && false == System.IO.Directory.Exists( Directory ) ) System.IO.Directory.CreateDirectory( Directory );
 		    int theLoggingThreshold = c_Default_LogingLevel;
 		    if ( theLoggingLevel < 0 ) theLoggingThreshold = m_LogLevelThreshold;				// Set to Threshold for this Journal if theLoggingLevel is negative
 		    else if ( c_Default_LogingLevel == theLoggingLevel ) theLoggingThreshold = m_LogLevelThreshold;     // Set to Default for this Journal if theLoggingLevel is c_Default_LogingLevel

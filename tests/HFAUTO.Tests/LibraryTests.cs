@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -49,6 +50,15 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
+        public void Conv_Frequencies_Round_To_The_Hertz_And_Hex_Takes_Either_Case()
+        {
+            Assert.Equal("2000002", Conv.Freq_MHz_to_Hz((2.000002).ToString()));
+            Assert.Equal("2400000000", Conv.Freq_KHz_to_Hz("2400000"));
+            Assert.Equal(0xFF, Conv.HexToByte("ff"));
+            Assert.Equal(new byte[] { 0x0A, 0x1B }, Conv.HexToBytes("0a1B"));
+        }
+
+        [Fact]
         public void Journal_Writes_Time_Stamped_Lines_At_Or_Above_Its_Threshold()
         {
             string theConfigDirectory = Path.GetDirectoryName(AppRun.NewSettings());
@@ -64,6 +74,20 @@ namespace HFAUTO.Tests
             Assert.Equal(2, theLines.Length);
             Assert.Matches(@"^\d{8}-\d{6} kept$", theLines[0]);
             Assert.Matches(@"^\d{8}-\d{6} at threshold$", theLines[1]);
+
+            // No folder to make: an empty path writes nothing, a bare file name writes in the working folder.
+            new Journal("").WriteHeader("nowhere");
+            string theWorkingDirectory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = theConfigDirectory;
+            try
+            {
+                new Journal("bare.log").WriteTS("here");
+            }
+            finally
+            {
+                Environment.CurrentDirectory = theWorkingDirectory;
+            }
+            Assert.EndsWith(" here", File.ReadAllText(Path.Combine(theConfigDirectory, "bare.log")).Trim());
         }
 
         [Fact]
@@ -83,6 +107,26 @@ namespace HFAUTO.Tests
             File.WriteAllText(theMht, "mht help");
             Assert.Equal(theMht, new Globals().HelpFile.Fullpath.Replace('\\', '/'));
             Assert.Equal("mht help", File.ReadAllText(theMht));
+        }
+
+        [Fact]
+        public void Context_Help_Reaches_Controls_On_Tab_Pages_And_Passes_Controls_Of_Other_Namespaces()
+        {
+            int theHelp = 0;
+            Button theButton = new Button();
+            TabPage thePage = new TabPage { Name = "tabPage_General" };
+            thePage.Controls.AddRange(new Control[] { theButton, new Label() });
+            TabControl theTabs = new TabControl { Tag = "PRI" };
+            theTabs.TabPages.Add(thePage);
+            Form theForm = new Form();
+            theForm.Controls.AddRange(new Control[] { theTabs, new Knob() });
+            HTML_HelpFile.SetupContextHelp(theForm, (s, e) => theHelp++, (s, e) => { }, HTML_HelpFile.c_CommonControlTypeNamesForContextHelp);
+
+            MethodInfo theRaise = typeof(Control).GetMethod("OnHelpRequested", BindingFlags.Instance | BindingFlags.NonPublic);
+            theRaise.Invoke(theButton, new object[] { new HelpEventArgs(theButton.Location) });
+            Assert.Equal(1, theHelp);
+            theRaise.Invoke(theTabs, new object[] { new HelpEventArgs(theTabs.Location) });
+            Assert.Equal(1, theHelp);
         }
 
         [Fact]
@@ -122,6 +166,14 @@ namespace HFAUTO.Tests
                 Assert.StartsWith("URL=" + theURL + "\r\n", theResult);
                 Assert.Contains("Content type is text/html", theResult);
                 Assert.EndsWith("<html>page /other.html</html>", theResult);
+
+                // A page fetched before is not added to the next one.
+                HTML.m_URL = string.Format("127.0.0.1:{0}/first.html", thePort);
+                string theFirst = "";
+                HTML.HTML_Get(ref theFirst);
+                theResult = "";
+                Assert.Equal(AppErrorCode.CC_Okay, HTML.HTML_GetHttps(ref theResult, theURL));
+                Assert.DoesNotContain("first.html", theResult);
             }
             finally
             {
@@ -209,4 +261,9 @@ namespace HFAUTO.Tests
             }
         }
     }
+}
+
+/// <summary>A user control outside the forms namespace, with a full name shorter than "System.Windows.Forms.".</summary>
+public class Knob : UserControl
+{
 }
