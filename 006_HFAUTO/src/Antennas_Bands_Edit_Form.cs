@@ -493,7 +493,7 @@ namespace HFAUTO
             bool theRowEmpty = true;
             bool theRowFull = true;
 
-            int theDataGridRowCount = theDataGridView.ColumnCount;
+            int theDataGridRowCount = theDataGridView.RowCount;
             int theDataGridColumnCount = theDataGridView.ColumnCount;
 
             if (((theRowIndex >= 0) && (theRowIndex < theDataGridRowCount)))

@@ -31,8 +31,8 @@ namespace HFAUTO
 
             // Strips the marks from the RTF rather than from Text, so the colours set by
             // Highlight_Words survive. Every backtick and apostrophe in the message is removed,
-            // not only those used as marks.
-            RT_ErrorMessage.Rtf = Regex.Replace(RT_ErrorMessage.Rtf, "[`']", "");
+            // not only those used as marks; the RTF escape \'hh of a non-ASCII character stays.
+            RT_ErrorMessage.Rtf = Regex.Replace(RT_ErrorMessage.Rtf, @"`|(?<!\\)'", "");
 
             // Clears the last highlight selection and puts the caret at the start.
             RT_ErrorMessage.Select(0, 0);

@@ -138,7 +138,7 @@ namespace HFAUTO
             }
             else
             {
-                msg = string.Format("Use External Memory for Frequency={0}, C={1}, L={2}", theFrequency, m_MoveValue_Capacitor, m_MoveValue_Inductor);
+                msg = string.Format("Use External Memory for Frequency={0}, C={1}, L={2}", theFrequency, a.CapacitorCount, a.InductorCount);
                 LogMessage(msg, 3);
             }
             return return_error;

@@ -788,8 +788,8 @@ private void CB_SetupOptions_TextChanged(object sender, EventArgs e)
                 m_Event_ControlChange = true;
                 m_Event_FrequencyChange = true;
 
-                // capture the current selection
-                m_Antenna_Selection_Method = RB_REMOTE.Name;
+                // capture the current selection; without the switch AUTO's handler has captured AUTO
+                if (m_RCS_Available) m_Antenna_Selection_Method = RB_REMOTE.Name;
             }
         }
 

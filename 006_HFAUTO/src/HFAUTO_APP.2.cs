@@ -315,6 +315,11 @@ namespace HFAUTO
             // An argument of 255 with the same command code steps the selected component down.
             m_HFAUTO.SendCommand( (byte) 86, (byte) 255 );
         }
+        // The position of the component that the tuner last reported in its W message.
+        private int Component_Position( StepperSelection theComponent )
+        {
+            return ( theComponent.Value == StepperSelection.Enum.IND ) ? m_HFAUTO.m_Data.m_Inductor : m_HFAUTO.m_Data.m_Capacitor;
+        }
 
 
 
@@ -323,6 +328,7 @@ namespace HFAUTO
         /// This is a two-sided sweep of the selected component. It moves up until SWR rises past
         /// the threshold, returns to the start, moves down the same way, then parks midway between
         /// the two marks. It returns early if SWR reaches the tuning limit or the run is cancelled.
+        /// A sweep also ends where the component reaches its end of travel.
         /// </summary>
         private void Move_Algorithm( ref TuningSolution theBaselineTuningSolution, StepperSelection theComponent, object sender, DoWorkEventArgs e )
         {
@@ -385,6 +391,7 @@ namespace HFAUTO
                 // minimum on the next pass.
                 SWR_Low = Math.Min( SWR_Low, TuningSolution_Starting.SWR );
 
+                int Position_Component = Component_Position( theComponent );
                 Component_IncreasePosition();
                 Position++;
                 System.Threading.Thread.Sleep( m_Delay_Move_Slow );
@@ -398,6 +405,14 @@ namespace HFAUTO
                 {
                     theBaselineTuningSolution = TuningSolution_Starting;
                     return;
+                }
+
+                // At the end of travel the step leaves the component where it was, and a flat SWR
+                // would never end the sweep: the step is not counted and the sweep ends here.
+                if ( Component_Position( theComponent ) == Position_Component )
+                {
+                    Position--;
+                    break;
                 }
             }
 
@@ -455,6 +470,7 @@ namespace HFAUTO
 
                 SWR_Low = Math.Min( SWR_Low, TuningSolution_Starting.SWR );
 
+                int Position_Component = Component_Position( theComponent );
                 Component_DecreasePosition();
                 Position--;
                 // The longer m_Delay_Move_Slow precedes every SWR capture. Positioning moves that
@@ -468,6 +484,12 @@ namespace HFAUTO
                 {
                     theBaselineTuningSolution = TuningSolution_Starting;
                     return;
+                }
+
+                if ( Component_Position( theComponent ) == Position_Component )
+                {
+                    Position++;
+                    break;
                 }
             }
 

@@ -229,7 +229,7 @@ namespace HFAUTO
         private void ThreadComplete_MoveCapacitor(object sender, RunWorkerCompletedEventArgs e)
         {
 
-            m_MoveStatus_MotionThread = EventStatus.WRKG;
+            m_MoveStatus_MotionThread = EventStatus.DONE;
             m_MoveStatus_Capacitor = EventStatus.DONE;
             m_MoveStatus_Frequency = EventStatus.DONE;
         }

@@ -270,7 +270,7 @@ namespace HFAUTO
             int BarGraphLength = this.Width - (P_PWR_GRAPH.Width + 20);
             m_BarGraphLength = Math.Min(TempInt, BarGraphLength);
             // When no positive width is configured, the track bar's width is used instead.
-            m_BarGraphLength = (TempInt <= 0) ? TB_Bar_Graph_Length.Width : TempInt;
+            m_BarGraphLength = (TempInt <= 0) ? TB_Bar_Graph_Length.Width : m_BarGraphLength;
             return Result;
         }
 

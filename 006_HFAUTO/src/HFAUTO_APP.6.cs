@@ -424,6 +424,7 @@ namespace HFAUTO
 				{
 					m_Event_Autotune_Done = true;
 					m_Event_StatusChange = true;
+					ReturnVal = true;
 				}
 			}
 			m_Status_AutoTune_Previous.Value = m_HFAUTO.m_Data.m_Status_AutoTune.Value;

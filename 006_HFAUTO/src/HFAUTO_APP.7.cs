@@ -320,13 +320,12 @@ namespace HFAUTO
 			}
 
 
-			// While power is present the high/low SWR flags are set even when the auto-SWR box is
-			// unchecked, and the frequency-change flag is cleared. Neither flag is reset here, so
-			// a flag set earlier stays set.
+			// While power is present the frequency-change flag is cleared, and the high/low SWR
+			// flags are set only while the auto-SWR box is enabled.
 			if (thePower > 0)
 			{
 				m_AUTO_SWR_Frequency_Change = false;
-				if (theSWR > m_AUTO_SWR_TuningThreshold) m_AUTO_SWR_HIGH = true; else m_AUTO_SWR_LOW = true;
+				if (m_AUTO_SWR_POWER) { if (theSWR > m_AUTO_SWR_TuningThreshold) m_AUTO_SWR_HIGH = true; else m_AUTO_SWR_LOW = true; }
 			}
 	
 			// Averages are updated only when the RF power read succeeded, so failed reads do not

@@ -53,7 +53,7 @@ namespace HFAUTO
 
             if (File.Exists(theFilename))
             {
-                Process.Start(theProg, "\"" + theFilename + "\"");
+                Process.Start(theProg, "\"" + theFilename + "\"")?.Dispose();
             }
             else
             {
@@ -61,7 +61,7 @@ namespace HFAUTO
                 // existing file.
                 m_ExternalMemory.Clear();
                 ExternalMemory_Save();
-                Process.Start(theProg, "\"" + theFilename + "\"");
+                Process.Start(theProg, "\"" + theFilename + "\"")?.Dispose();
             }
 
             // Reenable Middleware and External Memory 
@@ -114,7 +114,8 @@ namespace HFAUTO
             }
 
             ///////////////////////////////////////////
-            File.Copy(theFilename, theNewFilename);
+            // A memory file never saved, or removed, has nothing to back up.
+            if (File.Exists(theFilename)) File.Copy(theFilename, theNewFilename);
             File.Delete(theFilename);
             ///////////////////////////////////////////
 

@@ -899,7 +899,7 @@ namespace HFAUTO
         }
 
         // Handler for completed. Executed in UI thread so can update UI directly.
-        private void ThreadComplete_Adjust(object sender, RunWorkerCompletedEventArgs e)
+        private async void ThreadComplete_Adjust(object sender, RunWorkerCompletedEventArgs e)
         {
             // Both strings start empty so that every path below ends with a defined first line and
             // an empty second line for the status display.
@@ -915,10 +915,9 @@ namespace HFAUTO
             else
                 Text = "FINISHED ADJUST";
             
-            // Thread.Sleep(int) takes milliseconds, so this waits C_Delay_MomentaryDisplay (2000
-            // ms) before the status line is written. The completed handler runs on the UI thread,
-            // so the window stops responding for those 2 seconds.
-            Thread.Sleep(C_Delay_MomentaryDisplay);
+            // This waits C_Delay_MomentaryDisplay (2000 ms) before the status line is written. The
+            // completed handler runs on the UI thread, which goes on serving the window meanwhile.
+            await System.Threading.Tasks.Task.Delay(C_Delay_MomentaryDisplay);
             // The flag is cleared only after the pause and before the message is shown. A later
             // run therefore starts with it cleared, and an abort request that arrives during the
             // pause is discarded here.

@@ -325,20 +325,17 @@ namespace HFAUTO
                     // Only antennas that also appear in the configured list are offered. A band
                     // entry naming an unconfigured antenna is skipped, and if nothing matches the
                     // list stays empty.
-                    if (m_ConfiguredAntennas.Contains(bi.AntennaName))
+                    if (null != m_ConfiguredAntennas && m_ConfiguredAntennas.Contains(bi.AntennaName))
                     {
                         // The duplicate test keeps an antenna listed by several matching bands
-                        // from appearing twice. The check state is still set on the last item,
-                        // which is not always the duplicate's row when an earlier antenna was
-                        // skipped.
+                        // from appearing twice. The check state is set on the antenna's own row.
                         if (!CKLB_AvailableAntennas.Items.Contains(bi.AntennaName))
                             CKLB_AvailableAntennas.Items.Add(bi.AntennaName);
 
                         string antennaEnabled = Globals.ConfigFile.GetParameter(C_Section_ActiveAntennas, bi.AntennaName);
 
                         CheckState enabled = ("YES" == antennaEnabled) ? CheckState.Checked : CheckState.Unchecked;
-                        int count = CKLB_AvailableAntennas.Items.Count;
-                        CKLB_AvailableAntennas.SetItemCheckState(count - 1, enabled);
+                        CKLB_AvailableAntennas.SetItemCheckState(CKLB_AvailableAntennas.Items.IndexOf(bi.AntennaName), enabled);
                     }
                 }
             }

@@ -341,9 +341,8 @@ namespace HFAUTO
 
             for (int wRow = 0; wRow < wNumberOfRows; wRow++)
             {
-                // With the column index omitted, Validate_Row receives Int32.MaxValue, which
-                // matches none of its cases, so this pass adds no errors.
-                wCellErrors = Validate_Row(ref theDataGridView, wRow);
+                // Column 0 runs the populated-row check on every row.
+                wCellErrors = Validate_Row(ref theDataGridView, wRow, 0);
                 foreach (string wError in wCellErrors)
                     wErrors.Add(wError);
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using INICFG_LIB;
@@ -39,10 +40,12 @@ namespace HFAUTO.Tests
             Assert.Equal("Loop", theBand.AntennaName);
 
             theForm = Open<Antennas_Bands_Edit_Form>(theApp, "AntennasBandsSections_Edit");
+            AppRun.Find<DataGridView>(theForm, "DG_Antennas").Rows[0].Cells[2].Value = "Câble";
             AppRun.Find<DataGridView>(theForm, "DG_Antennas").Rows[0].Cells[1].Value = "4";
             AppRun.Find<Button>(theForm, "B_SAVE_ANT").PerformClick();
             AppRun.Pump(300);
-            Assert.NotNull(AppRun.OpenForm<Error_Message_Form>());
+            Assert.Contains("`Câble'", AppRun.OpenForm<Error_Message_Form>().m_ErrorMessage);
+            Assert.Contains("[Câble]", ((RichTextBox)AppRun.Get(AppRun.OpenForm<Error_Message_Form>(), "RT_ErrorMessage")).Text);
             Assert.Equal("1", new IniConfigFile(theIni, false).GetParameter("Antennas", "Dipole"));
 
             AppRun.Find<Button>(theForm, "B_DEFAULTS_ANT").PerformClick();
@@ -93,9 +96,20 @@ namespace HFAUTO.Tests
             string theIni = AppRun.NewSettings();
             HFAUTO_APP theApp = AppRun.Start();
             Weather_Edit_Form theForm = Open<Weather_Edit_Form>(theApp, "WeatherSection_Edit");
-            HFAUTO_APP.Add_DataGrid_Row(AppRun.Find<DataGridView>(theForm, "DG_Weather_Conditions"), "ICE", "Frozen");
+            DataGridView theGrid = AppRun.Find<DataGridView>(theForm, "DG_Weather_Conditions");
+            // A row with a comment and no name is refused, and nothing is saved.
+            HFAUTO_APP.Add_DataGrid_Row(theGrid, null, "Unnamed");
+            int theUnnamed = theGrid.RowCount - 2;
+            HFAUTO_APP.Add_DataGrid_Row(theGrid, "ICE", "Frozen");
+            AppRun.Find<Button>(theForm, "B_SAVE_WX").PerformClick();
+            AppRun.Pump(300);
+            Assert.NotNull(AppRun.OpenForm<Error_Message_Form>());
+            Assert.DoesNotContain("ICE", File.ReadAllText(theIni));
+
+            theGrid.Rows[theUnnamed].Cells[0].Value = "FOG";
             AppRun.Find<Button>(theForm, "B_SAVE_WX").PerformClick();
             Assert.True(AppRun.Pump(2000, () => AppRun.Find<ComboBox>(theApp, "CB_Weather").Items.Contains("ICE")));
+            Assert.Contains("FOG", AppRun.Find<ComboBox>(theApp, "CB_Weather").Items.Cast<object>());
             AppRun.Close(theApp);
         }
     }

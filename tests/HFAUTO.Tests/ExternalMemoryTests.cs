@@ -109,6 +109,12 @@ namespace HFAUTO.Tests
             AppRun.Call(theApp, "ExternalMemory_Clear", theApp, EventArgs.Empty);
             Assert.Equal(new[] { "Beam,DRY,14000,100,60,1.10" }, File.ReadAllLines(Path.Combine(Path.GetDirectoryName(theCsv), "ExternalMemory(1).csv")));
             Assert.Empty(File.ReadAllText(theCsv).Trim());
+            // With no memory file there is nothing to back up, and the memory is cleared all the same.
+            File.Delete(theCsv);
+            AppRun.Answer("OK");
+            AppRun.Call(theApp, "ExternalMemory_Clear", theApp, EventArgs.Empty);
+            Assert.True(File.Exists(theCsv));
+            Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(theCsv), "ExternalMemory(2).csv")));
 
             AppRun.Answer("Open", theExport);
             AppRun.Call(theApp, "ExternalMemory_Import", theApp, EventArgs.Empty);

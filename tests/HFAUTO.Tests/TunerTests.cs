@@ -260,6 +260,15 @@ namespace HFAUTO.Tests
             Assert.True(theDriver.m_Data.m_SWR < 1.2, "SWR " + theStart + " -> " + theDriver.m_Data.m_SWR);
             Assert.NotEqual(330, theDriver.m_Data.m_Inductor);
             Assert.NotEqual(110, theDriver.m_Data.m_Capacitor);
+
+            // L at its end of travel with the SWR pegged: the upward sweep ends there and the downward one begins.
+            SetValue(theApp, "B_SetInductor", "580");
+            Assert.True(AppRun.Pump(8000, () => theDriver.m_Data.m_Status_InductorCurrentCount == 580));
+            Key(10, 3300);
+            Click(theApp, "B_ADJUST");
+            Assert.True(AppRun.Pump(10000, () => theDriver.m_Data.m_Inductor < 570), "L " + theDriver.m_Data.m_Inductor);
+            Click(theApp, "B_ADJUST");
+            Assert.True(AppRun.Pump(10000, () => !(bool)AppRun.Get(theApp, "m_Adjust_Enabled")));
             Key(0, 14200);
             AppRun.Close(theApp);
         }
@@ -324,6 +333,11 @@ namespace HFAUTO.Tests
                 Assert.True(AppRun.Pump(2000, () => (bool)AppRun.Get(theApp, "m_AUTO_SWR_POWER")));
                 AppRun.Pump(500);
                 Assert.Equal("TUNE", theStatus());
+
+                // AUTO SWR off: the SWR flags stay down under power.
+                AppRun.Find<CheckBox>(theApp, "CK_AUTO_SWR").CheckState = CheckState.Unchecked;
+                AppRun.Pump(500);
+                Assert.False((bool)AppRun.Get(theApp, "m_AUTO_SWR_HIGH") || (bool)AppRun.Get(theApp, "m_AUTO_SWR_LOW"));
                 Key(0, 14200);
             }
             finally
