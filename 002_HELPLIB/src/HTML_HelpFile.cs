@@ -270,25 +270,18 @@ namespace HELP_LIB
 			// Variable for main tabs on a form
 			string containerName = "";
 			Type containerType = null;
-			string containerTypeNameLong = ""; // veryLongTypeName
 			string containerTypeName = "";
 
 			// Variable for page tabs in a main tab on a form
 			string tabName = "";
 			Type tabType = null;
-			string tabTypeNameLong = ""; // veryLongTypeName
 			string tabTypeName = "";
 
 			// Variable for controls on a form are are within 
 			// tabs or not
 			string controlName = "";
 			Type controlType = null;
-			string controlTypeNameLong = ""; // veryLongTypeName
 			string controlTypeName = "";
-
-			// Type names are compared without their namespace, so a control of another namespace
-			// is matched by its own short name.
-			int lenNameSpace = ("System.Windows.Forms.").Length;  // Cheat here
 
 			// Only the form's direct children are visited, plus the children of tab pages inside a
 			// top-level TabControl. Controls nested deeper, such as those in panels or group
@@ -297,7 +290,8 @@ namespace HELP_LIB
 			{
 				containerName = cControl.Name;
 				containerType = cControl.GetType();
-				containerTypeNameLong = containerType.ToString();
+				// Type names are compared without their namespace, so a control of another
+				// namespace is matched by its own short name.
 				containerTypeName = containerType.Name;
 
 				// Control that are in main tabs require a special treatment!
@@ -308,7 +302,6 @@ namespace HELP_LIB
 					{
 						tabName = cControl2.Name;
 						tabType = cControl2.GetType();
-						tabTypeNameLong = tabType.ToString();
 						tabTypeName = tabType.Name;
 
 						if (tabTypeName == "TabPage")
@@ -326,7 +319,6 @@ namespace HELP_LIB
 							{
 								controlName = cControl3.Name;
 								controlType = cControl3.GetType();
-								controlTypeNameLong = controlType.ToString();
 								controlTypeName = controlType.Name;
 
 								// A control qualifies if either its type or its name is listed.
