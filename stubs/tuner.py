@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the HF automatic antenna tuner device: speaks the driver's serial framing (007_HFAUTO/src/HFAUTO.cs).
+"""Stand-in for the HF automatic antenna tuner device: speaks the driver's serial framing (src/HFAUTO/HFAUTO.cs).
 
 Usage: tuner.py --port /dev/pts/N [--power W] [--freq kHz] [--control FILE] [--log FILE]
 
