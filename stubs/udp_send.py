@@ -1,5 +1,5 @@
 # Stand-in tool for sending test packets: it plays a logging program, the USER form or the antenna switch.
-"""Sends one UDP packet of a kind the program decodes (HFAUTO_APP.12.CS, Decode_UDP_Packet) to a port on 127.0.0.1.
+"""Sends one UDP packet of a kind the program decodes (HFAUTO_APP.ControlHandlers_UDP.cs, Decode_UDP_Packet) to a port on 127.0.0.1.
 
   udp_send.py radio 14074.0 [--tx 14076.0] [--radio 1] [--app N1MM] [--port 12060]
       a logging program's RadioInfo packet: Freq and TXFreq in units of 10 Hz (given here in kHz), RadioNr

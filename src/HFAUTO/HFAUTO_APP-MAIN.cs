@@ -219,11 +219,11 @@ namespace HFAUTO
         private double m_Exponent_Scaling_SWR = 0.5;
         private double m_Exponent_Scaling_SWR_Linear = 1.0;
         private double m_Exponent_Scaling_SWR_NonLinear = 0.4;
-        private System.Drawing.Color C_Color_Background_Green = System.Drawing.Color.FromArgb(63, 0, 255, 0);
-        private System.Drawing.Color C_Color_Background_Red = System.Drawing.Color.FromArgb(63, 255, 0, 0);
-        private System.Drawing.Color C_Color_Background_Yellow = System.Drawing.Color.FromArgb(127, 255, 255, 0);
-        private System.Drawing.Color C_Color_Background_Blue = System.Drawing.Color.FromArgb(127, 127, 192, 255);
-        private System.Drawing.Color C_Color_Background_Orange = System.Drawing.Color.FromArgb(127, 255, 127, 15);
+        private System.Drawing.Color C_Color_Background_Green = System.Drawing.Color.FromArgb(C_Color_Alpha, C_Color_None, C_Color_Full, C_Color_None);
+        private System.Drawing.Color C_Color_Background_Red = System.Drawing.Color.FromArgb(C_Color_Alpha, C_Color_Full, C_Color_None, C_Color_None);
+        private System.Drawing.Color C_Color_Background_Yellow = System.Drawing.Color.FromArgb(C_Color_Mild, C_Color_Full, C_Color_Full, C_Color_None);
+        private System.Drawing.Color C_Color_Background_Blue = System.Drawing.Color.FromArgb(C_Color_Mild, C_Color_Mild, C_Color_Rich, C_Color_Full);
+        private System.Drawing.Color C_Color_Background_Orange = System.Drawing.Color.FromArgb(C_Color_Mild, C_Color_Full, C_Color_Mild, C_Color_Trace);
 
         //.... MISCELLANEOUS
         private bool m_Flag_StartupInitialization = false;
@@ -317,7 +317,7 @@ namespace HFAUTO
         //.... USER CAT
         string m_User_CAT_Source = "USER";
 
-        //.... U.D.P DATA
+        //.... UDP DATA
         long m_UDP_SEND = 0;
         long m_UDP_HFAUTO = 0;
         long m_UDP_RECV = 0;
@@ -996,9 +996,7 @@ namespace HFAUTO
         //=========================================================================================================================
         private bool Antenna_Is_Active(string theAntenna)
         {
-            bool theResult = false;
-            theResult = Conv.StringToBoolean(Globals.ConfigFile.GetParameter(C_Section_ActiveAntennas, theAntenna), false, "YES,TRUE,1", "NO,FALSE,0");
-            return theResult;
+            return Conv.StringToBoolean(Globals.ConfigFile.GetParameter(C_Section_ActiveAntennas, theAntenna), false, "YES,TRUE,1", "NO,FALSE,0");
         }
         //=========================================================================================================================
         private string Get_Antenna_Name(int theAntennaPort)

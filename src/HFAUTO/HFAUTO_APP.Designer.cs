@@ -350,8 +350,8 @@ namespace HFAUTO
             this.L_Mode.Font = new System.Drawing.Font("Consolas", 14f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.L_Mode.Location = new System.Drawing.Point(1, 269);
             this.L_Mode.Name = "L_Mode";
-            this.L_Mode.Size = new System.Drawing.Size(C_Default_Delay, 22);
-            this.L_Mode.TabIndex = C_Color_Pale;
+            this.L_Mode.Size = new System.Drawing.Size(50, 22);
+            this.L_Mode.TabIndex = 31;
             this.L_Mode.Tag = "SEC";
             this.L_Mode.Text = "MODE";
             this.toolTip1.SetToolTip(this.L_Mode, "HF-AUTO Operating Mode");
@@ -524,7 +524,7 @@ namespace HFAUTO
             // 
             this.B_SETUP.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
             this.B_SETUP.Font = new System.Drawing.Font("Microsoft Sans Serif", 10f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.B_SETUP.Location = new System.Drawing.Point(75, C_Default_Delay);
+            this.B_SETUP.Location = new System.Drawing.Point(75, 50);
             this.B_SETUP.Name = "B_SETUP";
             this.B_SETUP.Size = new System.Drawing.Size(73, 25);
             this.B_SETUP.TabIndex = 9;
@@ -569,7 +569,7 @@ namespace HFAUTO
             // 
             this.B_AUTO.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
             this.B_AUTO.Font = new System.Drawing.Font("Microsoft Sans Serif", 10f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.B_AUTO.Location = new System.Drawing.Point(0, C_Default_Delay);
+            this.B_AUTO.Location = new System.Drawing.Point(0, 50);
             this.B_AUTO.Name = "B_AUTO";
             this.B_AUTO.Size = new System.Drawing.Size(73, 25);
             this.B_AUTO.TabIndex = 8;
@@ -684,7 +684,7 @@ namespace HFAUTO
             // 
             this.B_1.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
             this.B_1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.B_1.Location = new System.Drawing.Point(150, C_Default_Delay);
+            this.B_1.Location = new System.Drawing.Point(150, 50);
             this.B_1.Name = "B_1";
             this.B_1.Size = new System.Drawing.Size(29, 25);
             this.B_1.TabIndex = 11;
@@ -699,7 +699,7 @@ namespace HFAUTO
             // 
             this.B_2.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
             this.B_2.Font = new System.Drawing.Font("Microsoft Sans Serif", 10f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.B_2.Location = new System.Drawing.Point(178, C_Default_Delay);
+            this.B_2.Location = new System.Drawing.Point(178, 50);
             this.B_2.Name = "B_2";
             this.B_2.Size = new System.Drawing.Size(29, 25);
             this.B_2.TabIndex = 12;
@@ -714,7 +714,7 @@ namespace HFAUTO
             // 
             this.B_3.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
             this.B_3.Font = new System.Drawing.Font("Microsoft Sans Serif", 10f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.B_3.Location = new System.Drawing.Point(206, C_Default_Delay);
+            this.B_3.Location = new System.Drawing.Point(206, 50);
             this.B_3.Name = "B_3";
             this.B_3.Size = new System.Drawing.Size(29, 25);
             this.B_3.TabIndex = 13;
@@ -930,16 +930,16 @@ namespace HFAUTO
             // 
             this.B_STORE.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
             this.B_STORE.Font = new System.Drawing.Font("Microsoft Sans Serif", 10f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.B_STORE.Location = new System.Drawing.Point(237, C_Default_Delay);
+            this.B_STORE.Location = new System.Drawing.Point(237, 50);
             this.B_STORE.Name = "B_STORE";
             this.B_STORE.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.B_STORE.Size = new System.Drawing.Size(57, 25);
             this.B_STORE.TabIndex = 16;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
+            this.InitializeDevelopmentPanel();
+            this.InitializeStatusControls();
+            this.InitializeLimitsStatusGraphs();
+            this.InitializeTestControlsAndForm();
+            this.InitializeZOrderAndEndLayout();
         }
     }
 }

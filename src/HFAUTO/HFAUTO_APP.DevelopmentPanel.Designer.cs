@@ -2,7 +2,7 @@ namespace HFAUTO
 {
     partial class HFAUTO_APP
     {
-        private void InitializeComponentPart2( )
+        private void InitializeDevelopmentPanel( )
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager( typeof( HFAUTO_APP ) );
             this.B_STORE.Tag                                                  = "PRI";
@@ -233,7 +233,7 @@ namespace HFAUTO
             this.TW_EXT_MEM_FREQ_ERASE_THRESHOLD.Tag                          = "DEV";
             this.toolTip_STD_APP_1.SetToolTip( this.TW_EXT_MEM_FREQ_ERASE_THRESHOLD ,
                                                "Percentage of Frequency HI / LO to Erase\r\nwhen saving new EXT MEM tuning solution" );
-            this.TW_EXT_MEM_FREQ_ERASE_THRESHOLD.Value                        = new decimal( new int[] { C_Color_Trace ,
+            this.TW_EXT_MEM_FREQ_ERASE_THRESHOLD.Value                        = new decimal( new int[] { 15 ,
                                                                                                          0 ,
                                                                                                          0 ,
                                                                                                          131072 } );
@@ -629,7 +629,7 @@ namespace HFAUTO
             this.CK_DebugTrap.Name                                            = "CK_DebugTrap";
             this.CK_DebugTrap.Size                                            = new System.Drawing.Size( 93 ,
                                                                                                          17 );
-            this.CK_DebugTrap.TabIndex                                        = C_Color_Pale;
+            this.CK_DebugTrap.TabIndex                                        = 31;
             this.CK_DebugTrap.Tag                                             = "DEV";
             this.CK_DebugTrap.Text                                            = "Debug Trap";
             this.toolTip_STD_APP_1.SetToolTip( this.CK_DebugTrap ,
@@ -715,7 +715,7 @@ namespace HFAUTO
             this.CK_DisplayPoll.Name                                          = "CK_DisplayPoll";
             this.CK_DisplayPoll.Size                                          = new System.Drawing.Size( 92 ,
                                                                                                          17 );
-            this.CK_DisplayPoll.TabIndex                                      = C_Color_Trace;
+            this.CK_DisplayPoll.TabIndex                                      = 15;
             this.CK_DisplayPoll.Tag                                           = "DEV";
             this.CK_DisplayPoll.Text                                          = "Display Poll";
             this.toolTip_STD_APP_1.SetToolTip( this.CK_DisplayPoll ,
@@ -911,7 +911,7 @@ namespace HFAUTO
                                                                                                          System.Drawing.FontStyle.Bold ,
                                                                                                          System.Drawing.GraphicsUnit.Point ,
                                                                                                          ( ( byte )( 0 ) ) );
-            this.L_ReplyType.Location                                         = new System.Drawing.Point( C_Color_Full ,
+            this.L_ReplyType.Location                                         = new System.Drawing.Point( 255 ,
                                                                                                           244 );
             this.L_ReplyType.Name                                             = "L_ReplyType";
             this.L_ReplyType.Size                                             = new System.Drawing.Size( 88 ,
@@ -1077,7 +1077,7 @@ namespace HFAUTO
                                                                                                          ( ( byte )( 0 ) ) );
             this.TW_TOL_L.Location                                            = new System.Drawing.Point( 478 ,
                                                                                                           98 );
-            this.TW_TOL_L.Maximum                                             = new decimal( new int[] { C_Default_Delay ,
+            this.TW_TOL_L.Maximum                                             = new decimal( new int[] { 50 ,
                                                                                                          0 ,
                                                                                                          0 ,
                                                                                                          0 } );
@@ -1125,7 +1125,7 @@ namespace HFAUTO
             this.L_DELAY_MSG_DISPLAY.Location                                 = new System.Drawing.Point( 433 , 164 );
             this.L_DELAY_MSG_DISPLAY.Name                                     = "L_DELAY_MSG_DISPLAY";
             this.L_DELAY_MSG_DISPLAY.Size                                     = new System.Drawing.Size( 43 , 13 );
-            this.L_DELAY_MSG_DISPLAY.TabIndex                                 = C_Color_Mild;
+            this.L_DELAY_MSG_DISPLAY.TabIndex                                 = 127;
             this.L_DELAY_MSG_DISPLAY.Tag                                      = "DEV";
             this.L_DELAY_MSG_DISPLAY.Text                                     = "Msg D";
             this.L_DELAY_MSG_DISPLAY.TextAlign                                = System.Drawing.ContentAlignment.TopRight;
@@ -1159,7 +1159,7 @@ namespace HFAUTO
             this.L_DELAY_MOVE_SHORT.Location                                  = new System.Drawing.Point( 426 ,
                                                                                                           124 );
             this.L_DELAY_MOVE_SHORT.Name                                      = "L_DELAY_MOVE_SHORT";
-            this.L_DELAY_MOVE_SHORT.Size                                      = new System.Drawing.Size( C_Default_Delay ,
+            this.L_DELAY_MOVE_SHORT.Size                                      = new System.Drawing.Size( 50 ,
                                                                                                          13 );
             this.L_DELAY_MOVE_SHORT.TabIndex                                  = 125;
             this.L_DELAY_MOVE_SHORT.Tag                                       = "DEV";

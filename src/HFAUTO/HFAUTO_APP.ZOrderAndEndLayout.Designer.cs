@@ -3,12 +3,10 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
-using static System.Net.Mime.MediaTypeNames;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.StartPanel;
 using static STD_APP.StdApp;
 using System.Diagnostics.Eventing.Reader;
 using System.Security.Policy;
-using System.Diagnostics.Eventing.Reader;
 using System.Diagnostics.PerformanceData;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using System.IO.Ports;
@@ -33,7 +31,7 @@ namespace HFAUTO
     public partial class HFAUTO_APP : STD_APP.StdApp
 	{
 
-		private void InitializeComponentPart6()
+		private void InitializeZOrderAndEndLayout()
 		{
 			this.Controls.SetChildIndex(this.CB_SerialPort, 0);
 			this.Controls.SetChildIndex(this.CK_HFAUTO_FREQ, 0);

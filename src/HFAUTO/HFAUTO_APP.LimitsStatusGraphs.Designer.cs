@@ -2,12 +2,12 @@ namespace HFAUTO
     {
 public partial class HFAUTO_APP : STD_APP.StdApp
     {
-        private void InitializeComponentPart4()
+        private void InitializeLimitsStatusGraphs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HFAUTO_APP));
             RB_BEST.Location = new System.Drawing.Point(10, 28);
             RB_BEST.Name = "RB_BEST";
-            RB_BEST.Size = new System.Drawing.Size(C_Default_Delay, 17);
+            RB_BEST.Size = new System.Drawing.Size(50, 17);
             RB_BEST.TabIndex = 1;
             RB_BEST.TabStop = true;
             RB_BEST.Tag = "SEC";
@@ -163,7 +163,7 @@ public partial class HFAUTO_APP : STD_APP.StdApp
             // TW_FrequencyThreshold
             // 
             TW_FrequencyThreshold.Increment = new decimal(new int[] {
-            C_Default_Delay,
+            50,
             0,
             0,
             0});
@@ -174,7 +174,7 @@ public partial class HFAUTO_APP : STD_APP.StdApp
             0,
             0});
             TW_FrequencyThreshold.Minimum = new decimal(new int[] {
-            C_Default_Delay,
+            50,
             0,
             0,
             0});
@@ -660,7 +660,7 @@ public partial class HFAUTO_APP : STD_APP.StdApp
             L_TuningSolution.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             L_TuningSolution.Location = new System.Drawing.Point(6, 439);
             L_TuningSolution.Name = "L_TuningSolution";
-            L_TuningSolution.Size = new System.Drawing.Size(81, C_Color_Trace);
+            L_TuningSolution.Size = new System.Drawing.Size(81, 15);
             L_TuningSolution.TabIndex = 194;
             L_TuningSolution.Tag = "SEC";
             L_TuningSolution.Text = "Tuning Solution";
@@ -673,7 +673,7 @@ public partial class HFAUTO_APP : STD_APP.StdApp
             L_BandItem.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
             L_BandItem.Location = new System.Drawing.Point(6, 454);
             L_BandItem.Name = "L_BandItem";
-            L_BandItem.Size = new System.Drawing.Size(54, C_Color_Trace);
+            L_BandItem.Size = new System.Drawing.Size(54, 15);
             L_BandItem.TabIndex = 195;
             L_BandItem.Tag = "SEC";
             L_BandItem.Text = "Band Item";
@@ -957,7 +957,7 @@ public partial class HFAUTO_APP : STD_APP.StdApp
             toolTip2.SetToolTip(TW_AUTO_SWR_TUNING_LIMIT, "Adjust Tuning Cycle terminates when SWR is  below this limit");
             toolTip1.SetToolTip(TW_AUTO_SWR_TUNING_LIMIT, "SWR Tuning Limit \r\nfor AUTO SWR");
             TW_AUTO_SWR_TUNING_LIMIT.Value = new decimal(new int[] {
-            C_Color_Trace,
+            15,
             0,
             0,
             65536});
@@ -1023,7 +1023,7 @@ public partial class HFAUTO_APP : STD_APP.StdApp
             P_PWR_GRAPH.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             P_PWR_GRAPH.Location = new System.Drawing.Point(1, 114);
             P_PWR_GRAPH.Name = "P_PWR_GRAPH";
-            P_PWR_GRAPH.Size = new System.Drawing.Size(352, C_Color_Trace);
+            P_PWR_GRAPH.Size = new System.Drawing.Size(352, 15);
             P_PWR_GRAPH.TabIndex = 24;
             P_PWR_GRAPH.Tag = "PRI";
             toolTip1.SetToolTip(P_PWR_GRAPH, "Power and SWR Bar Graph");
@@ -1069,7 +1069,7 @@ public partial class HFAUTO_APP : STD_APP.StdApp
             P_SWR_GRAPH.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             P_SWR_GRAPH.Location = new System.Drawing.Point(1, 150);
             P_SWR_GRAPH.Name = "P_SWR_GRAPH";
-            P_SWR_GRAPH.Size = new System.Drawing.Size(352, C_Color_Trace);
+            P_SWR_GRAPH.Size = new System.Drawing.Size(352, 15);
             P_SWR_GRAPH.TabIndex = 24;
             P_SWR_GRAPH.Tag = "PRI";
             toolTip1.SetToolTip(P_SWR_GRAPH, "Power and SWR Bar Graph");

@@ -9,7 +9,7 @@ namespace HFAUTO
         /// <summary>
         /// Lays out tagged panel controls; many carry two separate tooltips.
         /// </summary>
-        void InitializeComponentPart3()
+        void InitializeStatusControls()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HFAUTO_APP));
             CK_POLL_MAX.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
@@ -76,7 +76,7 @@ namespace HFAUTO
             this.TW_ITER_ADJUST.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TW_ITER_ADJUST.Location = new System.Drawing.Point(478, 14);
             this.TW_ITER_ADJUST.Maximum = new decimal(new int[] {
-            C_Default_Delay,
+            50,
             0,
             0,
             0});
@@ -130,7 +130,7 @@ namespace HFAUTO
             // 
             this.L_HEX_Command_2.AutoSize = true;
             this.L_HEX_Command_2.Font = new System.Drawing.Font("Consolas", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.L_HEX_Command_2.Location = new System.Drawing.Point(6, C_Color_Rich);
+            this.L_HEX_Command_2.Location = new System.Drawing.Point(6, 192);
             this.L_HEX_Command_2.Name = "L_HEX_Command_2";
             this.L_HEX_Command_2.Size = new System.Drawing.Size(112, 18);
             this.L_HEX_Command_2.TabIndex = 23;
@@ -156,7 +156,7 @@ namespace HFAUTO
             // 
             this.B_AbortMove.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
             this.B_AbortMove.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.B_AbortMove.Location = new System.Drawing.Point(361, C_Default_Delay);
+            this.B_AbortMove.Location = new System.Drawing.Point(361, 50);
             this.B_AbortMove.Name = "B_AbortMove";
             this.B_AbortMove.Size = new System.Drawing.Size(82, 24);
             this.B_AbortMove.TabIndex = 34;
@@ -475,7 +475,7 @@ namespace HFAUTO
             this.L_Status_ReplyMode.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.L_Status_ReplyMode.Location = new System.Drawing.Point(338, 545);
             this.L_Status_ReplyMode.Name = "L_Status_ReplyMode";
-            this.L_Status_ReplyMode.Size = new System.Drawing.Size(C_Default_Delay, 13);
+            this.L_Status_ReplyMode.Size = new System.Drawing.Size(50, 13);
             this.L_Status_ReplyMode.TabIndex = 90;
             this.L_Status_ReplyMode.Tag = "DET";
             this.L_Status_ReplyMode.Text = "MODE=";
@@ -682,7 +682,7 @@ namespace HFAUTO
             this.L_Message3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.L_Message3.Location = new System.Drawing.Point(6, 512);
             this.L_Message3.Name = "L_Message3";
-            this.L_Message3.Size = new System.Drawing.Size(73, C_Color_Trace);
+            this.L_Message3.Size = new System.Drawing.Size(73, 15);
             this.L_Message3.TabIndex = 69;
             this.L_Message3.Tag = "SEC";
             this.L_Message3.Text = "Message3";
@@ -811,7 +811,7 @@ namespace HFAUTO
             this.B_ERASE.Location = new System.Drawing.Point(295, 25);
             this.B_ERASE.Name = "B_ERASE";
             this.B_ERASE.Size = new System.Drawing.Size(58, 25);
-            this.B_ERASE.TabIndex = C_Color_Trace;
+            this.B_ERASE.TabIndex = 15;
             this.B_ERASE.Tag = "PRI";
             this.B_ERASE.Text = "Erase";
             this.toolTip1.SetToolTip(this.B_ERASE, "Erase External Antenna Memory");
@@ -838,7 +838,7 @@ namespace HFAUTO
             // 
             this.B_SAVE.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
             this.B_SAVE.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.B_SAVE.Location = new System.Drawing.Point(295, C_Default_Delay);
+            this.B_SAVE.Location = new System.Drawing.Point(295, 50);
             this.B_SAVE.Name = "B_SAVE";
             this.B_SAVE.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.B_SAVE.Size = new System.Drawing.Size(58, 25);
@@ -904,7 +904,7 @@ namespace HFAUTO
             this.G_AntennaSelection.Location = new System.Drawing.Point(428, 360);
             this.G_AntennaSelection.Name = "G_AntennaSelection";
             this.G_AntennaSelection.Size = new System.Drawing.Size(82, 90);
-            this.G_AntennaSelection.TabIndex = C_Default_Delay;
+            this.G_AntennaSelection.TabIndex = 50;
             this.G_AntennaSelection.TabStop = false;
             this.G_AntennaSelection.Tag = "SEC";
             this.G_AntennaSelection.Text = "Selection:";
@@ -931,7 +931,7 @@ namespace HFAUTO
             this.RB_HFAUTO.Size = new System.Drawing.Size(75, 17);
             this.RB_HFAUTO.TabIndex = 3;
             this.RB_HFAUTO.Tag = "SEC";
-            this.RB_HFAUTO.Text = C_Section_HFAUTO;
+            this.RB_HFAUTO.Text = "HFAUTO";
             this.toolTip1.SetToolTip(this.RB_HFAUTO, "Antenna Selected by HFAUTO\r\nAutomatic Antenna Port Setup Option");
             this.RB_HFAUTO.UseVisualStyleBackColor = true;
             this.RB_HFAUTO.CheckedChanged += new System.EventHandler(this.RB_HFAUTO_CheckedChanged);

@@ -21,7 +21,7 @@ namespace HFAUTO
     {
         #region Windows Form Designer generated code
 
-        void InitializeComponentPart5()
+        void InitializeTestControlsAndForm()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HFAUTO_APP));
             //
@@ -109,7 +109,7 @@ namespace HFAUTO
             this.B_Antennas.Size = new System.Drawing.Size(84, 25);
             this.B_Antennas.TabIndex = 222;
             this.B_Antennas.Tag = "PRI";
-            this.B_Antennas.Text = C_Section_Antennas;
+            this.B_Antennas.Text = "Antennas";
             this.toolTip_STD_APP_1.SetToolTip(this.B_Antennas, "Left Click:   Show Available Antennas List\r\nRight Click: Hide Available Antenna" +
                     "s List");
             this.toolTip_STD_APP_2.SetToolTip(this.B_Antennas, "Left Click:   Show Available Antennas List\r\nRight Click: Hide Available Antenna" +
@@ -309,7 +309,7 @@ namespace HFAUTO
             this.L_UDP_TX.Font = new Font("Microsoft Sans Serif", 8f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.L_UDP_TX.Location = new System.Drawing.Point(187, 487);
             this.L_UDP_TX.Name = "L_UDP_TX";
-            this.L_UDP_TX.Size = new System.Drawing.Size(C_Default_Delay, 13);
+            this.L_UDP_TX.Size = new System.Drawing.Size(50, 13);
             this.L_UDP_TX.TabIndex = 215;
             this.L_UDP_TX.Text = "UDP_TX";
             //
