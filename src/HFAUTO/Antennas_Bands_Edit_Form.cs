@@ -174,15 +174,15 @@ namespace HFAUTO
                     // Splits the value field into low, high, mode, antenna and weather. Missing
                     // trailing parts become empty cells and parts beyond the fifth are dropped, so
                     // "7000,7040,CW" gives mode CW with an empty antenna and weather.
-                    string[] theFrequencyMode = theFieldsStr.Split(',');
+                    string[] theValueParts = theFieldsStr.Split(',');
 
                     // GetUpperBound(0) is Length - 1, so each test asks whether that position
                     // exists.
-                    string loFreq = (0 <= theFrequencyMode.GetUpperBound(0)) ? theFrequencyMode[0] : "";
-                    string hiFreq = (1 <= theFrequencyMode.GetUpperBound(0)) ? theFrequencyMode[1] : "";
-                    string theMode = (2 <= theFrequencyMode.GetUpperBound(0)) ? theFrequencyMode[2] : "";
-                    string theAnt = (3 <= theFrequencyMode.GetUpperBound(0)) ? theFrequencyMode[3] : "";
-                    string theWeather = (4 <= theFrequencyMode.GetUpperBound(0)) ? theFrequencyMode[4] : "";
+                    string loFreq = (0 <= theValueParts.GetUpperBound(0)) ? theValueParts[0] : "";
+                    string hiFreq = (1 <= theValueParts.GetUpperBound(0)) ? theValueParts[1] : "";
+                    string theMode = (2 <= theValueParts.GetUpperBound(0)) ? theValueParts[2] : "";
+                    string theAnt = (3 <= theValueParts.GetUpperBound(0)) ? theValueParts[3] : "";
+                    string theWeather = (4 <= theValueParts.GetUpperBound(0)) ? theValueParts[4] : "";
 
                     HFAUTO_APP.Add_DataGrid_Row(DG_Bands, theKey, loFreq, hiFreq, theMode, theAnt, theWeather, theDescription);
                 }
@@ -346,7 +346,7 @@ namespace HFAUTO
             // Reads the keys now in the file's "Antennas" section, not m_Antennas_Section_Keys.
             // After DEFAULTS, the keys removed are those in "Antennas" that the grid lacks, not
             // those of "Antennas.Default".
-            ArrayList theAntennasSection = m_HFAUTO_APP.Globals.ConfigFile.GetKeys("Antennas", "[^;\\s]+");
+            ArrayList theAntennasSectionKeys = m_HFAUTO_APP.Globals.ConfigFile.GetKeys("Antennas", "[^;\\s]+");
             ArrayList theGridKeys = new ArrayList();
 
             //Delete all the Key Values not in the gridview
@@ -360,12 +360,12 @@ namespace HFAUTO
                     theGridKeys.Add(theKey);
             }
 
-            foreach (string _key in theAntennasSection)
+            foreach (string _key in theAntennasSectionKeys)
             {
                 // The match is exact, case-sensitive string equality. A file key missing from the
                 // grid is written with an empty value and comment.
                 if (false == theGridKeys.Contains(_key))
-                    m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Antennas", _key, "", "", 41);
+                    m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Antennas", _key, "", "", IniConfigFile.C_Default_Comment_Column);
             }
         }
 
@@ -383,7 +383,6 @@ namespace HFAUTO
         {
             bool theStatus = true;
 
-            Size theSize = new Size(10, 10);
             object theObject;
             ArrayList theErrors = new ArrayList();
 
@@ -395,19 +394,19 @@ namespace HFAUTO
                 for (int i = 0; i < DG_Antennas.Rows.Count; i++)
                 {
                     theObject = DG_Antennas.Rows[i].Cells[0].Value;
-                    string theKey = (theObject != null) ? (string)theObject.ToString() : "";
+                    string theKey = (theObject != null) ? theObject.ToString() : "";
                     // the first row at the end is always EMPTY; hence end-of-data[i]
                     if (null == theObject)
                         break;
 
                     theObject = DG_Antennas.Rows[i].Cells[1].Value;
-                    string theValue = (theObject != null) ? (string)theObject.ToString() : "";
+                    string theValue = (theObject != null) ? theObject.ToString() : "";
 
                     theObject = DG_Antennas.Rows[i].Cells[2].Value;
                     // A non-null comment gets one leading space in front of it.
                     string theComment = (theObject != null) ? (" " + theObject.ToString()) : "";
 
-                    m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Antennas", theKey, theValue, theComment, 41);
+                    m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Antennas", theKey, theValue, theComment, IniConfigFile.C_Default_Comment_Column);
                     L_Status.Text = string.Format("Status: OK");
 
                 }
@@ -426,7 +425,7 @@ namespace HFAUTO
         {
             // Same rule as the Antennas pass: the keys come from the file's "Bands" section as it
             // is now.
-            ArrayList theBandsSection = m_HFAUTO_APP.Globals.ConfigFile.GetKeys("Bands", "[^;\\s]+");
+            ArrayList theBandsSectionKeys = m_HFAUTO_APP.Globals.ConfigFile.GetKeys("Bands", "[^;\\s]+");
             ArrayList theGridKeys = new ArrayList();
 
             //Delete all the Key Values not in the gridview
@@ -440,12 +439,12 @@ namespace HFAUTO
                     theGridKeys.Add(theKey);
             }
 
-            foreach(string _key in theBandsSection)
+            foreach(string _key in theBandsSectionKeys)
             {
                 // Exact, case-sensitive match; a Bands key missing from the grid is written with
                 // an empty value and comment.
                 if(false == theGridKeys.Contains(_key))
-                    m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Bands", _key, "", "", 41);
+                    m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Bands", _key, "", "", IniConfigFile.C_Default_Comment_Column);
             }
         }
 
@@ -474,7 +473,7 @@ namespace HFAUTO
                 for (int iColumnIndex = 0; iColumnIndex < theDataGridColumnCount; ++iColumnIndex)
                 {
                     object theObject = theDataGridView.Rows[theRowIndex].Cells[iColumnIndex].Value;
-                    string theItem = (theObject != null) ? (string)theObject.ToString() : "(null)";
+                    string theItem = (theObject != null) ? theObject.ToString() : "(null)";
 
                     DisplayString += "`" + theItem + "'";
                     DisplayString += " : ";
@@ -577,7 +576,6 @@ namespace HFAUTO
         {
             bool ret = true;
 
-            Size theSize = new Size(20, 20);
             object theObject;
             ArrayList theErrors = new ArrayList();
 
@@ -592,7 +590,7 @@ namespace HFAUTO
                     int theColumnCount = DG_Bands.Columns.Count;
 
                     theObject = DG_Bands.Rows[i].Cells[0].Value;
-                    string theKey = (theObject != null) ? (string)theObject.ToString() : "";
+                    string theKey = (theObject != null) ? theObject.ToString() : "";
 
                     // Same stop rule as the Antennas save: the first null name ends the loop.
                     if (null == theObject)
@@ -605,7 +603,7 @@ namespace HFAUTO
                     for (int theIndex = 1; theIndex < (theColumnCount - 1); ++theIndex)
                     {
                         theObject = DG_Bands.Rows[i].Cells[theIndex].Value;
-                        theValue += (theObject != null) ? (string)theObject.ToString() + "," : "";
+                        theValue += (theObject != null) ? theObject.ToString() + "," : "";
                     }
 
                     // Strips the trailing comma, so "7000,7040,CW,ant1,Normal," becomes
@@ -614,7 +612,7 @@ namespace HFAUTO
                     theValue = theValue.Trim(' ',',');
 
                     theObject = DG_Bands.Rows[i].Cells[theColumnCount - 1].Value;
-                    string theComment = (theObject != null) ? (string)theObject.ToString() : "";
+                    string theComment = (theObject != null) ? theObject.ToString() : "";
 
                     // The Bands comment is written as is, without the leading space that Antennas
                     // comments get.
@@ -641,7 +639,6 @@ namespace HFAUTO
             DataGridView theDataGridView = (DataGridView)sender;
             ArrayList theErrors = new ArrayList();
             ArrayList theResponse = new ArrayList();
-            Size theSize = new Size(20, 20);
             int theRowIndex = e.RowIndex;
             int theColumnIndex = e.ColumnIndex;
 
@@ -697,12 +694,8 @@ namespace HFAUTO
 
         private ArrayList Validate_Row_Antennas(ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex = int.MaxValue)
         {
-            ArrayList theRetErrors = new ArrayList();
-
             // Antennas rows are only checked for being fully populated.
-            theRetErrors = HFAUTO_APP.Validate_Row_Populated(ref theDataGridView, theRowIndex, theColumnIndex);
-
-            return theRetErrors;
+            return HFAUTO_APP.Validate_Row_Populated(ref theDataGridView, theRowIndex, theColumnIndex);
         }
 
         private ArrayList Validate_Row_Bands(ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex = int.MaxValue)
@@ -826,20 +819,12 @@ namespace HFAUTO
 
         private ArrayList Validate_Antenna_Name(ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex)
         {
-            ArrayList theRetErrors = new ArrayList();
-
-            theRetErrors = HFAUTO_APP.Check_For_Valid_Section_Parameter_Name(ref theDataGridView, theRowIndex, theColumnIndex);
-
-            return theRetErrors;
+            return HFAUTO_APP.Check_For_Valid_Section_Parameter_Name(ref theDataGridView, theRowIndex, theColumnIndex);
         }
 
         private ArrayList Validate_Antenna_Port(ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex)
         {
-            ArrayList theRetErrors = new ArrayList();
-
-            theRetErrors = HFAUTO_APP.Check_For_Valid_Antenna_Port(ref theDataGridView, theRowIndex, theColumnIndex);
-
-            return theRetErrors;
+            return HFAUTO_APP.Check_For_Valid_Antenna_Port(ref theDataGridView, theRowIndex, theColumnIndex);
         }
 
         private ArrayList Validate_Cell_Bands(ref DataGridView theDataGridView_Antennas, ref DataGridView theDataGridView_Bands, int theRowIndex, int theColumnIndex)
@@ -1005,7 +990,7 @@ namespace HFAUTO
             {
                 theObject = theDataGridView_Antennas.Rows[iRow].Cells[0].Value;
                 if (theObject != null)
-                    theAntennaKeys.Add((string)theObject.ToString());
+                    theAntennaKeys.Add(theObject.ToString());
             }
 
             string theFieldName = theDataGridView_Bands.Columns[theColumnIndex].HeaderText;
@@ -1071,8 +1056,8 @@ namespace HFAUTO
         private void TS_Help_Click(object sender, EventArgs e)
         {
             // The form's location is passed as the position of the help request.
-            HelpEventArgs hlp1e = new HelpEventArgs(this.Location);
-            m_HFAUTO_APP.ControlHelpRequested(this, hlp1e);
+            HelpEventArgs theHelpArgs = new HelpEventArgs(this.Location);
+            m_HFAUTO_APP.ControlHelpRequested(this, theHelpArgs);
         }
 
         private void MI_MainMenu_Help_MouseUp(object sender, MouseEventArgs e)

@@ -20,8 +20,7 @@ namespace HFAUTO
         /// </summary>
         public override string ToString()
         {
-            string TextValue = Value.ToString();
-            return TextValue;
+            return Value.ToString();
         }
         public void Parse(string theString)
         {

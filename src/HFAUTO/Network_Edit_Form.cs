@@ -102,19 +102,18 @@ namespace HFAUTO
         private void Get_Broadcast_Address_Entries(String theSection)
         {
             String pattern = String.Format(@"^{0}.*$", "UDP_Broadcast");
-            ArrayList aTestArrayList = m_HFAUTO_APP.Globals.ConfigFile.GetKeys(theSection, pattern);
+            ArrayList theMatchingKeys = m_HFAUTO_APP.Globals.ConfigFile.GetKeys(theSection, pattern);
 
-            foreach (string aTestItem in aTestArrayList)
+            foreach (string theKey in theMatchingKeys)
             {
-                int theIndex = m_Network_Section_Keys.IndexOf(aTestItem);
+                int theIndex = m_Network_Section_Keys.IndexOf(theKey);
                 String theEntry = (String)m_Network_Section_Entries[theIndex];
 
                 ArrayList theFields = IniConfigFile.Get_Entry_Fields(ref theEntry);
 
-                String theIPAddressPort = (theFields.Count >= 1) ? (String)theFields[0] : "";
-                String theIPPort = (theFields.Count >= 2) ? (String)theFields[1] : "";
+                String theIPAddressPort = (theFields.Count >= 2) ? (String)theFields[1] : "";
                 // A value with no colon yields the whole text as the address and an empty port.
-                String[] theIPPortFields = theIPPort.Split(':');// address:port
+                String[] theIPPortFields = theIPAddressPort.Split(':');// address:port
 
                 String theIPAddress = (theIPPortFields.GetUpperBound(0) >= 0) ? theIPPortFields[0] : "";
                 String theIPPortNr = (theIPPortFields.GetUpperBound(0) >= 1) ? theIPPortFields[1] : "";
@@ -135,11 +134,11 @@ namespace HFAUTO
         private void Get_Receive_Port_Entries(String theSection)
         {
             String pattern = String.Format(@"^{0}.*$", "UDP_Receive");
-            ArrayList aTestArrayList = m_HFAUTO_APP.Globals.ConfigFile.GetKeys(theSection, pattern);
+            ArrayList theMatchingKeys = m_HFAUTO_APP.Globals.ConfigFile.GetKeys(theSection, pattern);
 
-            foreach (string aTestItem in aTestArrayList)
+            foreach (string theKey in theMatchingKeys)
             {
-                int theIndex = m_Network_Section_Keys.IndexOf(aTestItem);
+                int theIndex = m_Network_Section_Keys.IndexOf(theKey);
                 String theEntry = (String)m_Network_Section_Entries[theIndex];
 
                 ArrayList theFields = IniConfigFile.Get_Entry_Fields(ref theEntry);
@@ -161,11 +160,11 @@ namespace HFAUTO
         private void Get_User_CAT_Entries(String theSection)
         {
             String pattern = String.Format(@"^{0}.*$", "USER.");
-            ArrayList aTestArrayList = m_HFAUTO_APP.Globals.ConfigFile.GetKeys(theSection, pattern);
+            ArrayList theMatchingKeys = m_HFAUTO_APP.Globals.ConfigFile.GetKeys(theSection, pattern);
 
-            foreach (string aTestItem in aTestArrayList)
+            foreach (string theKey in theMatchingKeys)
             {
-                int theIndex = m_Network_Section_Keys.IndexOf(aTestItem);
+                int theIndex = m_Network_Section_Keys.IndexOf(theKey);
                 String theEntry = (String)m_Network_Section_Entries[theIndex];
 
                 ArrayList theFields = IniConfigFile.Get_Entry_Fields(ref theEntry);
@@ -349,7 +348,7 @@ namespace HFAUTO
             ArrayList theList = this.m_HFAUTO_APP.Globals.ConfigFile.GetKeys("Network", @"[^;\s]+");
 
             // Build List of Keys to Keep
-            ArrayList thekeepKeys = new ArrayList();
+            ArrayList theKeepKeys = new ArrayList();
 
             object theData;
 
@@ -364,7 +363,7 @@ namespace HFAUTO
                 // save. For example, three rows give UDP_Broadcast.0, UDP_Broadcast.1 and
                 // UDP_Broadcast.2, whatever numbers the file held before.
                 String theKey = String.Format("UDP_Broadcast.{0}", r);
-                thekeepKeys.Add(theKey);
+                theKeepKeys.Add(theKey);
             }
 
             for (Int32 r = 0; r < DG_Receive_Ports.RowCount; ++r)
@@ -373,7 +372,7 @@ namespace HFAUTO
                 if (theData == null) break;// end of data
 
                 String theKey = String.Format("UDP_Receive.{0}", r);
-                thekeepKeys.Add(theKey);
+                theKeepKeys.Add(theKey);
             }
 
             for (Int32 r = 0; r < DG_User_CAT_Packet.RowCount; ++r)
@@ -383,15 +382,15 @@ namespace HFAUTO
 
                 String theString = theData != null ? theData.ToString() : "";
 
-                thekeepKeys.Add(theString);
+                theKeepKeys.Add(theString);
             }
 
             // Search for Keys Not in KeepKeys and Remove them 
             foreach (string aKey in theList)
             {
-                if (thekeepKeys.Contains(aKey)) continue;
+                if (theKeepKeys.Contains(aKey)) continue;
 
-                this.m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Network", aKey, "", "", 41);
+                this.m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Network", aKey, "", "", IniConfigFile.C_Default_Comment_Column);
             }
         }
         private void Create_Network_Section_Header()
@@ -499,7 +498,7 @@ namespace HFAUTO
                     theData = DG_Broadcast_Address.Rows[r].Cells[2].Value;
                     String theComment = theData != null ? theData.ToString() : "";
 
-                    this.m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Network", theKeyString, theValueString, theComment, 41);
+                    this.m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Network", theKeyString, theValueString, theComment, IniConfigFile.C_Default_Comment_Column);
                 }
 
                 L_Status.Text = String.Format("Status: OK");
@@ -538,7 +537,7 @@ namespace HFAUTO
                     theData = DG_Receive_Ports.Rows[r].Cells[1].Value;
                     String theComment = theData != null ? theData.ToString() : "";
 
-                    this.m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Network", theKeyString, theValue, theComment, 41);
+                    this.m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Network", theKeyString, theValue, theComment, IniConfigFile.C_Default_Comment_Column);
                     L_Status.Text = String.Format("Status: OK");
                 }
             }
@@ -664,7 +663,7 @@ namespace HFAUTO
 
                     // User parameters are written under their own names, not under numbered keys.
                     // Delete_Network_Section_Unused_Keys keeps them by that same name.
-                    this.m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Network", theParmName, theValue, theComment, 41);
+                    this.m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Network", theParmName, theValue, theComment, IniConfigFile.C_Default_Comment_Column);
                 }
             }
             else
@@ -804,45 +803,32 @@ namespace HFAUTO
 
         private ArrayList Validate_Row_DG_Broadcast_Address(ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex = int.MaxValue)
         {
-            ArrayList theErrorMessages = new ArrayList();
-
             ArrayList theDataGridViewIndexes = new ArrayList();
             // Neither the address nor the port may repeat across rows.
             theDataGridViewIndexes.Add(0); // Must be Unique
             theDataGridViewIndexes.Add(1); // Must be Unique
 
             // Check for Duplicate in Data Grid Cells With theDataGridViewIndexes
-            theErrorMessages = HFAUTO_APP.Check_For_Duplicates(ref theDataGridView, theRowIndex, ref theDataGridViewIndexes);
-
-            return theErrorMessages;
+            return HFAUTO_APP.Check_For_Duplicates(ref theDataGridView, theRowIndex, ref theDataGridViewIndexes);
         }
         private ArrayList Validate_Row_DG_Receive_Ports(ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex = int.MaxValue)
         {
-            ArrayList theErrorMessages = new ArrayList();
-
             ArrayList theDataGridViewIndexes = new ArrayList();
             theDataGridViewIndexes.Add(0); // Must be Unique
 
 
             // Check for Duplicate in Data Grid Cells With theDataGridViewIndexes
-            theErrorMessages = HFAUTO_APP.Check_For_Duplicates(ref theDataGridView, theRowIndex, ref theDataGridViewIndexes);
-
-            return theErrorMessages;
+            return HFAUTO_APP.Check_For_Duplicates(ref theDataGridView, theRowIndex, ref theDataGridViewIndexes);
         }
         private ArrayList Validate_Row_DG_User_CAT_Packet(ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex = int.MaxValue)
         {
-            ArrayList theErrorMessages = new ArrayList();
-
             ArrayList theDataGridViewIndexes = new ArrayList();
             // Neither the parameter name nor the value may repeat across rows.
             theDataGridViewIndexes.Add(0); // Must be Unique
             theDataGridViewIndexes.Add(1); // Must be Unique
 
             // Check for Duplicate in Data Grid Cells With theDataGridViewIndexes
-            theErrorMessages = HFAUTO_APP.Check_For_Duplicates(ref theDataGridView, theRowIndex, ref theDataGridViewIndexes);
-
-
-            return theErrorMessages;
+            return HFAUTO_APP.Check_For_Duplicates(ref theDataGridView, theRowIndex, ref theDataGridViewIndexes);
         }
         private ArrayList Validate_Column_DG_Broadcast_Address(ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex)
         {

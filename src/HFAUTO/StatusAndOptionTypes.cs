@@ -82,8 +82,7 @@ namespace HFAUTO
 
         public override string ToString()
             {
-            String result = Value.ToString();
-            return result;
+            return Value.ToString();
             }
 
         public void Parse( String theString )
@@ -118,8 +117,7 @@ namespace HFAUTO
 
         public override string ToString()
             {
-            String result = Value.ToString();
-            return result;
+            return Value.ToString();
             }
 
         public void Parse( String theString )
@@ -149,8 +147,7 @@ namespace HFAUTO
 
         public override string ToString()
             {
-            String result = Value.ToString();
-            return result;
+            return Value.ToString();
             }
 
         public void Parse( String theString )
@@ -187,8 +184,7 @@ namespace HFAUTO
 
         public override string ToString()
             {
-            String result = Value.ToString();
-            return result;
+            return Value.ToString();
             }
 
         public void Parse( String theString )
@@ -220,8 +216,7 @@ namespace HFAUTO
 
         public override string ToString()
             {
-            String result = Value.ToString();
-            return result;
+            return Value.ToString();
             }
 
         public void Parse( String theString )
@@ -253,8 +248,7 @@ namespace HFAUTO
 
         public override string ToString()
             {
-            String result = Value.ToString();
-            return result;
+            return Value.ToString();
             }
 
         public void Parse( String theString )
@@ -289,8 +283,7 @@ namespace HFAUTO
 
         public override string ToString()
             {
-            String result = Value.ToString();
-            return result;
+            return Value.ToString();
             }
 
         public void Parse( String theString )
@@ -327,8 +320,7 @@ namespace HFAUTO
 
         public override string ToString()
             {
-            String result = Value.ToString();
-            return result;
+            return Value.ToString();
             }
 
         public void Parse( String theString )
@@ -364,8 +356,7 @@ namespace HFAUTO
 
         public override string ToString()
             {
-            String result = Value.ToString();
-            return result;
+            return Value.ToString();
             }
 
         public void Parse( String theString )
@@ -408,8 +399,7 @@ namespace HFAUTO
 
         public override string ToString()
             {
-            String result = Value.ToString();
-            return result;
+            return Value.ToString();
             }
 
         public void Parse( String theString )

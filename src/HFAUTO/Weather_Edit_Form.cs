@@ -103,16 +103,16 @@ namespace HFAUTO
         private void B_SAVE_WX_Click(object sender, EventArgs e)
         {
             string wFunction = "Save Weather Configuration and Close Form";
+            string wStatus = "";
             string wError = "";
-            string wErrorDetails = "";
 
             m_HFAUTO_APP.DisplayFunction(wFunction, null);
             m_HFAUTO_APP.LogFunction(wFunction, 3, true);
 
             bool wResult = Save_Configuration();
 
-            m_HFAUTO_APP.DisplayStatusError(wError, wErrorDetails);
-            m_HFAUTO_APP.LogStatusError(wError, wErrorDetails, 4, 5);
+            m_HFAUTO_APP.DisplayStatusError(wStatus, wError);
+            m_HFAUTO_APP.LogStatusError(wStatus, wError, 4, 5);
 
             // The reload flags are set only after a successful save, so a failed validation leaves
             // the form open and the application keeps its current Weather settings.
@@ -130,14 +130,14 @@ namespace HFAUTO
         private void B_CANCEL_WX_Click(object sender, EventArgs e)
         {
             string wFunction = "Close Weather Form Without Saving";
+            string wStatus = "";
             string wError = "";
-            string wErrorDetails = "";
 
             m_HFAUTO_APP.DisplayFunction(wFunction, null);
             m_HFAUTO_APP.LogFunction(wFunction, 3, true);
 
-            m_HFAUTO_APP.DisplayStatusError(wError, wErrorDetails);
-            m_HFAUTO_APP.LogStatusError(wError, wErrorDetails, 4, 5);
+            m_HFAUTO_APP.DisplayStatusError(wStatus, wError);
+            m_HFAUTO_APP.LogStatusError(wStatus, wError, 4, 5);
 
             Close();
         }
@@ -145,8 +145,8 @@ namespace HFAUTO
         private void B_CLEAR_WX_Click(object sender, EventArgs e)
         {
             string wFunction = "Clear Weather Form";
+            string wStatus = "";
             string wError = "";
-            string wErrorDetails = "";
 
             m_HFAUTO_APP.DisplayFunction(wFunction, null);
             m_HFAUTO_APP.LogFunction(wFunction, 3, true);
@@ -154,15 +154,15 @@ namespace HFAUTO
             // Only the grid is cleared. The configuration file is untouched until SAVE.
             Clear_Grid(ref DG_Weather_Conditions);
 
-            m_HFAUTO_APP.DisplayStatusError(wError, wErrorDetails);
-            m_HFAUTO_APP.LogStatusError(wError, wErrorDetails, 4, 5);
+            m_HFAUTO_APP.DisplayStatusError(wStatus, wError);
+            m_HFAUTO_APP.LogStatusError(wStatus, wError, 4, 5);
         }
 
         private void B_RESTORE_WX_Click(object sender, EventArgs e)
         {
             string wFunction = "Restore Weather Form";
+            string wStatus = "";
             string wError = "";
-            string wErrorDetails = "";
 
             m_HFAUTO_APP.DisplayFunction(wFunction, null);
             m_HFAUTO_APP.LogFunction(wFunction, 3, true);
@@ -173,15 +173,15 @@ namespace HFAUTO
             Get_Weather_Section("Weather");
             Get_Weather_Entries();
 
-            m_HFAUTO_APP.DisplayStatusError(wError, wErrorDetails);
-            m_HFAUTO_APP.LogStatusError(wError, wErrorDetails, 4, 5);
+            m_HFAUTO_APP.DisplayStatusError(wStatus, wError);
+            m_HFAUTO_APP.LogStatusError(wStatus, wError, 4, 5);
         }
 
         private void B_DEFAULTS_WX_Click(object sender, EventArgs e)
         {
             string wFunction = "Load Weather Form with Default Values";
+            string wStatus = "";
             string wError = "";
-            string wErrorDetails = "";
 
             m_HFAUTO_APP.DisplayFunction(wFunction, null);
             m_HFAUTO_APP.LogFunction(wFunction, 3, true);
@@ -191,8 +191,8 @@ namespace HFAUTO
             Get_Weather_Section("Weather.Default");
             Get_Weather_Entries();
 
-            m_HFAUTO_APP.DisplayStatusError(wError, wErrorDetails);
-            m_HFAUTO_APP.LogStatusError(wError, wErrorDetails, 4, 5);
+            m_HFAUTO_APP.DisplayStatusError(wStatus, wError);
+            m_HFAUTO_APP.LogStatusError(wStatus, wError, 4, 5);
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace HFAUTO
             {
                 if (!wActiveEntryKeys.Contains(wEntryKey))
                 {
-                    m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Weather", wEntryKey, "", "", 41);
+                    m_HFAUTO_APP.Globals.ConfigFile.SetParameter("Weather", wEntryKey, "", "", IniConfigFile.C_Default_Comment_Column);
                 }
             }
         }
@@ -276,11 +276,11 @@ namespace HFAUTO
                     string wParameterName = String.Format("{0}.{1}", "Weather", wRow);
 
                     //  Set the parameter Description.
-                    object wParameterDescription = DG_Weather_Conditions.Rows[wRow].Cells[0].Value;
-                    string wDescription = (wParameterDescription != null) ? wParameterDescription.ToString() : "";
+                    object wConditionObject = DG_Weather_Conditions.Rows[wRow].Cells[0].Value;
+                    string wConditionName = (wConditionObject != null) ? wConditionObject.ToString() : "";
                     // The first row with a null name stops saving, so rows after it are not
                     // written.
-                    if ((wParameterDescription == null))
+                    if ((wConditionObject == null))
                         break;
 
                     //  Set the parameter Comment.
@@ -291,9 +291,9 @@ namespace HFAUTO
                     m_HFAUTO_APP.Globals.ConfigFile.SetParameter(
                                                                  "Weather",
                                                                  wParameterName,
-                                                                 wDescription,
+                                                                 wConditionName,
                                                                  wComment,
-                                                                 41);
+                                                                 IniConfigFile.C_Default_Comment_Column);
                 }
                 L_Status.Text = String.Format("Status: OK");
                 L_Status.ForeColor = SystemColors.ControlText;

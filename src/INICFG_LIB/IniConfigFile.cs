@@ -19,7 +19,7 @@ namespace INICFG_LIB
     public class IniConfigFile
     {
         /// <summary>Column of the ';' when a comment is set without one.</summary>
-        private const int C_Default_Comment_Column = 41;
+        public const int C_Default_Comment_Column = 41;
 
         /// <summary>One line of a section; Key is set for an entry line, Group for a SetComment line.</summary>
         private class IniLine
