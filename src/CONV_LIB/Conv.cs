@@ -136,10 +136,7 @@ namespace CONV_LIB
 		/// </summary>
 		public static string ByteToString(byte theByte)
 		{   // This converts a byte into a one-character string
-			string retVal = "";
-			char StrChar = Convert.ToChar(theByte);
-			retVal = Convert.ToString(StrChar);
-			return retVal;
+			return Convert.ToString(Convert.ToChar(theByte));
 		}
 
 		public static string ConvertToString(byte theByte)
@@ -209,8 +206,8 @@ namespace CONV_LIB
 			if(theBytes != null)
 			{
 				// GetUpperBound is inclusive, hence the <= in the loop below.
-				int Length = theBytes.GetUpperBound(0);
-				for(int i = theBytes.GetLowerBound(0); i <= Length; i++)
+				int UpperBound = theBytes.GetUpperBound(0);
+				for(int i = theBytes.GetLowerBound(0); i <= UpperBound; i++)
 				{
 					// Checking the built text rather than the index means that with an empty
 					// separator every pair is simply run together.
@@ -709,7 +706,7 @@ namespace CONV_LIB
 
 				// 1000000.0f is exactly representable as a float, so the divisor is exactly one
 				// million after widening to double.
-				double temp = (double)freqInHz / 1000000.0f;
+				double temp = freqInHz / 1000000.0f;
 
 				retVal = Convert.ToString(temp);
 			}
@@ -927,8 +924,7 @@ namespace CONV_LIB
 
 		public static string CheckStateToString(CheckBox theCheckBox)
 		{
-			string retVal = (theCheckBox.CheckState).ToString();
-			return retVal;
+			return theCheckBox.CheckState.ToString();
 		}
 
 		public static string ConvertToString(CheckBox theCheckBox)
@@ -943,9 +939,7 @@ namespace CONV_LIB
 		public static CheckState StringToCheckState(string theCheckStateString)
 		{   // Preset for unChecked and over-write from string value
 			CheckState retVal = CheckState.Unchecked;
-			string temp = theCheckStateString.ToUpper();
-
-			switch (temp)
+			switch (theCheckStateString.ToUpper())
 			{
 				case "UNCHECKED":
 					retVal = CheckState.Unchecked;

@@ -58,11 +58,6 @@ namespace GLOBALS
 
         public Globals(string theWorkingDirectory = "")
         {
-            string s_AppFullPathName;
-
-            //Identify the application's full file name.
-            s_AppFullPathName = Application.ExecutablePath;
-
             //If the working directory argument is provided, use it, else use the application's configuration directory.
             m_WorkingDirectory = string.Empty == theWorkingDirectory ? AppInfo.GetConfigDirectory() : theWorkingDirectory;
 

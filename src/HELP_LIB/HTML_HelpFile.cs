@@ -63,8 +63,8 @@ namespace HELP_LIB
 		public HTML_HelpFile(string theFilename = "", string theBrowser = "")
 		{
 			string configDirectory = AppInfo.GetConfigDirectory();
-			string programName = Application.ExecutablePath;
-			string programAlias = Path.GetFileNameWithoutExtension(programName);
+			string programPath = Application.ExecutablePath;
+			string programAlias = Path.GetFileNameWithoutExtension(programPath);
 
 			// With no filename given, the help file is the executable's name with ".htm" in the
 			// configuration directory, e.g. MyApp.exe gives <config>\MyApp.htm.
@@ -108,7 +108,7 @@ namespace HELP_LIB
 		{
 			int status;
 
-			string containerScheme = "";
+			string fileUrl = "";
 			string filename = "";
 			string browser = "";
 			string pattern = @"\.exe";
@@ -164,22 +164,22 @@ namespace HELP_LIB
 
 			if (File.Exists(filename))
 			{
-				containerScheme = @"file:///" + filename;
-				if (theBookmark.Length > 0) containerScheme += @"#" + theBookmark;
+				fileUrl = @"file:///" + filename;
+				if (theBookmark.Length > 0) fileUrl += @"#" + theBookmark;
 				// The whole URL is quoted so that a path containing spaces reaches the browser as
 				// one argument.
-				containerScheme = "\"" + containerScheme + "\"";
+				fileUrl = "\"" + fileUrl + "\"";
 
 				try
 				{
-					Process.Start(browser, containerScheme);
+					Process.Start(browser, fileUrl);
 					status = 0;
 				}
 				catch
 				{
 					// If the chosen browser cannot be started, Edge is tried once. An exception
 					// thrown here is not caught and reaches the caller.
-					Process.Start(c_Browser_EDGE, containerScheme);
+					Process.Start(c_Browser_EDGE, fileUrl);
 					status = 1;
 				}
 			}

@@ -36,7 +36,7 @@
 // loss. A 13-byte frame with a bad checksum counts as a checksum error of its kind and only its first byte is
 // dropped, so the framing resynchronises on the next header.
 //
-// Diagnostics (m_Data): m_CK_RECV_W / m_CK_RECV_Y show the last W / Y in hex (m_MessageHexDisplay1/2);
+// Diagnostics (m_Data): m_CK_RECV_W / m_CK_RECV_Y show the last W / Y in hex (m_MessageHexDisplay_W/2);
 // m_RECV_DATA, m_RECV_BUFFER and m_RECV_MESSAGES write each block read, the framing buffer left after each block and
 // each framed message in hex to the trace listeners (as m_Cmds does for the commands sent). Each one-shot
 // (m_RECV_W_OneShot, m_RECV_Data_OneShot, ...) shows or writes the next one once.
@@ -90,8 +90,8 @@ namespace HFAUTO
         /// Hex text of the most recent W message (1) and Y message (2), updated while that kind is enabled for display
         /// (m_CK_RECV_W / m_CK_RECV_Y) or its one-shot flag is set.
         /// </summary>
-        public string m_MessageHexDisplay1 = "";
-        public string m_MessageHexDisplay2 = "";
+        public string m_MessageHexDisplay_W = "";
+        public string m_MessageHexDisplay_Y = "";
 
         /// <summary>
         /// True when the tuner reported firmware 2.00 or later (raw 200) to Check_Version2_Hardware: the hardware with
@@ -111,7 +111,7 @@ namespace HFAUTO
         private const int C_Wait_Reply_ms = 2000;       // longest wait for the 'v' reply of Check_Version2_Hardware (ends at the reply)
         private const int C_Status_Hold_ms = 250;       // a DONE status is held this long before READY
         private const int C_Default_Poll_ms = 50;       // motion poll interval used when none is known
-        private const int C_Setup_Walk_Max = 34;        // Select presses that visit every setup item
+        public const int C_Setup_Walk_Max = 34;         // Select presses that visit every setup item
         private const int C_Silent_ms = 1000;           // no message for this long: the tuner is not answering
 
         private readonly object m_SendLock = new object();
@@ -489,8 +489,8 @@ namespace HFAUTO
                     m_Data.m_DLL_ErrorMessage = string.Format("Send '{0}': {1}", (char)theFunction, ex.Message);
                     return false;
                 }
-                Array.Copy(m_Data.m_HFAUTO_Command1, m_Data.m_HFAUTO_Command2, m_Data.m_HFAUTO_Command2.Length);
-                Array.Copy(theCommand, m_Data.m_HFAUTO_Command1, m_Data.m_HFAUTO_Command1.Length);
+                Array.Copy(m_Data.m_HFAUTO_LastCommand, m_Data.m_HFAUTO_PreviousCommand, m_Data.m_HFAUTO_PreviousCommand.Length);
+                Array.Copy(theCommand, m_Data.m_HFAUTO_LastCommand, m_Data.m_HFAUTO_LastCommand.Length);
                 m_Data.m_Status_CommandHeader = theCommand[0];
                 m_Data.m_Status_CommandFunction = theFunction;
                 m_Data.m_Status_CommandWheel = theArgument;
@@ -714,7 +714,7 @@ namespace HFAUTO
                 m_Data.m_ResponseCount_W++;
                 if (m_Data.m_CK_RECV_W || m_Data.m_RECV_W_OneShot)
                 {
-                    m_MessageHexDisplay1 = BitConverter.ToString(theMessage).Replace('-', ' ');
+                    m_MessageHexDisplay_W = BitConverter.ToString(theMessage).Replace('-', ' ');
                     m_Data.m_RECV_W_OneShot = false;
                 }
                 DecodeW(theMessage);
@@ -724,7 +724,7 @@ namespace HFAUTO
                 m_Data.m_ResponseCount_Y++;
                 if (m_Data.m_CK_RECV_Y || m_Data.m_RECV_Y_OneShot)
                 {
-                    m_MessageHexDisplay2 = BitConverter.ToString(theMessage).Replace('-', ' ');
+                    m_MessageHexDisplay_Y = BitConverter.ToString(theMessage).Replace('-', ' ');
                     m_Data.m_RECV_Y_OneShot = false;
                 }
                 DecodeY(theMessage);

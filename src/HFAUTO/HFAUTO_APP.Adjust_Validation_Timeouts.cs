@@ -124,17 +124,17 @@ namespace HFAUTO
 
             string LogText = "";
 
-            TuningSolution theBestTuningSolution = new TuningSolution();
+            TuningSolution theCurrentTuningSolution = new TuningSolution();
             {
-                theBestTuningSolution.Antenna = theTuningSolution_Start.Antenna;
-                theBestTuningSolution.Weather = theTuningSolution_Start.Weather;
-                theBestTuningSolution.Frequency = theTuningSolution_Start.Frequency;
-                theBestTuningSolution.InductorCount = 0;
-                theBestTuningSolution.CapacitorCount = 0;
+                theCurrentTuningSolution.Antenna = theTuningSolution_Start.Antenna;
+                theCurrentTuningSolution.Weather = theTuningSolution_Start.Weather;
+                theCurrentTuningSolution.Frequency = theTuningSolution_Start.Frequency;
+                theCurrentTuningSolution.InductorCount = 0;
+                theCurrentTuningSolution.CapacitorCount = 0;
                 // SWR starts at int.MaxValue, so an abort before the first capture returns a
                 // solution that can never be lower than the starting SWR. The caller then reports
                 // it as not successful.
-                theBestTuningSolution.SWR = int.MaxValue;
+                theCurrentTuningSolution.SWR = int.MaxValue;
             }
 
 
@@ -142,12 +142,10 @@ namespace HFAUTO
 
             if( m_CancelThread )
             {
-                LogText = string.Format("Adjust Procedure ABORTED Before Starting");
+                LogText = "Adjust Procedure ABORTED Before Starting";
                 LogMessage( LogText, 6 );
-                return theBestTuningSolution;
+                return theCurrentTuningSolution;
             }
-
-            BackgroundWorker worker = sender as BackgroundWorker;
 
             StepperSelection theOriginalSelectedStepper = m_HFAUTO.m_Data.m_SelectedStepper;
 
@@ -165,20 +163,20 @@ namespace HFAUTO
             {
                 // Each iteration reloads the solution from the live hardware status. It holds the
                 // current position and reading, not the lowest SWR ever seen.
-                TuningSolution_Capture( ref theBestTuningSolution );
+                TuningSolution_Capture( ref theCurrentTuningSolution );
 
                 if ( m_CancelThread )
                 {
                     LogText = string.Format( "Adjust ABORTED Before Iteration Loop: Cycle={0}", iteration );
                     LogMessage( LogText, 6 );
-                    return theBestTuningSolution;
+                    return theCurrentTuningSolution;
                 }
-                if ( m_SWR_TuningLimit >= theBestTuningSolution.SWR )
+                if ( m_SWR_TuningLimit >= theCurrentTuningSolution.SWR )
                 {
-                    TuningSolution_Report( theBestTuningSolution,
+                    TuningSolution_Report( theCurrentTuningSolution,
                                            theComment: string.Format( "TUNING SOLUTION FOUND: Before Adjusting: {0} Cycle={1}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString(), iteration ),
                                            theLevel: 6 );
-                    return theBestTuningSolution;
+                    return theCurrentTuningSolution;
                 }
 
 
@@ -200,33 +198,33 @@ namespace HFAUTO
                 {
                     LogText = string.Format( "Adjust ABORTED Before Adjusting {0}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString() );
                     LogMessage( LogText, 5 );
-                    return theBestTuningSolution;
+                    return theCurrentTuningSolution;
                 }
-                if( m_SWR_TuningLimit >= theBestTuningSolution.SWR)
+                if( m_SWR_TuningLimit >= theCurrentTuningSolution.SWR)
                 {
-                    TuningSolution_Report( theBestTuningSolution,
+                    TuningSolution_Report( theCurrentTuningSolution,
                                            theComment: string.Format( "TUNING SOLUTION FOUND: After Adjusting {0}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString() ),
                                            theLevel: 5 );
-                    return theBestTuningSolution;
+                    return theCurrentTuningSolution;
                 }
 
 
 
-                Move_Algorithm( ref theBestTuningSolution, m_HFAUTO.m_Data.m_SelectedStepper, sender, e );
+                Move_Algorithm( ref theCurrentTuningSolution, m_HFAUTO.m_Data.m_SelectedStepper, sender, e );
 
                 if( m_CancelThread )
                 {
                     LogText = string.Format( "Adjust ABORTED: After Adjusting {0}: Cycle={1}", m_HFAUTO.m_Data.m_SelectedStepper.Value, iteration );
                     LogMessage( LogText, 5 );
-                    return theBestTuningSolution;
+                    return theCurrentTuningSolution;
                 }
-                if ( theBestTuningSolution.SWR <= m_SWR_TuningLimit )
+                if ( theCurrentTuningSolution.SWR <= m_SWR_TuningLimit )
                 {
-                    TuningSolution_Report( theBestTuningSolution,
+                    TuningSolution_Report( theCurrentTuningSolution,
                                            theComment: string.Format( "TUNING SOLUTION FOUND: After Adjusting {0} Cycle={1}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString(), iteration ),
                                            theLevel: 5 );
 
-                    return theBestTuningSolution;
+                    return theCurrentTuningSolution;
                 }
 
 
@@ -247,33 +245,33 @@ namespace HFAUTO
                 {
                     LogText = string.Format( "Adjust ABORTED Before Adjusting {0}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString() );
                     LogMessage( LogText, 5 );
-                    return theBestTuningSolution;
+                    return theCurrentTuningSolution;
 
                 }
-                if( m_SWR_TuningLimit >= theBestTuningSolution.SWR)
+                if( m_SWR_TuningLimit >= theCurrentTuningSolution.SWR)
                 {
-                    TuningSolution_Report( theBestTuningSolution,
+                    TuningSolution_Report( theCurrentTuningSolution,
                                            theComment: string.Format( "TUNING SOLUTION FOUND: After Adjusting {0}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString() ),
                                            theLevel: 5 );
-                    return theBestTuningSolution;
+                    return theCurrentTuningSolution;
                 }
 
 
 
 
-                Move_Algorithm( ref theBestTuningSolution, m_HFAUTO.m_Data.m_SelectedStepper, sender, e );
-                if ( theBestTuningSolution.SWR <= m_SWR_TuningLimit )
+                Move_Algorithm( ref theCurrentTuningSolution, m_HFAUTO.m_Data.m_SelectedStepper, sender, e );
+                if ( theCurrentTuningSolution.SWR <= m_SWR_TuningLimit )
                 {
-                    TuningSolution_Report( theBestTuningSolution,
+                    TuningSolution_Report( theCurrentTuningSolution,
                                            theComment: string.Format( "TUNING SOLUTION FOUND: After Adjusting {0} Cycle={1}", m_HFAUTO.m_Data.m_SelectedStepper.Value.ToString(), iteration ),
                                            theLevel: 5 );
-                    return theBestTuningSolution;
+                    return theCurrentTuningSolution;
                 }
 
             }
 
             DisplayStatusError( "FAILED: Solution NOT Found", "" );
-            return theBestTuningSolution;
+            return theCurrentTuningSolution;
 
         }
 
@@ -284,15 +282,13 @@ namespace HFAUTO
         /// </summary>
         private void TuningSolution_Capture( ref TuningSolution theTuningSolution )
         {
-            theTuningSolution.CapacitorCount = (int) m_HFAUTO.m_Data.m_Status_CapacitorCurrentCount;
-            theTuningSolution.InductorCount = (int) m_HFAUTO.m_Data.m_Status_InductorCurrentCount;
-            theTuningSolution.SWR = (double) m_HFAUTO.m_Data.m_SWR;
+            theTuningSolution.CapacitorCount = m_HFAUTO.m_Data.m_Status_CapacitorCurrentCount;
+            theTuningSolution.InductorCount = m_HFAUTO.m_Data.m_Status_InductorCurrentCount;
+            theTuningSolution.SWR = m_HFAUTO.m_Data.m_SWR;
         }
         private void TuningSolution_Report( TuningSolution theTuningSolution, string theComment = "", int theLevel = 3 )
         {
-            string LogText = "";
-
-            LogText = theComment;
+            string LogText = theComment;
             LogText += string.Format( ": ANT={0}, WX={1}, FREQ={2}, L={3}, C={4}, SWR={5}",
                                       theTuningSolution.Antenna,
                                       theTuningSolution.Weather,
@@ -344,14 +340,14 @@ namespace HFAUTO
             //  Capture SWR
             //
 
-            TuningSolution TuningSolution_Starting = theBaselineTuningSolution;
+            TuningSolution TuningSolution_Current = theBaselineTuningSolution;
 
             // Position is relative to where this sweep started, not an absolute count. Positive
             // values are steps taken with Component_IncreasePosition.
             double SWR_Low = 0.0;               //  Updated Later
             int Position = 0;
 
-            TuningSolution_Report( TuningSolution_Starting, theComment: string.Format( "START at REL POS={0}", Position ), theLevel: Level + 1 );
+            TuningSolution_Report( TuningSolution_Current, theComment: string.Format( "START at REL POS={0}", Position ), theLevel: Level + 1 );
 
             string LogText = string.Format( "SWR Limit={0}, SWR Change={1}, Adjust Iter={2}, Move Slow={3}, Move Fast={4}",
                                              m_SWR_TuningLimit,
@@ -374,11 +370,11 @@ namespace HFAUTO
             TuningSolution TuningSolution_Final;
             int Position_Final = 0;
 
-            SWR_Low = TuningSolution_Starting.SWR;
+            SWR_Low = TuningSolution_Current.SWR;
             // The sweep continues while the reading stays within m_SWR_ChangeThreshold of the
             // lowest SWR seen so far. It stops once SWR has clearly risen past the dip. With a low
             // of 1.8 and a threshold of 0.2, the first reading above 2.0 ends the sweep.
-            while ( TuningSolution_Starting.SWR <= SWR_Low + m_SWR_ChangeThreshold )
+            while ( TuningSolution_Current.SWR <= SWR_Low + m_SWR_ChangeThreshold )
             {
                 if ( m_CancelThread )
                 {
@@ -389,21 +385,21 @@ namespace HFAUTO
                 // SWR_Low is updated from the previous reading before the move. The reading taken
                 // after this move is tested only by the loop condition, and it becomes part of the
                 // minimum on the next pass.
-                SWR_Low = Math.Min( SWR_Low, TuningSolution_Starting.SWR );
+                SWR_Low = Math.Min( SWR_Low, TuningSolution_Current.SWR );
 
                 int Position_Component = Component_Position( theComponent );
                 Component_IncreasePosition();
                 Position++;
                 System.Threading.Thread.Sleep( m_Delay_Move_Slow );
 
-                TuningSolution_Capture( ref TuningSolution_Starting );
-                TuningSolution_Report( TuningSolution_Starting, theComment: string.Format( "Moving Higher at REL POS={0}", Position ), theLevel: Level + 2 );
+                TuningSolution_Capture( ref TuningSolution_Current );
+                TuningSolution_Report( TuningSolution_Current, theComment: string.Format( "Moving Higher at REL POS={0}", Position ), theLevel: Level + 2 );
 
                 // An early exit replaces the baseline without comparing it to its old SWR. A
                 // reading at or below the tuning limit is accepted as final.
-                if ( TuningSolution_Starting.SWR <= m_SWR_TuningLimit )
+                if ( TuningSolution_Current.SWR <= m_SWR_TuningLimit )
                 {
-                    theBaselineTuningSolution = TuningSolution_Starting;
+                    theBaselineTuningSolution = TuningSolution_Current;
                     return;
                 }
 
@@ -416,7 +412,7 @@ namespace HFAUTO
                 }
             }
 
-            TuningSolution_High = TuningSolution_Starting;
+            TuningSolution_High = TuningSolution_Current;
             Position_High = Position;
             TuningSolution_Report( TuningSolution_High, theComment: string.Format( "High Mark REL POS={0}", Position_High ), theLevel: Level + 1 );
 
@@ -452,15 +448,15 @@ namespace HFAUTO
                 System.Threading.Thread.Sleep( m_Delay_Move_Fast );
             }
 
-            TuningSolution_Capture( ref TuningSolution_Starting );
-            TuningSolution_Report( TuningSolution_Starting, theComment: string.Format( "Start Pos REL POS={0}", Position ), theLevel: Level + 1 );
+            TuningSolution_Capture( ref TuningSolution_Current );
+            TuningSolution_Report( TuningSolution_Current, theComment: string.Format( "Start Pos REL POS={0}", Position ), theLevel: Level + 1 );
 
 
             //
             //  Move Low Until 1:1
             //
-            SWR_Low = TuningSolution_Starting.SWR;
-            while ( TuningSolution_Starting.SWR <= SWR_Low + m_SWR_ChangeThreshold )
+            SWR_Low = TuningSolution_Current.SWR;
+            while ( TuningSolution_Current.SWR <= SWR_Low + m_SWR_ChangeThreshold )
             {
                 if ( m_CancelThread )
                 {
@@ -468,7 +464,7 @@ namespace HFAUTO
                     return;
                 }
 
-                SWR_Low = Math.Min( SWR_Low, TuningSolution_Starting.SWR );
+                SWR_Low = Math.Min( SWR_Low, TuningSolution_Current.SWR );
 
                 int Position_Component = Component_Position( theComponent );
                 Component_DecreasePosition();
@@ -477,12 +473,12 @@ namespace HFAUTO
                 // read nothing use m_Delay_Move_Fast.
                 System.Threading.Thread.Sleep( m_Delay_Move_Slow );
 
-                TuningSolution_Capture( ref TuningSolution_Starting );
-                TuningSolution_Report( TuningSolution_Starting, theComment: string.Format( "Moving Lower at REL POS={0}", Position ), theLevel: Level + 2 );
+                TuningSolution_Capture( ref TuningSolution_Current );
+                TuningSolution_Report( TuningSolution_Current, theComment: string.Format( "Moving Lower at REL POS={0}", Position ), theLevel: Level + 2 );
 
-                if ( TuningSolution_Starting.SWR <= m_SWR_TuningLimit )
+                if ( TuningSolution_Current.SWR <= m_SWR_TuningLimit )
                 {
-                    theBaselineTuningSolution = TuningSolution_Starting;
+                    theBaselineTuningSolution = TuningSolution_Current;
                     return;
                 }
 
@@ -493,7 +489,7 @@ namespace HFAUTO
                 }
             }
 
-            TuningSolution_Low = TuningSolution_Starting;
+            TuningSolution_Low = TuningSolution_Current;
             Position_Low = Position;
             TuningSolution_Report( TuningSolution_Low, theComment: string.Format( "Low Mark REL POS={0}", Position_Low ), theLevel: Level + 1 );
 
@@ -528,8 +524,8 @@ namespace HFAUTO
                 System.Threading.Thread.Sleep( m_Delay_Move_Fast );
             }
 
-            TuningSolution_Capture( ref TuningSolution_Starting );
-            TuningSolution_Final = TuningSolution_Starting;
+            TuningSolution_Capture( ref TuningSolution_Current );
+            TuningSolution_Final = TuningSolution_Current;
             TuningSolution_Report( TuningSolution_Final, theComment: string.Format( "Center Mark REL POS={0}", Position ), theLevel: Level + 1 );
 
 
@@ -589,7 +585,7 @@ namespace HFAUTO
 
         public static string Display_DataGrid_Row( ref DataGridView theDataGridView, int theRowIndex )
         {
-            string Text = "";
+            string theRowText = "";
 
             int RowCount = theDataGridView.RowCount;
             int ColumnCount = theDataGridView.ColumnCount;
@@ -597,19 +593,19 @@ namespace HFAUTO
             // An out-of-range row index yields an empty string, not an exception.
             if( theRowIndex >= 0 && theRowIndex < RowCount )
             {
-                Text += string.Format( "Data Grid: {0} Row: [{1}]\r\n", theDataGridView.Name, theRowIndex );
+                theRowText += string.Format( "Data Grid: {0} Row: [{1}]\r\n", theDataGridView.Name, theRowIndex );
                 for ( int theColumnIndex = 0; theColumnIndex < ColumnCount; theColumnIndex++ )
                 {
                     object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
                     // Null cells print as "(null)". An empty string prints as empty quotes, so the
                     // two cases can be told apart.
-                    string Work = cellValue != null ? cellValue.ToString() : "(null)";
-                    Text += "[`" + Work + "']";
-                    Text += "   ";
+                    string theCellText = cellValue != null ? cellValue.ToString() : "(null)";
+                    theRowText += "[`" + theCellText + "']";
+                    theRowText += "   ";
                 }
-                Text += "\r\n";
+                theRowText += "\r\n";
             }
-            return Text;
+            return theRowText;
         }
         // Utility function to check if a row is populated
         public static ArrayList Validate_Row_Populated( ref DataGridView theDataGridView, int theRowIndex, int theColumnIndex )
@@ -620,9 +616,9 @@ namespace HFAUTO
 
             if( Check_Row_Is_Partially_Populated( ref theDataGridView, theRowIndex ) )
             {
-                string Text02 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                Text02 += "Row is Partially Populated, ALL Fields Must Be Populated\r\n\r\n";
-                ErrorList.Add( Text02 );
+                string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                theErrorText += "Row is Partially Populated, ALL Fields Must Be Populated\r\n\r\n";
+                ErrorList.Add( theErrorText );
 
             }
 
@@ -636,10 +632,10 @@ namespace HFAUTO
         /// </summary>
         public static bool Check_Row_Is_Partially_Populated( ref DataGridView theDataGridView, int theRowIndex )
         {
-            bool NotPartiallyPopulated = false;
+            bool theIsPartiallyPopulated = false;
 
-            bool C1_Populated = true;
-            bool C1_Not_Populated = true;
+            bool theAllCellsFilled = true;
+            bool theAllCellsEmpty = true;
 
             int RowCount = theDataGridView.RowCount;
             int ColumnCount = theDataGridView.ColumnCount;
@@ -651,23 +647,23 @@ namespace HFAUTO
                     object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
                     if ( cellValue == null )
                     {
-                        C1_Populated = false;
+                        theAllCellsFilled = false;
                     }
                     else
                     {
-                        C1_Not_Populated = false;
+                        theAllCellsEmpty = false;
 
                     }
                 }
             }
             // Either flag still true means every cell was the same kind, so the row is not
             // partial.
-            if( C1_Populated || C1_Not_Populated )
-                NotPartiallyPopulated = false;
-            else NotPartiallyPopulated = true;
+            if( theAllCellsFilled || theAllCellsEmpty )
+                theIsPartiallyPopulated = false;
+            else theIsPartiallyPopulated = true;
 
 
-            return NotPartiallyPopulated;
+            return theIsPartiallyPopulated;
         }
 
 
@@ -677,7 +673,6 @@ namespace HFAUTO
             ArrayList ErrorList = new ArrayList();
 
 
-            string Pattern = C_Valid_Section_Parameter_Name_Pattern;
 
             object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
             string theString = cellValue != null ? (string) cellValue : "";
@@ -686,15 +681,15 @@ namespace HFAUTO
             // A null cell raises no error here. Presence is checked by Validate_Row_Populated.
             if ( cellValue!= null )
             {
-                if ( !Regex.IsMatch( theString, Pattern ) )
+                if ( !Regex.IsMatch( theString, C_Valid_Section_Parameter_Name_Pattern ) )
                 {
-                    string Text02a = theDataGridView.Columns[theColumnIndex].HeaderText;
+                    string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
 
-                    string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                    Text += string.Format( "Item [`{0}'], Row [{1}], Column [{2}] {3}: is NOT Valid Section / Parameter Name\r\n", theString, theRowIndex, theColumnIndex, Text02a );
-                    Text += "Must be One or More Letters, Digits, or Punctuation Except for Equal Sign `='\r\n";
-                    Text += "Allowable Punctuation: ! @ # $ % & * ( ) _ - + { } [ ] < > / | \\ , . ?\r\n\r\n";
-                    ErrorList.Add( Text );
+                    string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    theErrorText += string.Format( "Item [`{0}'], Row [{1}], Column [{2}] {3}: is NOT Valid Section / Parameter Name\r\n", theString, theRowIndex, theColumnIndex, theHeaderText );
+                    theErrorText += "Must be One or More Letters, Digits, or Punctuation Except for Equal Sign `='\r\n";
+                    theErrorText += "Allowable Punctuation: ! @ # $ % & * ( ) _ - + { } [ ] < > / | \\ , . ?\r\n\r\n";
+                    ErrorList.Add( theErrorText );
                 }
             }
 
@@ -706,21 +701,20 @@ namespace HFAUTO
             ArrayList ErrorList = new ArrayList();
 
 
-            string Pattern = C_Valid_XML_Node_Name_Pattern;
             object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
             string theString = cellValue != null ? (string) cellValue : "";
 
 
             if ( cellValue != null )
             {
-                if ( !Regex.IsMatch( theString, Pattern ) )
+                if ( !Regex.IsMatch( theString, C_Valid_XML_Node_Name_Pattern ) )
                 {
-                    string Text02a = theDataGridView.Columns[theColumnIndex].HeaderText;
+                    string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
 
-                    string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                    Text += string.Format( "Item [`{0}'], Row [{1}], Column [{2}] {3}: is NOT a Valid XML Node Name\r\nMust be a Letter Followed by Zero or More Letters or Digits\r\n\r\n",
-                                    theString, theRowIndex, theColumnIndex, Text02a );
-                    ErrorList.Add( Text );
+                    string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    theErrorText += string.Format( "Item [`{0}'], Row [{1}], Column [{2}] {3}: is NOT a Valid XML Node Name\r\nMust be a Letter Followed by Zero or More Letters or Digits\r\n\r\n",
+                                    theString, theRowIndex, theColumnIndex, theHeaderText );
+                    ErrorList.Add( theErrorText );
                 }
             }
 
@@ -734,7 +728,7 @@ namespace HFAUTO
             //
 
             ArrayList ErrorList = new ArrayList();
-            string Text = "";
+            string theErrorText = "";
 
             object theCellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
             string theContent = theCellValue != null ? (string) theCellValue : "";
@@ -746,9 +740,9 @@ namespace HFAUTO
                 if ( !C_Valid_HFAUTO_Antenna_Ports.Contains( theContent ) )
                 {
                     string ColumnHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
-                    Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                    Text += string.Format( "Item `{0}', Row >{1}< Column [{2}] {3}: Invalid, must be 1, 2, or 3\r\n\r\n", theContent, theRowIndex, theColumnIndex, ColumnHeaderText );
-                    ErrorList.Add( Text );
+                    theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    theErrorText += string.Format( "Item `{0}', Row >{1}< Column [{2}] {3}: Invalid, must be 1, 2, or 3\r\n\r\n", theContent, theRowIndex, theColumnIndex, ColumnHeaderText );
+                    ErrorList.Add( theErrorText );
                 }
             }
 
@@ -759,7 +753,7 @@ namespace HFAUTO
         {
             ArrayList ErrorList = new ArrayList();
 
-            string Text02 = theDataGridView.Columns[theColumnIndex].HeaderText;
+            string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
 
             object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
             string Field = cellValue != null ? (string) cellValue : "";
@@ -769,9 +763,9 @@ namespace HFAUTO
             {
                 if( !C_Valid_HFAUTO_Operating_Modes.Contains( Field ) )
                 {
-                    string Text04 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                    Text04 += string.Format( "Operating Mode |{0}|, Row [{1}], Column [{2}] {3}: is NOT Valid\r\nMust be AUTO, BYPASS, or MANUAL\r\n\r\n", Field, theRowIndex, theColumnIndex, Text02 );
-                    ErrorList.Add( Text04 );
+                    string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    theErrorText += string.Format( "Operating Mode |{0}|, Row [{1}], Column [{2}] {3}: is NOT Valid\r\nMust be AUTO, BYPASS, or MANUAL\r\n\r\n", Field, theRowIndex, theColumnIndex, theHeaderText );
+                    ErrorList.Add( theErrorText );
                 }
             }
 
@@ -783,7 +777,7 @@ namespace HFAUTO
         {
             ArrayList ErrorList = new ArrayList();
 
-            string Text02 = theDataGridView.Columns[theColumnIndex].HeaderText;
+            string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
 
             object cellValue = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex].Value;
             string Field = cellValue != null ? (string) cellValue : "";
@@ -792,13 +786,11 @@ namespace HFAUTO
                 int theInteger;
                 // int.TryParse with default styles accepts a leading sign and surrounding white
                 // space. Text such as " -5" passes.
-                bool valid = int.TryParse( Field, out theInteger );
-
-                if ( !valid )
+                if ( !int.TryParse( Field, out theInteger ) )
                 {
-                    string Text04 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                    Text04 += string.Format( "Item |{0}|, Row [{1}], Column [{2}] {3}: is NOT Valid Name\r\nMust be One or More Digits Representing an Integer\r\n\r\n", Field, theRowIndex, theColumnIndex, Text02 );
-                    ErrorList.Add( Text04 );
+                    string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    theErrorText += string.Format( "Item |{0}|, Row [{1}], Column [{2}] {3}: is NOT Valid Name\r\nMust be One or More Digits Representing an Integer\r\n\r\n", Field, theRowIndex, theColumnIndex, theHeaderText );
+                    ErrorList.Add( theErrorText );
                 }
             }
 
@@ -816,40 +808,40 @@ namespace HFAUTO
             object cellValue_1 = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex1].Value;
             object cellValue_2 = theDataGridView.Rows[theRowIndex].Cells[theColumnIndex2].Value;
 
-            int Integer_Low = 0;
-            int integer_High = 0;
+            int theLowFrequency = 0;
+            int theHighFrequency = 0;
             
             // The checks run in order and only the first failing one is reported. Equal low and
             // high values are accepted.
             if( cellValue_1 == null )
             {
-                string Text01 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                Text01 += string.Format( "LOW FREQ in Row [{0}], Column [{1}] {2}: Cannot Be EMPTY\r\nMust be One or More Digits Representing an Integer\r\n\r\n", theRowIndex, theColumnIndex1, Text_Column_LOW );
-                ErrorList.Add( Text01 );
+                string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                theErrorText += string.Format( "LOW FREQ in Row [{0}], Column [{1}] {2}: Cannot Be EMPTY\r\nMust be One or More Digits Representing an Integer\r\n\r\n", theRowIndex, theColumnIndex1, Text_Column_LOW );
+                ErrorList.Add( theErrorText );
             }
             else if( cellValue_2 == null )
             {
-                string Text011 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                Text011 += string.Format( "HIGH FREQ in Row [{0}], Column [{1}] {2}: Cannot Be EMPTY\r\nMust be One or More Digits Representing an Integer\r\n\r\n", theRowIndex, theColumnIndex2, Text_Column_HIGH );
-                ErrorList.Add( Text011 );
+                string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                theErrorText += string.Format( "HIGH FREQ in Row [{0}], Column [{1}] {2}: Cannot Be EMPTY\r\nMust be One or More Digits Representing an Integer\r\n\r\n", theRowIndex, theColumnIndex2, Text_Column_HIGH );
+                ErrorList.Add( theErrorText );
             }
-            else if( !int.TryParse( (string) cellValue_1, out Integer_Low ) )
+            else if( !int.TryParse( (string) cellValue_1, out theLowFrequency ) )
             {
-                string Text02 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                Text02 += string.Format( "LOW FREQ |{0}| in Row [{1}], Column [{2}] {3}: is NOT a Valid Integer\r\nMust be One or More Digits Representing an Integer\r\n\r\n", (string) cellValue_1, theRowIndex, theColumnIndex1, Text_Column_LOW );
-                ErrorList.Add( Text02 );
+                string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                theErrorText += string.Format( "LOW FREQ |{0}| in Row [{1}], Column [{2}] {3}: is NOT a Valid Integer\r\nMust be One or More Digits Representing an Integer\r\n\r\n", (string) cellValue_1, theRowIndex, theColumnIndex1, Text_Column_LOW );
+                ErrorList.Add( theErrorText );
             }
-            else if( !int.TryParse( (string) cellValue_2, out integer_High ) )
+            else if( !int.TryParse( (string) cellValue_2, out theHighFrequency ) )
             {
-                string Text021 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                Text021 += string.Format( "HIGH FREQ |{0}| in Row [{1}], Column [{2}] {3}: is NOT a Valid Integer\r\nMust be One or More Digits Representing an Integer\r\n\r\n", (string) cellValue_2, theRowIndex, theColumnIndex2, Text_Column_HIGH );
-                ErrorList.Add( Text021 );
+                string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                theErrorText += string.Format( "HIGH FREQ |{0}| in Row [{1}], Column [{2}] {3}: is NOT a Valid Integer\r\nMust be One or More Digits Representing an Integer\r\n\r\n", (string) cellValue_2, theRowIndex, theColumnIndex2, Text_Column_HIGH );
+                ErrorList.Add( theErrorText );
             }
-            else if( Integer_Low > integer_High )
+            else if( theLowFrequency > theHighFrequency )
             {
-                string Text04 = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                Text04 += string.Format( "In Row [{0}], Low Frequency |{1}| Column [{3}] {4} Cannot Be Greater Than High Frequency |{2}| Column [{5}] {6}\r\n\r\n", theRowIndex, Integer_Low, integer_High, theColumnIndex1, Text_Column_LOW, theColumnIndex2, Text_Column_HIGH );
-                ErrorList.Add( Text04 );
+                string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                theErrorText += string.Format( "In Row [{0}], Low Frequency |{1}| Column [{3}] {4} Cannot Be Greater Than High Frequency |{2}| Column [{5}] {6}\r\n\r\n", theRowIndex, theLowFrequency, theHighFrequency, theColumnIndex1, Text_Column_LOW, theColumnIndex2, Text_Column_HIGH );
+                ErrorList.Add( theErrorText );
             }
 
             return ErrorList;
@@ -890,13 +882,13 @@ namespace HFAUTO
                     // Empty and null values are never reported as duplicates of each other.
                     if ( string.Empty != Value1 && Value1 == Value2 )
                     {
-                        string Text02a = theDataGridView.Columns[theColumnIndex].HeaderText;
+                        string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
 
                         // The row shown is the row being edited (theRowIndex). The clashing rows
                         // appear in the message text.
-                        string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                        Text += string.Format( "Column [{0}] {1}: Rows {2} and {3} Both = [`{4}']\r\n\r\n", theColumnIndex, Text02a, row1, row2, Value1 );
-                        ErrorList.Add( Text );
+                        string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                        theErrorText += string.Format( "Column [{0}] {1}: Rows {2} and {3} Both = [`{4}']\r\n\r\n", theColumnIndex, theHeaderText, row1, row2, Value1 );
+                        ErrorList.Add( theErrorText );
                     }
                 }
             }
@@ -944,19 +936,19 @@ namespace HFAUTO
 
                 if( !NoError )
                 {
-                    string Text = "Duplicate Columns in Rows:\r\n";
-                    Text += Display_DataGrid_Row( ref theDataGridView, theRowIndex1 );
-                    Text += Display_DataGrid_Row( ref theDataGridView, theRowIndex2 );
+                    string theErrorText = "Duplicate Columns in Rows:\r\n";
+                    theErrorText += Display_DataGrid_Row( ref theDataGridView, theRowIndex1 );
+                    theErrorText += Display_DataGrid_Row( ref theDataGridView, theRowIndex2 );
 
                     foreach( int theColumnIndex2 in theColumns )
                     {
-                        string texHeader = theDataGridView.Columns[theColumnIndex2].HeaderText;
-                        Text += string.Format( "Column [{0}] {1},  ", theColumnIndex2, texHeader );
+                        string theHeaderText = theDataGridView.Columns[theColumnIndex2].HeaderText;
+                        theErrorText += string.Format( "Column [{0}] {1},  ", theColumnIndex2, theHeaderText );
                     }
-                    Text = Text.Trim( ',' );
-                    Text += "\r\n\r\n";
+                    theErrorText = theErrorText.Trim( ',' );
+                    theErrorText += "\r\n\r\n";
 
-                    ErrorList.Add( Text );
+                    ErrorList.Add( theErrorText );
                 }
             }
             return ErrorList;
@@ -975,9 +967,9 @@ namespace HFAUTO
                 if ( theIP == string.Empty )
                 {
                     string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
-                    string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                    Text += string.Format( "IP Address in Row [{1}], Column [{2}] {3} is EMPTY\r\nEach of 4 Octets must be 0 to 255 separated by a dot (.)\r\nExample: 192.168.0.1\r\n\r\n", theIP, theRowIndex, theColumnIndex, theHeaderText );
-                    ErrorList.Add( Text );
+                    string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    theErrorText += string.Format( "IP Address in Row [{1}], Column [{2}] {3} is EMPTY\r\nEach of 4 Octets must be 0 to 255 separated by a dot (.)\r\nExample: 192.168.0.1\r\n\r\n", theIP, theRowIndex, theColumnIndex, theHeaderText );
+                    ErrorList.Add( theErrorText );
 
                 }
                 else
@@ -985,14 +977,12 @@ namespace HFAUTO
                     IPAddress ipAddressOut;
                     // IPAddress.TryParse also accepts IPv6 text and shortened IPv4 forms. The
                     // message describes only the dotted four-octet form.
-                    bool isValidIP = IPAddress.TryParse( theIP, out ipAddressOut );
-
-                    if ( !isValidIP )
+                    if ( !IPAddress.TryParse( theIP, out ipAddressOut ) )
                     {
                         string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
-                        string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                        Text += string.Format( "IP Address [`{0}'], in Row [{1}], Column [{2}] {3} is Invalid\r\nEach of 4 Octets must be 0 to 255 separated by a dot (.)\r\nExample: 192.168.0.1\r\n\r\n", theIP, theRowIndex, theColumnIndex, theHeaderText );
-                        ErrorList.Add( Text );
+                        string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                        theErrorText += string.Format( "IP Address [`{0}'], in Row [{1}], Column [{2}] {3} is Invalid\r\nEach of 4 Octets must be 0 to 255 separated by a dot (.)\r\nExample: 192.168.0.1\r\n\r\n", theIP, theRowIndex, theColumnIndex, theHeaderText );
+                        ErrorList.Add( theErrorText );
                     }
                 }
             }
@@ -1022,16 +1012,16 @@ namespace HFAUTO
                     if ( !isValid )
                     {
                         string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
-                        string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                        Text += string.Format( "Port [`{0}'] in Row [{1}], Column [{2}] {3} is an Invalid Integer\r\n\r\n", thePortStr, theRowIndex, theColumnIndex, theHeaderText );
-                        ErrorList.Add( Text );
+                        string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                        theErrorText += string.Format( "Port [`{0}'] in Row [{1}], Column [{2}] {3} is an Invalid Integer\r\n\r\n", thePortStr, theRowIndex, theColumnIndex, theHeaderText );
+                        ErrorList.Add( theErrorText );
                     }
                     if ( thePortInt < 0 || thePortInt > 65535 )
                     {
                         string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
-                        string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                        Text += string.Format( "Port [`{0}'] in Row [{1}], Column [{2}] {3} is an Invalid Port NR\r\nPort Nr Must be 0 to 65535\r\n\r\n", thePortInt, theRowIndex, theColumnIndex, theHeaderText );
-                        ErrorList.Add( Text );
+                        string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                        theErrorText += string.Format( "Port [`{0}'] in Row [{1}], Column [{2}] {3} is an Invalid Port NR\r\nPort Nr Must be 0 to 65535\r\n\r\n", thePortInt, theRowIndex, theColumnIndex, theHeaderText );
+                        ErrorList.Add( theErrorText );
                     }
                     // Port numbers must also be unique within the column. Duplicate messages are
                     // appended after the format errors.
@@ -1045,9 +1035,9 @@ namespace HFAUTO
                 else
                 {
                     string theHeaderText = theDataGridView.Columns[theColumnIndex].HeaderText;
-                    string Text = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
-                    Text += string.Format( "Port [`{0}'] in Row [{1}], Column [{2}] {3} Cannot Be Empty String\r\n\r\n", "", theRowIndex, theColumnIndex, theHeaderText );
-                    ErrorList.Add( Text );
+                    string theErrorText = Display_DataGrid_Row( ref theDataGridView, theRowIndex );
+                    theErrorText += string.Format( "Port [`{0}'] in Row [{1}], Column [{2}] {3} Cannot Be Empty String\r\n\r\n", "", theRowIndex, theColumnIndex, theHeaderText );
+                    ErrorList.Add( theErrorText );
                 }
             }
 

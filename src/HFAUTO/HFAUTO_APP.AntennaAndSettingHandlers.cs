@@ -302,8 +302,7 @@ namespace HFAUTO
                 theNewList.Add(theAntennaName);
 
                 // determine the antenna Active State = YES/NO
-                System.Windows.Forms.CheckState theLineCheckState = CKLB_AvailableAntennas.GetItemCheckState(i);
-                bool theActiveBool = (theLineCheckState == CheckState.Checked);
+                bool theActiveBool = (CKLB_AvailableAntennas.GetItemCheckState(i) == CheckState.Checked);
                 theActiveValue = CONV_LIB.Conv.BooleanToString(theActiveBool, "YES", "NO");
                 theActiveText = (theActiveBool ? "ACTIVE" : "INACTIVE");
 
@@ -537,10 +536,8 @@ namespace HFAUTO
             m_ATU_Antenna = theAntennaName;
 
             // assign the ATU_PORT
-            int theAntennaPort = Get_ATU_PORT(m_ATU_Antenna);
-
             // send the HF-AUTO command
-            Set_HFAUTO_Port(theAntennaPort);
+            Set_HFAUTO_Port(Get_ATU_PORT(m_ATU_Antenna));
 
             // will need to redetermine the band
             m_ATU_Band = Translate_Frequency_To_Band(m_Effective_Frequency);

@@ -168,7 +168,7 @@ namespace HFAUTO
 			else if (theFrequency >  4000) ReturnVal = "4-5 Mhz";
 			else if (theFrequency >= 3500) ReturnVal = "80m";
 			else if (theFrequency >  3000) ReturnVal = "3 MHz";
-			else if (theFrequency >  C_Delay_MomentaryDisplay) ReturnVal = "2 MHz";
+			else if (theFrequency >  2000) ReturnVal = "2 MHz";
 			else if (theFrequency >= 1800) ReturnVal = "160m";
 			else if (theFrequency >   500) ReturnVal = "AM BCST";
 			else if (theFrequency >  0) ReturnVal = "LF";
@@ -185,9 +185,7 @@ namespace HFAUTO
 			// own frequency. For example, 14074000 becomes 14074.
 			int CAT_TX_Frequency = (int)(m_CAT_TX_Frequency / 1000);
 			int HFAUTO_Frequency = m_HFAUTO.m_Data.m_Frequency;
-			int ReturnVal = Calculate_Effective_Frequency(CAT_TX_Frequency, HFAUTO_Frequency);
-
-			return ReturnVal;
+			return Calculate_Effective_Frequency(CAT_TX_Frequency, HFAUTO_Frequency);
 		}
 
 		/// <summary>
@@ -297,9 +295,7 @@ namespace HFAUTO
 			
 			// Positions are correct only when both the capacitor and the inductor counts match
 			// their targets.
-			bool ReturnVal = C_OK & L_OK;
-
-			return ReturnVal;
+			return C_OK & L_OK;
 		}
 
 
@@ -443,7 +439,7 @@ namespace HFAUTO
 			// AUTO ANT and AUTO MODE
 			if ((m_ATU_AntennaSelectionMethod.Value == AntennaSelectionMethod.Enum.REMOTE)&&(CK_AUTO_MODE.Checked == true))
 			{
-				BandScratchPad =  Find_BandIndex_Frequency(Frequency, m_Weather, ref m_BandList); 
+				BandScratchPad =  Find_BandItem_Frequency(Frequency, m_Weather, ref m_BandList); 
 				if (BandScratchPad.BandName.Length > 0)
 				{
 					m_ATU_Band = BandScratchPad.BandName;
@@ -476,7 +472,7 @@ namespace HFAUTO
 			// AUTO ANT but NOT AUTO MODE
 			if (m_ATU_AntennaSelectionMethod.Value == AntennaSelectionMethod.Enum.REMOTE) 
 			{
-				BandScratchPad = Find_BandIndex_Frequency_Antenna(Frequency, m_Weather, m_ATU_Antenna, ref m_BandList);	
+				BandScratchPad = Find_BandItem_Frequency_Antenna(Frequency, m_Weather, m_ATU_Antenna, ref m_BandList);	
 				if (BandScratchPad.BandName.Length > 0)
 				{
 					m_ATU_Band = BandScratchPad.BandName;
@@ -506,7 +502,7 @@ namespace HFAUTO
 			// AUTO MODE but NOT AUTO ANT
 			if (CK_AUTO_MODE.Checked == true)
 			{
-				BandScratchPad = Find_BandIndex_Frequency_Antenna(Frequency, m_Weather, m_ATU_Antenna, ref m_BandList);
+				BandScratchPad = Find_BandItem_Frequency_Antenna(Frequency, m_Weather, m_ATU_Antenna, ref m_BandList);
 				if (BandScratchPad.BandName.Length > 0)
 				{
 					m_ATU_Band = BandScratchPad.BandName;
@@ -638,14 +634,12 @@ namespace HFAUTO
 			// number is silently ignored.
 			if ((thePort >=1) && (thePort <= 3))
 			{
-				string TempStr1 = thePort.ToString();
-				char TempChar = System.Convert.ToChar(TempStr1);
-				m_HFAUTO.ButtonClick(TempChar);
+				m_HFAUTO.ButtonClick(System.Convert.ToChar(thePort.ToString()));
 			}
 		}
 
 
-		private BandItem Find_BandIndex_Frequency(int theFrequency, string theWeather, ref ArrayList theBandElementList)
+		private BandItem Find_BandItem_Frequency(int theFrequency, string theWeather, ref ArrayList theBandElementList)
 		{
 			BandItem ReturnVal = new BandItem();
 
@@ -690,7 +684,7 @@ namespace HFAUTO
 			}
 
 			// Try Blank Weather
-			if (theWeather != "" && ReturnVal.AntennaName == string.Empty) ReturnVal = Find_BandIndex_Frequency(theFrequency, "", ref theBandElementList);
+			if (theWeather != "" && ReturnVal.AntennaName == string.Empty) ReturnVal = Find_BandItem_Frequency(theFrequency, "", ref theBandElementList);
 
 			return ReturnVal;
 		}
@@ -699,7 +693,7 @@ namespace HFAUTO
 		// AUTO_SELECT may return the wrong answer for the specified antenna.
 		// This function assumes that the antenna is to be specified and available.
 		//
-		private BandItem Find_BandIndex_Frequency_Antenna(int theFrequency, string theWeather, string theAntennaName, ref ArrayList theBandElementList)
+		private BandItem Find_BandItem_Frequency_Antenna(int theFrequency, string theWeather, string theAntennaName, ref ArrayList theBandElementList)
 		{
 			BandItem ReturnVal = new BandItem();
 
@@ -747,7 +741,7 @@ namespace HFAUTO
 			}
 
 			// Try Blank Weather
-			if (theWeather != "" && ReturnVal.AntennaName == string.Empty) ReturnVal = Find_BandIndex_Frequency_Antenna(theFrequency, "", theAntennaName, ref theBandElementList);
+			if (theWeather != "" && ReturnVal.AntennaName == string.Empty) ReturnVal = Find_BandItem_Frequency_Antenna(theFrequency, "", theAntennaName, ref theBandElementList);
 
 			return ReturnVal;
 		}
@@ -777,28 +771,27 @@ namespace HFAUTO
 
 		private HFAUTO_Mode Get_ATU_MODE(string theAntenna, int theFrequency)
 		{
-			BandItem BandItem1 = new BandItem();
+			BandItem theBandItem = new BandItem();
 
-			BandItem1 = this.Find_BandIndex_Frequency_Antenna(theFrequency, m_Weather, theAntenna, ref m_BandList);
-			HFAUTO_Mode ReturnVal = BandItem1.OperatingMode;
+			theBandItem = this.Find_BandItem_Frequency_Antenna(theFrequency, m_Weather, theAntenna, ref m_BandList);
+			HFAUTO_Mode ReturnVal = theBandItem.OperatingMode;
 			return ReturnVal;
 		}
 
 		private string Get_BestAntenna(int theFrequency)
 		{
-			BandItem BandItem1 = new BandItem();
+			BandItem theBandItem = new BandItem();
 
-			BandItem1 = this.Find_BandIndex_Frequency(theFrequency, m_Weather, ref m_BandList);
+			theBandItem = this.Find_BandItem_Frequency(theFrequency, m_Weather, ref m_BandList);
 
-			string ReturnVal = BandItem1.AntennaName;
+			string ReturnVal = theBandItem.AntennaName;
 			return ReturnVal;
 		}
 
 		private ArrayList	Get_AvailableAntennas()
 		{
-			ArrayList ReturnVal = Globals.ConfigFile.GetKeys(HFAUTO_APP.C_Section_Antennas, @"[^;\s]+");
 			// Only keys made of characters other than semicolons and whitespace are returned.
-			return ReturnVal;
+			return Globals.ConfigFile.GetKeys(HFAUTO_APP.C_Section_Antennas, @"[^;\s]+");
 		}
 
 

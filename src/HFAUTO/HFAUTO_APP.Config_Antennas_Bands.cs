@@ -202,12 +202,7 @@ namespace HFAUTO
         {
             Boolean TF = true;
 
-            String R = "";
-
-            R = "^\\d+,\\d+,(AUTO|MANUAL|BYPASS),.+";
-
-
-            if (!Regex.IsMatch(myBandSpec, R)) TF = false;
+            if (!Regex.IsMatch(myBandSpec, "^\\d+,\\d+,(AUTO|MANUAL|BYPASS),.+")) TF = false;
 
             return TF;
         }

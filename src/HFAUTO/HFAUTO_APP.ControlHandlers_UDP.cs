@@ -201,9 +201,7 @@ namespace HFAUTO
 
 				m_SWR_Filename = Globals.ConfigFile.Directory + @"\SWR\SWR " + m_ATU_Antenna + " " + m_SWR_DateTimeStamp + ".csv";
 
-				string Header = "Antenna, Frequency, SWR\r\n";
-
-				File.AppendAllText(m_SWR_Filename, Header);
+				File.AppendAllText(m_SWR_Filename, "Antenna, Frequency, SWR\r\n");
 			}
 						
 			DisplayStatusError(Error, LogString);
@@ -388,9 +386,7 @@ namespace HFAUTO
 		/// </summary>
 		private void Generate_UDP_CAT_Packet()
 		{
-			string Prettified_Packet = Globals.ConfigFile.GetParameter(C_Section_UDP_Packet, C_Parm_CAT_Packet);
-
-			Decode_UDP_Packet(Prettified_Packet);
+			Decode_UDP_Packet(Globals.ConfigFile.GetParameter(C_Section_UDP_Packet, C_Parm_CAT_Packet));
 		}
 
 		/// <summary>
@@ -681,9 +677,7 @@ namespace HFAUTO
 			string Key = T_Test_Key.Text;
 
 			// Get Parameter.
-			string Value = Globals.ConfigFile.GetParameter(Section, Key);
-
-			T_Test_Value.Text = Value; ;
+			T_Test_Value.Text = Globals.ConfigFile.GetParameter(Section, Key);
 
 			DisplayStatusError(Error, LogString);
 		}
@@ -701,7 +695,7 @@ namespace HFAUTO
 			string Value = T_Test_Value.Text;
 
 			// Set Parameter.
-			Globals.ConfigFile.SetParameter(Section, Key, Value,"", 41); 
+			Globals.ConfigFile.SetParameter(Section, Key, Value,"", IniConfigFile.C_Default_Comment_Column);
 
 			DisplayStatusError(Error, LogString);
 		}

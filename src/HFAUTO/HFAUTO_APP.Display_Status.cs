@@ -302,7 +302,7 @@ namespace HFAUTO
 			double theAverageFactor = m_Average_Factor;
 			double thePower_Average = m_Power_Average;
 			double thePower = m_HFAUTO.m_Data.m_Power;
-			double theSWR = Convert.ToDouble(m_HFAUTO.m_Data.m_SWR);
+			double theSWR = m_HFAUTO.m_Data.m_SWR;
 
 			// The indeterminate state of the auto-SWR box counts as enabled, the same as checked.
 			if (m_CK_AUTO_SWR.Value == CheckBoxStatus.Enum.CHECKED ||
@@ -359,10 +359,10 @@ namespace HFAUTO
 			L_CAP.Text = string.Format("C={0}", m_HFAUTO.m_Data.m_Capacitor);
 			L_IND.Text = string.Format("L={0}", m_HFAUTO.m_Data.m_Inductor);
 			L_ErrorMessage.Text = m_HFAUTO.m_Data.m_ErrorMessage;
-			L_HEX_Command_1.Text = Display_Command_as_HEX(m_HFAUTO.m_Data.m_HFAUTO_Command1);
-			L_HEX_Command_2.Text = Display_Command_as_HEX(m_HFAUTO.m_Data.m_HFAUTO_Command2);
-			L_HEX_Response_1.Text = m_HFAUTO.m_MessageHexDisplay1;
-			L_HEX_Response_2.Text = m_HFAUTO.m_MessageHexDisplay2;
+			L_HEX_Command_1.Text = Display_Command_as_HEX(m_HFAUTO.m_Data.m_HFAUTO_LastCommand);
+			L_HEX_Command_2.Text = Display_Command_as_HEX(m_HFAUTO.m_Data.m_HFAUTO_PreviousCommand);
+			L_HEX_Response_1.Text = m_HFAUTO.m_MessageHexDisplay_W;
+			L_HEX_Response_2.Text = m_HFAUTO.m_MessageHexDisplay_Y;
 
 			// Display Items
 
@@ -638,10 +638,10 @@ namespace HFAUTO
 
 		private void Display_ATU_Status_BandItem()
 		{
-			string Text = Display_Band_Item(m_BandItem);
-			L_BandItem.Text = Text;
+			string theMessage = Display_Band_Item(m_BandItem);
+			L_BandItem.Text = theMessage;
 			// Any "NO" in the text turns the label red, including "NONE" from Display_Band_Item.
-			if (Text.Contains("NO"))
+			if (theMessage.Contains("NO"))
 			{
 				L_BandItem.ForeColor = Color.Red;
 				L_BandItem.BackColor = Color.Yellow;

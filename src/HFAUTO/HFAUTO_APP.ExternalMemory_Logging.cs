@@ -340,8 +340,8 @@ namespace HFAUTO
             {
                 if (iLow >= 0)
                 {
-                    var thePhase = (string)m_ExternalMemory[iLow];
-                    var theTokens1 = thePhase.Split(theStringDelimiter);
+                    var theLine = (string)m_ExternalMemory[iLow];
+                    var theTokens1 = theLine.Split(theStringDelimiter);
 
                     // Fill the Edge Tuning Solution
                     TuningSolution theEdgeTuningSolution = default(TuningSolution);
@@ -375,8 +375,8 @@ namespace HFAUTO
                 }
                 else if (iHigh >= 0)
                 {
-                    var thePhase = (string)m_ExternalMemory[iHigh];
-                    var theTokens1 = thePhase.Split(theStringDelimiter);
+                    var theLine = (string)m_ExternalMemory[iHigh];
+                    var theTokens1 = theLine.Split(theStringDelimiter);
 
                     // Fill the Edge Tuning Solution
                     TuningSolution theEdgeTuningSolution = default(TuningSolution);
@@ -427,37 +427,37 @@ namespace HFAUTO
         private TuningSolution Interpolate(int theFrequency, int theLowerIndex, int theHigherIndex)
         {
             var theStringDelimiter = new char[] { ',', };
-            var theOneString = (string)m_ExternalMemory[theLowerIndex];
-            var theTokens = theOneString.Split(theStringDelimiter);
-            TuningSolution MyOneTuningSolution = default(TuningSolution);
-            MyOneTuningSolution.Antenna = theTokens[0];
-            MyOneTuningSolution.Weather = theTokens[1];
-            MyOneTuningSolution.Frequency = Conv.StringToInt32(theTokens[2], 0);
-            MyOneTuningSolution.InductorCount = Conv.StringToInt32(theTokens[3], 0);
-            MyOneTuningSolution.CapacitorCount = Conv.StringToInt32(theTokens[4], 0);
-            MyOneTuningSolution.SWR = Conv.StringToDouble(theTokens[5], 0d);
+            var theLowerLine = (string)m_ExternalMemory[theLowerIndex];
+            var theTokens = theLowerLine.Split(theStringDelimiter);
+            TuningSolution theLowerTuningSolution = default(TuningSolution);
+            theLowerTuningSolution.Antenna = theTokens[0];
+            theLowerTuningSolution.Weather = theTokens[1];
+            theLowerTuningSolution.Frequency = Conv.StringToInt32(theTokens[2], 0);
+            theLowerTuningSolution.InductorCount = Conv.StringToInt32(theTokens[3], 0);
+            theLowerTuningSolution.CapacitorCount = Conv.StringToInt32(theTokens[4], 0);
+            theLowerTuningSolution.SWR = Conv.StringToDouble(theTokens[5], 0d);
 
-            var theTwoString = (string)m_ExternalMemory[theHigherIndex];
-            var theTokens1 = theTwoString.Split(theStringDelimiter);
-            TuningSolution MyTwoTuningSolution = default(TuningSolution);
-            MyTwoTuningSolution.Antenna = theTokens1[0];
-            MyTwoTuningSolution.Weather = theTokens1[1];
-            MyTwoTuningSolution.Frequency = Conv.StringToInt32(theTokens1[2], 0);
-            MyTwoTuningSolution.InductorCount = Conv.StringToInt32(theTokens1[3], 0);
-            MyTwoTuningSolution.CapacitorCount = Conv.StringToInt32(theTokens1[4], 0);
-            MyTwoTuningSolution.SWR = Conv.StringToDouble(theTokens1[5], 0d);
+            var theHigherLine = (string)m_ExternalMemory[theHigherIndex];
+            var theTokens1 = theHigherLine.Split(theStringDelimiter);
+            TuningSolution theHigherTuningSolution = default(TuningSolution);
+            theHigherTuningSolution.Antenna = theTokens1[0];
+            theHigherTuningSolution.Weather = theTokens1[1];
+            theHigherTuningSolution.Frequency = Conv.StringToInt32(theTokens1[2], 0);
+            theHigherTuningSolution.InductorCount = Conv.StringToInt32(theTokens1[3], 0);
+            theHigherTuningSolution.CapacitorCount = Conv.StringToInt32(theTokens1[4], 0);
+            theHigherTuningSolution.SWR = Conv.StringToDouble(theTokens1[5], 0d);
 
             // The two frequencies differ because the caller picks strictly lower and strictly
             // higher entries.
-            var theFraction = (double)(theFrequency - MyOneTuningSolution.Frequency) / (double)(MyTwoTuningSolution.Frequency - MyOneTuningSolution.Frequency);
+            var theFraction = (double)(theFrequency - theLowerTuningSolution.Frequency) / (double)(theHigherTuningSolution.Frequency - theLowerTuningSolution.Frequency);
 
             TuningSolution InterpolatedTuningSolution = default(TuningSolution);
-            InterpolatedTuningSolution.Antenna = MyOneTuningSolution.Antenna;
-            InterpolatedTuningSolution.Weather = MyOneTuningSolution.Weather;
+            InterpolatedTuningSolution.Antenna = theLowerTuningSolution.Antenna;
+            InterpolatedTuningSolution.Weather = theLowerTuningSolution.Weather;
             InterpolatedTuningSolution.Frequency = theFrequency;
-            InterpolatedTuningSolution.CapacitorCount = MyOneTuningSolution.CapacitorCount + (int)(theFraction * (MyTwoTuningSolution.CapacitorCount - MyOneTuningSolution.CapacitorCount));
-            InterpolatedTuningSolution.InductorCount = MyOneTuningSolution.InductorCount +  (int)(theFraction * (MyTwoTuningSolution.InductorCount - MyOneTuningSolution.InductorCount));
-            InterpolatedTuningSolution.SWR = MyOneTuningSolution.SWR + theFraction * (MyTwoTuningSolution.SWR - MyOneTuningSolution.SWR);
+            InterpolatedTuningSolution.CapacitorCount = theLowerTuningSolution.CapacitorCount + (int)(theFraction * (theHigherTuningSolution.CapacitorCount - theLowerTuningSolution.CapacitorCount));
+            InterpolatedTuningSolution.InductorCount = theLowerTuningSolution.InductorCount +  (int)(theFraction * (theHigherTuningSolution.InductorCount - theLowerTuningSolution.InductorCount));
+            InterpolatedTuningSolution.SWR = theLowerTuningSolution.SWR + theFraction * (theHigherTuningSolution.SWR - theLowerTuningSolution.SWR);
             
             return InterpolatedTuningSolution;
         }
@@ -510,8 +510,7 @@ namespace HFAUTO
 
             if (File.Exists(theLoadFilename))
             {
-                var theArray = File.ReadAllLines(theLoadFilename);
-                m_ExternalMemory = new ArrayList(theArray);
+                m_ExternalMemory = new ArrayList(File.ReadAllLines(theLoadFilename));
             }
             // Sorting on load is required before any search, because the helper assumes
             // contiguous, ordered blocks. A missing file leaves an empty list.
@@ -546,7 +545,7 @@ namespace HFAUTO
         }
         private void LogMessage(string theMessage, int theMessageLevel = 0)
         {
-            var theFilename = "";
+            var theErrorMessage = "";
             if (theMessage.Length > 0)
             {
                 if (m_CK_DebugMessages)
@@ -567,7 +566,7 @@ namespace HFAUTO
                     }
                     catch (Exception ex)
                     {
-                        theFilename = ex.Message;
+                        theErrorMessage = ex.Message;
                         CK_DebugMsgs.Checked = false;
                         CK_DebugLog.Checked = false;
                         m_CK_DebugLogging = false;

@@ -90,7 +90,6 @@ namespace HFAUTO
 		/// </summary>
 		private void Initialize_Data()
 		{
-			bool valid_parameters = true;
 			m_HFAUTO = new HFAUTO();
 
 			// Placeholder tuner values are set before any tuner data is read, so later steps never
@@ -124,8 +123,7 @@ namespace HFAUTO
 			Initialize_ComPort_ComboBox();
 			Initialize_Messages();
 			
-			// This result is assigned but never read in this method.
-			valid_parameters = Validate_Parameters_Network();
+			Validate_Parameters_Network();
 			
 			// Given Config data and HMI Control Settings initialize HMI Control Settings.
 			// Save initial Control Settings m_CK_AUTO_ANT and m_CK_AUTO_MODE
@@ -384,14 +382,14 @@ namespace HFAUTO
 		private void Initialize_SetupOptionsComboBox()
 		{
 			string selection;
-			int b_sel = 9;
-			int e_sel = 19;
+			int b_sel = (int)SetupSelection.Antenna_160m;
+			int e_sel = (int)SetupSelection.Antenna_6m;
 			
 			bool auto_setup_option = m_HFAUTO.m_Data.m_SetupAutoAntennaSwitchEnabled.Value == OnOff.Enum.ON;
 			
 			// SetupSelection values 1 to 31 are tried in turn, and any name containing
 			// "Unassigned" is left out.
-			for (int i = 1; i < 32; i++)
+			for (int i = 1; i < (int)SetupSelection.End_Of_List; i++)
 			{
 				selection = ((SetupSelection) i).ToString();
 				
@@ -433,9 +431,7 @@ namespace HFAUTO
 		/// </summary>
 		private void Initialize_ComPort_ComboBox()
 		{
-			String[] serialPorts = System.IO.Ports.SerialPort.GetPortNames();
-
-            foreach (String ap in serialPorts) CB_SerialPort.Items.Add(ap);
+            foreach (String ap in System.IO.Ports.SerialPort.GetPortNames()) CB_SerialPort.Items.Add(ap);
         }
 		/// <summary>
 		/// Get Available antennas and associated port assignments.
@@ -475,7 +471,7 @@ namespace HFAUTO
 			// If all antennas don't fit CheckListBox (CKLB) vertically, resize
 			// width to fit all antennas in two rows at the bottom of the window.
 			
-			Resize_AvailableAntennasCLKB();
+			Resize_CKLB_AvailableAntennas();
 		}
 		#endregion
 	
@@ -676,9 +672,7 @@ namespace HFAUTO
 		/// </summary>
 		private void Install_Menu_Separator()
 		{
-			ToolStripSeparator mi_separator = new ToolStripSeparator();
-			
-			MI_MainMenu_Tools.DropDownItems.Add(mi_separator);
+			MI_MainMenu_Tools.DropDownItems.Add(new ToolStripSeparator());
 		}	
 		/// <summary>
 		/// Install Main Menu Item access to the Network Section GUI Editor.
@@ -1123,11 +1117,11 @@ namespace HFAUTO
 			{
 				case DialogResult.OK:
 
-				string import_filename   = lf_dialog.FileName;
+				string log_filename   = lf_dialog.FileName;
 				// The viewer program comes from [Options] Editor. The log path is quoted so paths
 				// with spaces still open.
 				string editor            = Globals.ConfigFile.GetParameter("Options", "Editor");
-				System.Diagnostics.Process.Start(editor, "\"" + import_filename + "\"");
+				System.Diagnostics.Process.Start(editor, "\"" + log_filename + "\"");
 				break;
 					
 				case DialogResult.Cancel:					
@@ -1159,7 +1153,7 @@ namespace HFAUTO
             if (m_HFAUTO.m_Data.m_SetupDisplayLastPowerEnabled.Value == OnOff.Enum.OFF)
 			m_HFAUTO.RightButton_Click();
 
-			// Moving to the Pale option ends the setup walk before the mode button is pressed
+			// Moving to the End_Of_List option ends the setup walk before the mode button is pressed
 			// again.
 			m_HFAUTO.SelectSetupOption(SetupSelection.End_Of_List);
 			
@@ -1209,9 +1203,9 @@ namespace HFAUTO
 	
 			m_HFAUTO.SetupButton_Click();
 
-            // The loop steps through at most 34 setup options and stops early once Pale is
-            // reached. If Pale never comes up, it ends after 34 Select clicks.
-            for (int i = 0; i < 34; i++)
+            // The loop steps through at most C_Setup_Walk_Max (34) setup options and stops early
+            // once End_Of_List is reached. If End_Of_List never comes up, it ends after 34 Select clicks.
+            for (int i = 0; i < HFAUTO.C_Setup_Walk_Max; i++)
             {
                 // The Display_Last_Power value is saved to m_Last_PWR_Option before any change, so
                 // Restore_LastPowerOption can put it back later. If it is OFF, a Left click is
@@ -1269,7 +1263,7 @@ namespace HFAUTO
 	
             m_HFAUTO.SetupButton_Click();
 
-            for (int i = 0; i < 34; i++)
+            for (int i = 0; i < HFAUTO.C_Setup_Walk_Max; i++)
             {
                 // A Left click is sent only when the current Display_Last_Power state differs from
                 // the value saved by GetSetupOptions. That leaves this option as it was when it

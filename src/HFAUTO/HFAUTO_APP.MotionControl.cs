@@ -143,7 +143,7 @@ namespace HFAUTO
 
         /// <summary>
         /// Records the L/C positions the tuner reached, for later checks by
-        /// Component_Frequency_Are_Correct_Frequency.
+        /// Component_Positions_Are_Correct_Frequency.
         /// </summary>
         private void ThreadComplete_MoveFrequency(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -364,11 +364,11 @@ namespace HFAUTO
             //  of the delay between reading some position values and the time it takes
             //  to get to them.
 
-            Int32 diffX = m_HFAUTO.m_Data.m_Status_CapacitorCurrentCount - m_MoveValue_Capacitor;
-            if (Math.Abs(diffX) > m_Tolerance_Capacitor) TF = false;
+            Int32 diffC = m_HFAUTO.m_Data.m_Status_CapacitorCurrentCount - m_MoveValue_Capacitor;
+            if (Math.Abs(diffC) > m_Tolerance_Capacitor) TF = false;
 
-            Int32 diffY = m_HFAUTO.m_Data.m_Status_InductorCurrentCount - m_MoveValue_Inductor;
-            if (Math.Abs(diffY) > m_Tolerance_Inductor) TF = false;
+            Int32 diffL = m_HFAUTO.m_Data.m_Status_InductorCurrentCount - m_MoveValue_Inductor;
+            if (Math.Abs(diffL) > m_Tolerance_Inductor) TF = false;
 
             return (TF);
         }
@@ -380,7 +380,7 @@ namespace HFAUTO
         /// </summary>
         private void Assure_Component_Positions_Frequency()
         {
-            if (!Component_Frequency_Are_Correct_Frequency())
+            if (!Component_Positions_Are_Correct_Frequency())
             {
                 m_Iterations_Verify_Counter--;
 
@@ -392,7 +392,7 @@ namespace HFAUTO
             }
         }
 
-        private bool Component_Frequency_Are_Correct_Frequency()
+        private bool Component_Positions_Are_Correct_Frequency()
         {
             bool TF = true;
 
@@ -400,11 +400,11 @@ namespace HFAUTO
             //  of the delay between reading some position values and the time it takes
             //  to get to them.
 
-            Int32 diffX = m_HFAUTO.m_Data.m_Status_CapacitorCurrentCount - m_MoveValue_Frequency_Capacitor;
-            if (Math.Abs(diffX) > m_Tolerance_Capacitor) TF = false;
+            Int32 diffC = m_HFAUTO.m_Data.m_Status_CapacitorCurrentCount - m_MoveValue_Frequency_Capacitor;
+            if (Math.Abs(diffC) > m_Tolerance_Capacitor) TF = false;
 
-            Int32 diffY = m_HFAUTO.m_Data.m_Status_InductorCurrentCount - m_MoveValue_Frequency_Inductor;
-            if (Math.Abs(diffY) > m_Tolerance_Inductor) TF = false;
+            Int32 diffL = m_HFAUTO.m_Data.m_Status_InductorCurrentCount - m_MoveValue_Frequency_Inductor;
+            if (Math.Abs(diffL) > m_Tolerance_Inductor) TF = false;
 
             return (TF);
         }
@@ -551,7 +551,7 @@ namespace HFAUTO
             switch (m_ATU_AntennaSelectionMethod.Value)
             {
                 case AntennaSelectionMethod.Enum.AUTO:
-                    m_BandItem = Find_BandIndex_Frequency(m_Effective_Frequency, m_Weather, ref m_BandList);
+                    m_BandItem = Find_BandItem_Frequency(m_Effective_Frequency, m_Weather, ref m_BandList);
                     if (m_BandItem.AntennaName != String.Empty)
                     {
                         m_ATU_Antenna = m_BandItem.AntennaName;
@@ -561,7 +561,7 @@ namespace HFAUTO
                     break;
                 case AntennaSelectionMethod.Enum.MANUAL:
                 case AntennaSelectionMethod.Enum.REMOTE:
-                    m_BandItem = Find_BandIndex_Frequency_Antenna(m_Effective_Frequency, m_Weather, m_ATU_Antenna, ref m_BandList);
+                    m_BandItem = Find_BandItem_Frequency_Antenna(m_Effective_Frequency, m_Weather, m_ATU_Antenna, ref m_BandList);
                     if (m_BandItem.AntennaName != String.Empty)
                     {
                         m_ATU_Antenna = m_BandItem.AntennaName;

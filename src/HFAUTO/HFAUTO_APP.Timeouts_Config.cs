@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Net.Sockets; // UdpClient
 using System.Net; // IPEndPoint
 
+using INICFG_LIB;
 using STD_APP;
 
 namespace HFAUTO
@@ -130,7 +131,7 @@ namespace HFAUTO
             m_Delay_Counter_CAT = m_Delay_Limit_CAT / m_PollingInterval_MotionControl;
             // Ready at once only when no delay is set; with a positive limit the status stays
             // false until the counter has counted down.
-            m_Delay_Status_CAT = ((m_Delay_Limit_CAT > 0) ? 0 : 1) != 0;
+            m_Delay_Status_CAT = m_Delay_Limit_CAT <= 0;
         }
 
         /// <summary>
@@ -350,12 +351,10 @@ namespace HFAUTO
         private bool ConfigLoad_Section_HFAUTO()
         {
             bool returnValue = true;
-            string str;
 
-            // The returned value is also kept in str, which is not read afterwards.
-            m_HFAUTO_Mode_Startup.Parse(str = Globals.ConfigFile.GetParameter(C_Section_HFAUTO, C_HFAUTO_MODE));
+            m_HFAUTO_Mode_Startup.Parse(Globals.ConfigFile.GetParameter(C_Section_HFAUTO, C_HFAUTO_MODE));
             // Falls back to port 1 when the entry is missing or cannot be read as a number.
-            m_HFAUTO_AntennaPort_Startup = CONV_LIB.Conv.StringToInt32(str = Globals.ConfigFile.GetParameter(C_Section_HFAUTO, C_HFAUTO_PORT), 1);
+            m_HFAUTO_AntennaPort_Startup = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter(C_Section_HFAUTO, C_HFAUTO_PORT), 1);
            
             return returnValue;
         }
@@ -366,8 +365,8 @@ namespace HFAUTO
 
             // Saves the mode and port now in use, not the startup values, so the next session
             // starts where this one stopped.
-            Globals.ConfigFile.SetParameter(C_Section_HFAUTO, C_HFAUTO_MODE, m_HFAUTO.m_Data.m_Mode.ToString(), "Mode From Previous Session", 41);
-            Globals.ConfigFile.SetParameter(C_Section_HFAUTO, C_HFAUTO_PORT, m_HFAUTO.m_Data.m_AntennaPort.ToString(), "Antenna Port from Previous Session", 41);
+            Globals.ConfigFile.SetParameter(C_Section_HFAUTO, C_HFAUTO_MODE, m_HFAUTO.m_Data.m_Mode.ToString(), "Mode From Previous Session", IniConfigFile.C_Default_Comment_Column);
+            Globals.ConfigFile.SetParameter(C_Section_HFAUTO, C_HFAUTO_PORT, m_HFAUTO.m_Data.m_AntennaPort.ToString(), "Antenna Port from Previous Session", IniConfigFile.C_Default_Comment_Column);
 
             return returnValue;
         }
@@ -413,7 +412,7 @@ namespace HFAUTO
         {
             var returnValue = true;
 
-            Globals.ConfigFile.SetParameter(C_Section_Serial_IO, C_Parm_SerialPort_Name, m_SerialPortName, "Current Serial I/O Port Name", 41);
+            Globals.ConfigFile.SetParameter(C_Section_Serial_IO, C_Parm_SerialPort_Name, m_SerialPortName, "Current Serial I/O Port Name", IniConfigFile.C_Default_Comment_Column);
 
             return returnValue;
         }
@@ -426,8 +425,7 @@ namespace HFAUTO
 
             returnValue &= base.ConfigLoad_Section_Debugging();
 
-            string str;
-            m_EnableDebugging = CONV_LIB.Conv.StringToBoolean(str = Globals.ConfigFile.GetParameter("Debugging", "Debug"), false, "YES,TRUE,1", "NO,FALSE,0");
+            m_EnableDebugging = CONV_LIB.Conv.StringToBoolean(Globals.ConfigFile.GetParameter("Debugging", "Debug"), false, "YES,TRUE,1", "NO,FALSE,0");
 
             return returnValue;
         }
@@ -436,8 +434,7 @@ namespace HFAUTO
         {
             bool returnValue = true;
 
-            string str;
-            m_HFAUTO.m_Cmds = CONV_LIB.Conv.StringToInt32(str = Globals.ConfigFile.GetParameter("Debugging", "Cmds"), m_HFAUTO.m_Cmds);
+            m_HFAUTO.m_Cmds = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Debugging", "Cmds"), m_HFAUTO.m_Cmds);
 
             return returnValue;
         }
@@ -466,35 +463,35 @@ namespace HFAUTO
             }
 
             // RETRIEVE TRADITIONAL XMTR ADDRESSES (UDP_BROADCAST)
-            string Str1 = Globals.ConfigFile.GetParameter("Network", C_Parm_UDP_Broadcast);
+            string theBroadcastAddress = Globals.ConfigFile.GetParameter("Network", C_Parm_UDP_Broadcast);
 
-            if (Str1 != string.Empty)
+            if (theBroadcastAddress != string.Empty)
             {
                 // ADD ADDRESS TO LIST
                 if (m_XMTR_Address_List != string.Empty) m_XMTR_Address_List += " ";
-                m_XMTR_Address_List += Str1;
+                m_XMTR_Address_List += theBroadcastAddress;
             }
 
             m_RCVR_Port_List = "";
-            string Pattern2 = string.Format("^{0}\\S+", C_Parm_UDP_Receive);
+            string theReceivePattern = string.Format("^{0}\\S+", C_Parm_UDP_Receive);
 
-            var Keys2 = Globals.ConfigFile.GetKeys("Network", Pattern2);
-            foreach (string key in Keys2)
+            var theReceiveKeys = Globals.ConfigFile.GetKeys("Network", theReceivePattern);
+            foreach (string key in theReceiveKeys)
             {
                 // RETRIEVE UDP PARAMETERS FROM CONFIG FILE
-                string Str2 = Globals.ConfigFile.GetParameter("Network", key);
+                string thePort = Globals.ConfigFile.GetParameter("Network", key);
 
                 if (m_RCVR_Port_List != string.Empty) m_RCVR_Port_List += " ";
-                m_RCVR_Port_List += Str2;
+                m_RCVR_Port_List += thePort;
             }
 
             // RETRIEVE TRADITIONAL PORT (UDP_RECEIVE)
-            string Str3 = Globals.ConfigFile.GetParameter("Network", C_Parm_UDP_Receive);
+            string theReceivePort = Globals.ConfigFile.GetParameter("Network", C_Parm_UDP_Receive);
 
-            if (Str3 != string.Empty)
+            if (theReceivePort != string.Empty)
             {
                 if (m_RCVR_Port_List != string.Empty) m_RCVR_Port_List += " ";
-                m_RCVR_Port_List += Str3;
+                m_RCVR_Port_List += theReceivePort;
             }
 
             // When nothing is configured the defaults are used, so the lists are never left empty
@@ -525,7 +522,7 @@ namespace HFAUTO
 
             // The value is taken from the check box rather than from m_Startup_Serial_IO, and the
             // field is then synced to it.
-            Globals.ConfigFile.SetParameter(C_Section_Serial_IO, C_Parm_SerialPort_AutoConn, CONV_LIB.Conv.BooleanToString(CK_AUTO_CONN.Checked, "YES", "NO"), "Serial I/O Auto Connect", 41);
+            Globals.ConfigFile.SetParameter(C_Section_Serial_IO, C_Parm_SerialPort_AutoConn, CONV_LIB.Conv.BooleanToString(CK_AUTO_CONN.Checked, "YES", "NO"), "Serial I/O Auto Connect", IniConfigFile.C_Default_Comment_Column);
             m_Startup_Serial_IO = CK_AUTO_CONN.Checked;
 
             return returnValue;
@@ -583,8 +580,7 @@ namespace HFAUTO
         {
             bool returnValue = true;
 
-            string str;
-            CK_AUTO_CONN.Checked = CONV_LIB.Conv.StringToBoolean(str = Globals.ConfigFile.GetParameter(C_Section_Serial_IO, C_Parm_SerialPort_AutoConn), false, "YES,TRUE,1", "NO,FALSE,0");
+            CK_AUTO_CONN.Checked = CONV_LIB.Conv.StringToBoolean(Globals.ConfigFile.GetParameter(C_Section_Serial_IO, C_Parm_SerialPort_AutoConn), false, "YES,TRUE,1", "NO,FALSE,0");
             m_Startup_Serial_IO = CK_AUTO_CONN.Checked;
 
             return returnValue;
@@ -595,71 +591,70 @@ namespace HFAUTO
         private bool ConfigLoad_Section_Timing()
         {
             bool returnValue = true;
-            string TheValue;
 
-            m_Timeout_W_Y_Message = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_W_Y_Message), m_Timeout_W_Y_Message);
+            m_Timeout_W_Y_Message = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_W_Y_Message), m_Timeout_W_Y_Message);
             // The display interval is stored in both places because it is the divisor for the
             // power-peak time-out below.
-            m_HFAUTO.m_Data.m_Polling_Interval_Display = m_Polling_Interval_Display = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Polling_Display), m_Polling_Interval_Display);
-            m_PollingInterval_PositionStatus = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Polling_Status), m_PollingInterval_PositionStatus);
+            m_HFAUTO.m_Data.m_Polling_Interval_Display = m_Polling_Interval_Display = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Polling_Display), m_Polling_Interval_Display);
+            m_PollingInterval_PositionStatus = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Polling_Status), m_PollingInterval_PositionStatus);
             // This motion interval must be loaded before any Timeout_Reset or Delay_Reset runs,
             // because all of them divide by it; a zero value read from the file makes those
             // divisions throw.
-            m_PollingInterval_MotionControl = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Polling_Motion), m_PollingInterval_MotionControl);
+            m_PollingInterval_MotionControl = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Polling_Motion), m_PollingInterval_MotionControl);
 
-            m_Timeout_Limit_SYNC = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_SYNC), m_Timeout_Limit_SYNC);
+            m_Timeout_Limit_SYNC = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_SYNC), m_Timeout_Limit_SYNC);
             Set_Thumbwheel_Value(ref TW_TIMEOUT_SYNC, m_Timeout_Limit_SYNC);
 
-            m_Timeout_Limit_CAT = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_CAT), m_Timeout_Limit_CAT);
+            m_Timeout_Limit_CAT = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_CAT), m_Timeout_Limit_CAT);
             // CAT values are held in ms but shown in seconds, so 2500 ms shows as 2.5.
             Set_Thumbwheel_Value(ref TW_CAT_Timeout, ((decimal)m_Timeout_Limit_CAT) / 1000);
 
-            m_Delay_Limit_CAT = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_CAT), m_Delay_Limit_CAT);
+            m_Delay_Limit_CAT = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_CAT), m_Delay_Limit_CAT);
             Set_Thumbwheel_Value(ref TW_CAT_Delay, ((decimal)m_Delay_Limit_CAT) / 1000);
 
-            m_Average_Factor = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Average_Factor), m_Average_Factor);
+            m_Average_Factor = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Average_Factor), m_Average_Factor);
             Set_Thumbwheel_Value(ref TW_Average_Time_Constant, m_Average_Factor);
 
-            m_Timeout_Limit_RCS = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_RCS), m_Timeout_Limit_RCS);
-            m_HFAUTO.m_Data.m_Timeout_Limit_ATU = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_ATU), m_HFAUTO.m_Data.m_Timeout_Limit_ATU);
+            m_Timeout_Limit_RCS = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_RCS), m_Timeout_Limit_RCS);
+            m_HFAUTO.m_Data.m_Timeout_Limit_ATU = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_ATU), m_HFAUTO.m_Data.m_Timeout_Limit_ATU);
 
             // Turned into display ticks at load time: 3000 ms at a 250 ms display interval gives
             // 12. A missing entry falls back to the default 3000 ms, not to the field, which
             // already holds ticks. A zero display interval throws here.
-            m_Timeout_PowerPeak = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_PowerPeak), 3000) / m_Polling_Interval_Display;
+            m_Timeout_PowerPeak = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_PowerPeak), 3000) / m_Polling_Interval_Display;
            
             // These delays fall back to the shared default when their entry is missing, not to
             // their current field value.
-            m_HFAUTO.m_Data.m_Delay_None = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_None), C_Default_Delay);
-            m_HFAUTO.m_Data.m_Delay_Tiny = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Tiny), C_Default_Delay);
-            m_HFAUTO.m_Data.m_Delay_Query = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Query), C_Default_Delay);
-            m_HFAUTO.m_Data.m_Delay_Medium = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Medium), C_Default_Delay);
-            m_HFAUTO.m_Data.m_Delay_Button = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Button), C_Default_Delay);
-            m_HFAUTO.m_Data.m_Delay_Status = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Status), C_Default_Delay);
-            m_HFAUTO.m_Data.m_Delay_Semaphore = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Semaphore), C_Default_Delay);
+            m_HFAUTO.m_Data.m_Delay_None = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_None), C_Default_Delay);
+            m_HFAUTO.m_Data.m_Delay_Tiny = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Tiny), C_Default_Delay);
+            m_HFAUTO.m_Data.m_Delay_Query = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Query), C_Default_Delay);
+            m_HFAUTO.m_Data.m_Delay_Medium = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Medium), C_Default_Delay);
+            m_HFAUTO.m_Data.m_Delay_Button = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Button), C_Default_Delay);
+            m_HFAUTO.m_Data.m_Delay_Status = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Status), C_Default_Delay);
+            m_HFAUTO.m_Data.m_Delay_Semaphore = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Semaphore), C_Default_Delay);
 
-            m_Delay_Move_Slow = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Delay_Move_Slow), C_Default_Delay);
+            m_Delay_Move_Slow = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Delay_Move_Slow), C_Default_Delay);
             Set_Thumbwheel_Value(ref TW_DELAY_MOVE_LONG, m_Delay_Move_Slow); 
 
-            m_Delay_Move_Fast = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Delay_Move_Fast), C_Default_Delay);
+            m_Delay_Move_Fast = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Delay_Move_Fast), C_Default_Delay);
             Set_Thumbwheel_Value(ref TW_DELAY_MOVE_SHORT, m_Delay_Move_Fast);
             
-            m_Delay_Msg_Display = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Delay_Msg_Display), C_Default_Delay);
+            m_Delay_Msg_Display = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Delay_Msg_Display), C_Default_Delay);
             Set_Thumbwheel_Value(ref TW_DELAY_MSG_DISPLAY, m_Delay_Msg_Display);
 
-            m_Delay_Position_Verify = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Delay_Pos_Verify), C_Default_Delay);
+            m_Delay_Position_Verify = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Delay_Pos_Verify), C_Default_Delay);
             Set_Thumbwheel_Value(ref TW_DELAY_POS_VERIFY, m_Delay_Position_Verify);
 
-            m_Delay_Move_C = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Move_C), C_Default_Delay);
-            m_Delay_Move_L = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Move_L), C_Default_Delay);
-            m_Delay_Move_F = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Move_F), C_Default_Delay);
+            m_Delay_Move_C = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Move_C), C_Default_Delay);
+            m_Delay_Move_L = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Move_L), C_Default_Delay);
+            m_Delay_Move_F = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Delay_Move_F), C_Default_Delay);
 
             // Retry counts keep their current value when the entry is absent.
-            m_Retries_Move_C = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Retries_Move_C), m_Retries_Move_C);
-            m_Retries_Move_L = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Retries_Move_L), m_Retries_Move_L);
-            m_Retries_Move_F = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Retries_Move_F), m_Retries_Move_F);
+            m_Retries_Move_C = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Retries_Move_C), m_Retries_Move_C);
+            m_Retries_Move_L = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Retries_Move_L), m_Retries_Move_L);
+            m_Retries_Move_F = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Retries_Move_F), m_Retries_Move_F);
 
-            m_Timeout_Motion = CONV_LIB.Conv.StringToInt32(TheValue = Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_Motion), m_Timeout_Motion);
+            m_Timeout_Motion = CONV_LIB.Conv.StringToInt32(Globals.ConfigFile.GetParameter("Timing", C_Parm_Timeout_Motion), m_Timeout_Motion);
             Set_Thumbwheel_Value(ref TW_TIMEOUT_MOTION, m_Timeout_Motion);
 
             return returnValue;
@@ -676,16 +671,16 @@ namespace HFAUTO
             // Only part of the timing values read by ConfigLoad_Section_Timing is written back;
             // polling intervals, RCS/ATU limits and the small delays are left as they are in the
             // file.
-            Globals.ConfigFile.SetParameter("Timing", C_Parm_Timeout_SYNC, m_Timeout_Limit_SYNC.ToString(), "SYNC Timeout in ms", 41);
-            Globals.ConfigFile.SetParameter("Timing", C_Parm_Timeout_CAT, m_Timeout_Limit_CAT.ToString(), "CAT Timeout in ms", 41);
-            Globals.ConfigFile.SetParameter("Timing", C_Parm_Delay_CAT, m_Delay_Limit_CAT.ToString(), "CAT Delay in ms", 41);
-            Globals.ConfigFile.SetParameter("Timing", C_Parm_Average_Factor, m_Average_Factor.ToString(), "Averaging Factor", 41);
+            Globals.ConfigFile.SetParameter("Timing", C_Parm_Timeout_SYNC, m_Timeout_Limit_SYNC.ToString(), "SYNC Timeout in ms", IniConfigFile.C_Default_Comment_Column);
+            Globals.ConfigFile.SetParameter("Timing", C_Parm_Timeout_CAT, m_Timeout_Limit_CAT.ToString(), "CAT Timeout in ms", IniConfigFile.C_Default_Comment_Column);
+            Globals.ConfigFile.SetParameter("Timing", C_Parm_Delay_CAT, m_Delay_Limit_CAT.ToString(), "CAT Delay in ms", IniConfigFile.C_Default_Comment_Column);
+            Globals.ConfigFile.SetParameter("Timing", C_Parm_Average_Factor, m_Average_Factor.ToString(), "Averaging Factor", IniConfigFile.C_Default_Comment_Column);
             
-            Globals.ConfigFile.SetParameter("Timing", C_Delay_Move_Slow, m_Delay_Move_Slow.ToString(), "Delay: Motion Slow", 41);
-            Globals.ConfigFile.SetParameter("Timing", C_Delay_Move_Fast, m_Delay_Move_Fast.ToString(), "Delay: Motion Fast", 41);
-            Globals.ConfigFile.SetParameter("Timing", C_Delay_Msg_Display, m_Delay_Msg_Display.ToString(), "Delay: Message Display", 41);
-            Globals.ConfigFile.SetParameter("Timing", C_Delay_Pos_Verify, m_Delay_Position_Verify.ToString(), "Delay: Position Verify", 41);
-            Globals.ConfigFile.SetParameter("Timing", C_Parm_Timeout_Motion, m_Timeout_Motion.ToString(), "Timeout: L/C Motion Timeout (ms)", 41);
+            Globals.ConfigFile.SetParameter("Timing", C_Delay_Move_Slow, m_Delay_Move_Slow.ToString(), "Delay: Motion Slow", IniConfigFile.C_Default_Comment_Column);
+            Globals.ConfigFile.SetParameter("Timing", C_Delay_Move_Fast, m_Delay_Move_Fast.ToString(), "Delay: Motion Fast", IniConfigFile.C_Default_Comment_Column);
+            Globals.ConfigFile.SetParameter("Timing", C_Delay_Msg_Display, m_Delay_Msg_Display.ToString(), "Delay: Message Display", IniConfigFile.C_Default_Comment_Column);
+            Globals.ConfigFile.SetParameter("Timing", C_Delay_Pos_Verify, m_Delay_Position_Verify.ToString(), "Delay: Position Verify", IniConfigFile.C_Default_Comment_Column);
+            Globals.ConfigFile.SetParameter("Timing", C_Parm_Timeout_Motion, m_Timeout_Motion.ToString(), "Timeout: L/C Motion Timeout (ms)", IniConfigFile.C_Default_Comment_Column);
 
             return returnValue;
         }

@@ -186,8 +186,7 @@ namespace HFAUTO
 
             m_MoveEnabled_Capacitor = true;
 
-            string msg = string.Format("Move C to Value={0}", theCapacitorValue);
-            LogMessage(msg, 3);
+            LogMessage(string.Format("Move C to Value={0}", theCapacitorValue), 3);
             return return_error;
         }
 
@@ -235,8 +234,7 @@ namespace HFAUTO
 
             m_MoveEnabled_Inductor = true;
 
-            string msg = string.Format("Move L to Value={0}", theInductorCount);
-            LogMessage(msg, 3);
+            LogMessage(string.Format("Move L to Value={0}", theInductorCount), 3);
             return return_error;
         }
 
@@ -257,9 +255,8 @@ namespace HFAUTO
         private void B_AbortMove_Click(object sender, EventArgs e)
         {
             string theFunctionName = "Abort Move In Progress";
-            string return_error1 = "";
-            string return_error2 = "";
-            string msg = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -274,19 +271,18 @@ namespace HFAUTO
             m_MoveEnabled_Inductor = false;
             m_AbortMove = true;
             LogMessage("B_AbortMove_Click() - m_AbortMove = true;", 8);
-            msg = "B_AbortMove_Click() - m_AbortMove = true";
-            LogMessage(msg, 6);
+            LogMessage("B_AbortMove_Click() - m_AbortMove = true", 6);
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion ABORT_COMMANDS
         #region CONTROL_COMMANDS
         private void B_EnableAutotuneResponse_Click(object sender, EventArgs e)
         {
             string theFunctionName = "";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             // Only the ENABLED status sends 'k'. DISABLED and any other status both send 'j'.
             switch (m_HFAUTO.m_Data.m_Status_Unsolicited_Messages.Value)
@@ -308,30 +304,30 @@ namespace HFAUTO
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void B_RequestTunerLimits_Click(object sender, EventArgs e)
         {
             string theFunctionName = "REQ Tuner Limits";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
 
             m_HFAUTO.ButtonClick('l');
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void B_DisplayTimerOneShot_Click(object sender, EventArgs e)
         {
             string theFunctionName = "Display Timer One-Shot Event";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -343,17 +339,17 @@ namespace HFAUTO
                 Display_ATU();
             }
             else
-                return_error1 = "Timer Still Enabled";
+                theStatus = "Timer Still Enabled";
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void B_StatusTimerOneShot_Click(object sender, EventArgs e)
         {
             string theFunctionName = "Status Timer One-Shot Event";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -365,26 +361,26 @@ namespace HFAUTO
                 Perform_Automatic_Control();
             }
             else
-                return_error1 = "Timer Still Enabled";
+                theStatus = "Timer Still Enabled";
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion CONTROL_COMMANDS
         #region STATUS_COMMANDS
         private void B_RequestTunerCounts_Click(object sender, EventArgs e)
         {
             string theFunctionName = "REQ Current Counts and F/W Ver";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
 
             m_HFAUTO.ButtonClick('v');
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion STATUS_COMMANDS
         #region GRAPHICS_COMMANDS
@@ -417,16 +413,16 @@ namespace HFAUTO
         private void B_SYNC_Click(object sender, EventArgs e)
         {
             string theFunctionName = "Move ATU L/C to CAT FREQ";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
 
             B_SYNC_Functions();
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void B_SYNC_Functions()
@@ -436,8 +432,8 @@ namespace HFAUTO
         private void B_STORE_Click(object sender, EventArgs e)
         {
             string theFunctionName = string.Format("Store Tuning Solution in HF-AUTO ATU Internal Memory");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -455,26 +451,26 @@ namespace HFAUTO
                 if (m_HFAUTO.m_Data.m_Power < 20)
                 {
                     m_HFAUTO.m_Data.m_Status_Store_Memory.Value = OP_Status.Enum.FAILED;
-                    return_error2 = "Power Output TOO LOW < 20 Watts";
+                    theError = "Power Output TOO LOW < 20 Watts";
                 }
                 else if (m_HFAUTO.m_Data.m_Mode.Value != HFAUTO_Mode.Enum.MANUAL)
                 {
                     m_HFAUTO.m_Data.m_Status_Store_Memory.Value = OP_Status.Enum.FAILED;
-                    return_error2 = "Must be in MANUAL Mode";
+                    theError = "Must be in MANUAL Mode";
                 }
                 else
                     m_HFAUTO.MemorizeButton_Click();
             }
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void B_SAVE_Click(object sender, EventArgs e)
         {
             string theFunctionName = string.Format("Store Tuning Solution in in External Memory");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -485,9 +481,9 @@ namespace HFAUTO
             // is saved.
             int theFrequency = Get_Effective_Frequency();
             if (theFrequency <= 0)
-                return_error2 = "Frequency is ZERO: NO CAT or ATU";
+                theError = "Frequency is ZERO: NO CAT or ATU";
             else if (!CK_EXT_MEM.Checked)
-                return_error2 = "External Memory not Enabled, use EXT MEM CheckBox";
+                theError = "External Memory not Enabled, use EXT MEM CheckBox";
             else
             {
                 // This saves the tuner's current L/C counts and the live SWR under the selected
@@ -498,8 +494,8 @@ namespace HFAUTO
                 ExternalMemory_Save("");
             }
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         #region ADD_EXTERNAL_MEMORY
@@ -510,12 +506,7 @@ namespace HFAUTO
         /// </summary>
         private void SaveTuningSolution(TuningSolution theTuningSolution)
         {
-            string theAntenna = theTuningSolution.Antenna;
-            int theFrequency = theTuningSolution.Frequency;
-            int theInductorPosition = theTuningSolution.InductorCount;
-            int theCapacitorPosition = theTuningSolution.CapacitorCount;
-            double theSWR = theTuningSolution.SWR;
-            SaveTuningSolution(theAntenna, theFrequency, theInductorPosition, theCapacitorPosition, theSWR);
+            SaveTuningSolution(theTuningSolution.Antenna, theTuningSolution.Frequency, theTuningSolution.InductorCount, theTuningSolution.CapacitorCount, theTuningSolution.SWR);
         }
 
         private void SaveTuningSolution(string theAntenna, int theFrequency, int theInductorPosition, int theCapacitorPosition, double theSWR)
@@ -534,83 +525,83 @@ namespace HFAUTO
         private void B_W_Click(object sender, EventArgs e)
         {
             string theFunctionName = string.Format("Receive W Responses - One Shot");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
 
             m_HFAUTO.m_Data.m_RECV_W_OneShot = true;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void B_Y_Click(object sender, EventArgs e)
         {
             string theFunctionName = string.Format("Receive Y Responses - One Shot");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
 
             m_HFAUTO.m_Data.m_RECV_Y_OneShot = true;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void B_RECV_DATA_Click(object sender, EventArgs e)
         {
             string theFunctionName = "Receive Data Burst - One Shot";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
 
             m_HFAUTO.m_Data.m_RECV_Data_OneShot = true;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void B_RECV_BUFFER_Click(object sender, EventArgs e)
         {
             string theFunctionName = "Receive Buffer - One Shot";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
 
             m_HFAUTO.m_Data.m_RECV_Buffer_OneShot = true;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void B_RECV_MESSAGE_Click(object sender, EventArgs e)
         {
             string theFunctionName = "Receive Message - One Shot";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
 
             m_HFAUTO.m_Data.m_RECV_Message_OneShot = true;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void B_ERASE_Click(object sender, EventArgs e)
         {
             string theFunctionName = "Erase EXT MEM: ANT & FREQ Range & WX CONDX";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             int erase_lower_limit = 0;
             int erase_upper_limit = 0;
@@ -630,16 +621,15 @@ namespace HFAUTO
             // the status and does not log it.
             if (m_ATU_Antenna.Length <= 0)
             {
-                return_error1 = "Complete";
-                return_error2 = "Antenna Not Specified";
-                DisplayStatusError(return_error1, return_error2);
+                theStatus = "Complete";
+                theError = "Antenna Not Specified";
+                DisplayStatusError(theStatus, theError);
                 return;
             }
 
             if (CK_EXT_MEM.Checked)
             {
-                DialogResult theDialogResult = Dialog.ShowDialog();
-                if (theDialogResult == DialogResult.OK)
+                if (Dialog.ShowDialog() == DialogResult.OK)
                 {
                     erase_lower_limit = Dialog.LowerLimit;
                     erase_upper_limit = Dialog.UpperLimit;
@@ -648,8 +638,8 @@ namespace HFAUTO
                     // range is rejected.
                     if (erase_lower_limit > erase_upper_limit)
                     {
-                        return_error1 = "Low Limit > High Limit";
-                        return_error2 = "ERASE Failed";
+                        theStatus = "Low Limit > High Limit";
+                        theError = "ERASE Failed";
                     }
                     else
                     {
@@ -660,22 +650,21 @@ namespace HFAUTO
                 }
                 else
                 {
-                    return_error1 = "Memory Erase Cancelled";
+                    theStatus = "Memory Erase Cancelled";
                 }
             }
             else
-                return_error2 = "External Memory NOT Enabled";
+                theError = "External Memory NOT Enabled";
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void B_ADJUST_Click(object sender, EventArgs e)
         {
-            string theAdjustEnabled = m_Adjust_Enabled ? "Disable " : "Enable ";
-            string theFunctionName = theAdjustEnabled + "AutoTune Solution Adjustment";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theFunctionName = (m_Adjust_Enabled ? "Disable " : "Enable ") + "AutoTune Solution Adjustment";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -703,7 +692,7 @@ namespace HFAUTO
                     m_Thread_Adjust.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ThreadComplete_Adjust);
                     m_Thread_Adjust.ProgressChanged += new ProgressChangedEventHandler(Progress_Adjust);
                     m_Thread_Adjust.RunWorkerAsync();
-                    return_error1 = "Adjust Procedure Started";
+                    theStatus = "Adjust Procedure Started";
                 }
             }
             else
@@ -715,11 +704,11 @@ namespace HFAUTO
                 m_Adjust_Finished = false;
                 if (m_Thread_Adjust.WorkerSupportsCancellation)
                     m_Thread_Adjust.CancelAsync();
-                return_error1 = "Adjust Procedure Cancelled";
+                theStatus = "Adjust Procedure Cancelled";
             }
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         private void B_CLEAR_ALL_Click(object sender, EventArgs e)
         {
@@ -745,24 +734,24 @@ namespace HFAUTO
         {
             // The label reads CK_AUTO_CONN rather than the sender.
             string theFunctionName = string.Format("{0} AUTO COM", CK_AUTO_CONN.Checked ? "Enable " : "Disable ");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
 
             ConfigSave_Section_Serial_IO_AutoConn();
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion COM_PORT_AUTOCONNECT
         #region CAT_RECV
         private void CK_CAT_RECV_CheckedChanged(object sender, EventArgs e)
         {
             string theFunctionName = string.Format("{0} CAT UDP RECV", CK_CAT_RECV.Checked ? "Enable " : "Disable ");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -771,15 +760,15 @@ namespace HFAUTO
             // control.
             m_CK_CAT_RECV = CK_CAT_RECV.Checked;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void CK_CAT_RECV_MouseDown(object sender, MouseEventArgs e)
         {
             string theFunctionName = "RGT CLK: Update CAT RECV Status";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -788,47 +777,47 @@ namespace HFAUTO
             // CheckedChanged only if the value actually differs.
             CK_CAT_RECV.Checked = m_CK_CAT_RECV;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion CAT_RECV
         #region CAT_SEND
         private void CK_CAT_SEND_CheckedChanged(object sender, EventArgs e)
         {
             string theFunctionName = string.Format("{0} CAT UDP SEND", CK_CAT_SEND.Checked ? "Enable " : "Disable ");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
 
             m_CK_CAT_SEND = CK_CAT_SEND.Checked;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void CK_CAT_SEND_MouseDown(object sender, MouseEventArgs e)
         {
             string theFunctionName = "RGT CLK: Update CAT SEND Status";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
 
             CK_CAT_SEND.Checked = m_CK_CAT_SEND;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion CAT_SEND
         #region CAT_CTRL
         private void CK_CAT_CTRL_CheckedChanged(object sender, EventArgs e)
         {
             string theFunctionName = string.Format("{0} CAT Control Frequency Tracking", CK_CAT_CTRL.Checked ? "Enable " : "Disable ");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -848,8 +837,8 @@ namespace HFAUTO
             m_Event_ControlChange = true;
             m_Event_FrequencyChange = true;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion CAT_CTRL
         #region HFAUTO_FREQUENCY_AS_BACKUP
@@ -857,8 +846,8 @@ namespace HFAUTO
         {
             string theFunctionName = string.Format("{0} Use of HFAUTO ATU Frequency as Backup",
                 CK_HFAUTO_FREQ.Checked ? "Enable " : "Disable ");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -868,16 +857,16 @@ namespace HFAUTO
             m_Event_ControlChange = true;
             m_Event_FrequencyChange = true;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion HFAUTO_FREQUENCY_AS_BACKUP
         #region AUTO_MODE
         private void CK_AUTO_MODE_CheckedChanged(object sender, EventArgs e)
         {
             string theFunctionName = string.Format("{0} AUTO MODE", CK_AUTO_MODE.Checked ? "Enable " : "Disable ");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -887,8 +876,8 @@ namespace HFAUTO
             m_Event_ControlChange = true;
             m_Event_FrequencyChange = true;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion AUTO_MODE
 
@@ -902,8 +891,8 @@ namespace HFAUTO
                 case CheckState.Unchecked: theStatusDescriptor = "is DISABLED"; break;
                 case CheckState.Indeterminate: theStatusDescriptor = "is in WARNING MODE"; break;
             }
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             // In VER1 the state cannot change. Forcing Unchecked here re-enters this handler once
             // with the unchecked state.
@@ -911,7 +900,7 @@ namespace HFAUTO
             {
                 CK_AUTO_SWR.CheckState = CheckState.Unchecked;
                 theStatusDescriptor = "is DISABLED";
-                return_error2 = string.Format("Unable to Change AUTO SWR Status");
+                theError = string.Format("Unable to Change AUTO SWR Status");
             }
 
             string theFunctionName = "AUTO SWR " + theStatusDescriptor;
@@ -929,8 +918,8 @@ namespace HFAUTO
                 AUTO_SWR_Status_Change();
             }
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion AUTO_SWR
         #region EXT_MEM
@@ -938,8 +927,8 @@ namespace HFAUTO
         private void CK_EXT_MEM_CheckedChanged(object sender, EventArgs e)
         {
             string theFunctionName = string.Format("{0} External Memory", CK_EXT_MEM.Checked ? "Enable " : "Disable ");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -960,15 +949,15 @@ namespace HFAUTO
                 CK_AUTO_SAVE.Checked = false;
             }
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
 
         private void CK_AUTO_SAVE_CheckedChanged(object sender, EventArgs e)
         {
             string theFunctionName = string.Format("{0} AUTO SAVE", CK_AUTO_SAVE.Checked ? "Enable " : "Disable ");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -983,16 +972,16 @@ namespace HFAUTO
             m_Event_ControlChange = true;
             m_Event_FrequencyChange = true;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion EXT_MEM
         #region AUTO_SYNC
         private void CK_AUTO_SYNC_CheckedChanged(object sender, EventArgs e)
         {
             string theFunctionName = string.Format("{0} AUTO SYNC", CK_AUTO_SYNC.Checked ? "Enable " : "Disable ");
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             DisplayFunction(theFunctionName);
             LogFunction(theFunctionName, 3, true);
@@ -1010,8 +999,8 @@ namespace HFAUTO
             m_Event_ControlChange = true;
             m_Event_FrequencyChange = true;
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion AUTO_SYNC
         #region USE_PWR_RANGE
@@ -1019,8 +1008,8 @@ namespace HFAUTO
         private void CK_PWR_RANGE_CheckStateChanged(object sender, EventArgs e)
         {
             string theFunctionName = "Scale Power Bar Graph Using ";
-            string return_error1 = "";
-            string return_error2 = "";
+            string theStatus = "";
+            string theError = "";
 
             switch (CK_PWR_RANGE.CheckState)
             {
@@ -1044,8 +1033,8 @@ namespace HFAUTO
             Reset_Previous_PWR_SWR_Values();
             Display_PWR_SWR();
 
-            DisplayStatusError(return_error1, return_error2);
-            LogStatusError(return_error1, return_error2, 4, 5);
+            DisplayStatusError(theStatus, theError);
+            LogStatusError(theStatus, theError, 4, 5);
         }
         #endregion USE_PWR_RANGE
 

@@ -903,17 +903,17 @@ namespace HFAUTO
         {
             // Both strings start empty so that every path below ends with a defined first line and
             // an empty second line for the status display.
-            String Text = "";
-            String M2 = "";
+            String theStatusMessage = "";
+            String theErrorMessage = "";
             
             
             // A run counts as aborted if the worker reports cancellation or if the shared
             // m_CancelThread flag was raised. Checking both catches a stop request made either
             // way. Only when neither is set is the run reported as finished.
             if (e.Cancelled || m_CancelThread)
-                Text = "ABORT ADJUST";
+                theStatusMessage = "ABORT ADJUST";
             else
-                Text = "FINISHED ADJUST";
+                theStatusMessage = "FINISHED ADJUST";
             
             // This waits C_Delay_MomentaryDisplay (2000 ms) before the status line is written. The
             // completed handler runs on the UI thread, which goes on serving the window meanwhile.
@@ -923,8 +923,8 @@ namespace HFAUTO
             // pause is discarded here.
             m_CancelThread = false;
             // This is the single point where the end of an adjustment run is reported to the user.
-            // The second line (M2) is always empty here.
-            base.DisplayStatusError(Text, M2);
+            // The second line (theErrorMessage) is always empty here.
+            base.DisplayStatusError(theStatusMessage, theErrorMessage);
         }
     } // End of class definition
 } // End of namespace

@@ -252,9 +252,7 @@ namespace HFAUTO
         /// </summary>
         private void Set_Message_Colors()
         {
-            SetupSelection setup = m_HFAUTO.m_Data.m_Setup;
-
-            switch (setup)
+            switch (m_HFAUTO.m_Data.m_Setup)
             {
                 default:
                     m_Message_ForeColor[0] = System.Drawing.Color.Red;
@@ -299,7 +297,7 @@ namespace HFAUTO
                     CKLB_AvailableAntennas.SetItemCheckState(count - 1, enabled);
                 }
 
-                Resize_AvailableAntennasCLKB();
+                Resize_CKLB_AvailableAntennas();
             }
         }
 
@@ -340,10 +338,10 @@ namespace HFAUTO
                 }
             }
 
-            Resize_AvailableAntennasCLKB();
+            Resize_CKLB_AvailableAntennas();
         }
 
-        private void Resize_AvailableAntennasCLKB()
+        private void Resize_CKLB_AvailableAntennas()
         {
             Size clbSize = CKLB_AvailableAntennas.Size;
 
@@ -631,9 +629,7 @@ namespace HFAUTO
             string c_value = (sArray.GetUpperBound(0) >= 4) ? sArray[4] : "N/A";
             string swr = (sArray.GetUpperBound(0) >= 5) ? sArray[5] : "N/A";
 
-            string s = $"ANT={antenna}, WX={weather}, FREQ={frequency}, L={l_value}, C={c_value}, SWR={swr}";
-
-            return s;
+            return $"ANT={antenna}, WX={weather}, FREQ={frequency}, L={l_value}, C={c_value}, SWR={swr}";
         }
 
         private void Display_UDP_Packet()
@@ -651,7 +647,7 @@ namespace HFAUTO
                 TextBox tb = new TextBox();
                 tb.Multiline = true;
                 tb.ScrollBars = ScrollBars.Both;
-                tb.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right))));
+                tb.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                 // The text box starts at the new form's client size and is anchored on all four
                 // sides, so it fills the window as it is resized.
                 tb.Size = m_UDP_Packet_Display_Form.ClientSize;

@@ -70,14 +70,14 @@ namespace HFAUTO
         public System.IO.Ports.SerialPort m_SerialPort;
     
         /// <summary>
-        /// Most recent send Command array if an "I"
+        /// The first four bytes of the most recent command sent
         /// </summary>
-        public byte[] m_HFAUTO_Command1;
+        public byte[] m_HFAUTO_LastCommand;
 
         /// <summary>
-        /// Most recent received response being built from the most recent "I" send command
+        /// The first four bytes of the command sent before the most recent one
         /// </summary>
-        public byte[] m_HFAUTO_Command2;
+        public byte[] m_HFAUTO_PreviousCommand;
 
         /// <summary>
         /// Buffer containing the most recent send command being built from the HFAutoData object
@@ -495,12 +495,12 @@ namespace HFAUTO
             m_SerialPort.StopBits = System.IO.Ports.StopBits.Two;
 
             // Serial Port Sending items for sending - Just to prevent crashes
-            m_HFAUTO_Command1     = new byte[4];
-            for (int i = 0 ; i< m_HFAUTO_Command1.Length ; i++) m_HFAUTO_Command1[i] = 0;
-            m_HFAUTO_Command2      = new byte[4];
-            for (int i = 0; i < m_HFAUTO_Command2.Length; i++) m_HFAUTO_Command2[i] = 0;
+            m_HFAUTO_LastCommand     = new byte[4];
+            for (int i = 0 ; i< m_HFAUTO_LastCommand.Length ; i++) m_HFAUTO_LastCommand[i] = 0;
+            m_HFAUTO_PreviousCommand      = new byte[4];
+            for (int i = 0; i < m_HFAUTO_PreviousCommand.Length; i++) m_HFAUTO_PreviousCommand[i] = 0;
             m_HFAUTO_SendCommand   = new byte[10];
-            for (int i = 0; i < m_HFAUTO_Command2.Length; i++) m_HFAUTO_Command2[i] = 0;
+            for (int i = 0; i < m_HFAUTO_SendCommand.Length; i++) m_HFAUTO_SendCommand[i] = 0;
 
             // Serial Port Receiving items for receiving - Just to prevent crashes
             m_HFAUTO_Message    = new byte[13];

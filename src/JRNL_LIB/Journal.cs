@@ -9,18 +9,16 @@ namespace JRNL_LIB {
 		public string Fullpath         { get => m_JournalFullpath;  set => m_JournalFullpath = value; }
         public string Directory        { get => Path.GetDirectoryName( m_JournalFullpath );  
 			set {
-				string theNewDirectory = value;
 				// The directory and file name are joined with a backslash, so the new value should
 				// not end with one.
-				m_JournalFullpath = theNewDirectory + @"\" 
+				m_JournalFullpath = value + @"\" 
 								  + Path.GetFileName( m_JournalFullpath );
 			}
 		}
 		public string Filename         { get => Path.GetFileName( m_JournalFullpath );
             set {
-                string theNewFilename = value;
                 m_JournalFullpath = Path.GetDirectoryName(m_JournalFullpath) + @"\"
-                                  + theNewFilename;
+                                  + value;
             }
         }
         public int LogLevelDefault     { get => m_LogLevelDefault;  set => m_LogLevelDefault   = value; }
@@ -55,15 +53,15 @@ namespace JRNL_LIB {
 		    // The folder is checked on every call because Fullpath or Directory may have been
 		    // changed since construction. A bare file name or an empty Fullpath has none to create.
 		    if ( m_JournalFullpath.Length > 0 && Directory.Length > 0 && false == System.IO.Directory.Exists( Directory ) ) System.IO.Directory.CreateDirectory( Directory );
-		    int theLoggingThreshold = c_Default_LogingLevel;
+		    int theEntryLevel = c_Default_LogingLevel;
 		    // A negative level or c_Default_LogingLevel resolves to this Journal's own threshold,
 		    // so such an entry always passes the check below. Any other level is compared as
 		    // given: with a threshold of 3, level 2 is dropped, level 5 is written.
-		    if ( theLoggingLevel < 0 ) theLoggingThreshold = m_LogLevelThreshold;				// Set to Threshold for this Journal if theLoggingLevel is negative
-		    else if ( c_Default_LogingLevel == theLoggingLevel ) theLoggingThreshold = m_LogLevelThreshold;     // Set to Default for this Journal if theLoggingLevel is c_Default_LogingLevel
-		    else theLoggingThreshold = theLoggingLevel;											// Keep given logging level
+		    if ( theLoggingLevel < 0 ) theEntryLevel = m_LogLevelThreshold;				// Set to Threshold for this Journal if theLoggingLevel is negative
+		    else if ( c_Default_LogingLevel == theLoggingLevel ) theEntryLevel = m_LogLevelThreshold;     // Set to Default for this Journal if theLoggingLevel is c_Default_LogingLevel
+		    else theEntryLevel = theLoggingLevel;											// Keep given logging level
 		    // The test is inclusive, so an entry at exactly the threshold is written.
-		    if ( theLoggingThreshold >= m_LogLevelThreshold ) {								// Only HIGH Level journal items get output
+		    if ( theEntryLevel >= m_LogLevelThreshold ) {								// Only HIGH Level journal items get output
 				// Each entry ends with CRLF, so there is one entry per line.
 				string theFullText = theJournalEntry + "\r\n";
 				// An empty Fullpath suppresses the main journal, and an empty alternate path
@@ -75,11 +73,11 @@ namespace JRNL_LIB {
 
 		public void WriteTS( string theJournalEntry, int theLoggingLevel = c_Default_LogingLevel, string theAlternateJournalFullpath = "" ) {
 		    if ( m_JournalFullpath.Length > 0 && Directory.Length > 0 && false == System.IO.Directory.Exists( Directory ) ) System.IO.Directory.CreateDirectory( Directory );
-		    int theLoggingThreshold = c_Default_LogingLevel;
-		    if ( theLoggingLevel < 0 ) theLoggingThreshold = m_LogLevelThreshold;				// Set to Threshold for this Journal if theLoggingLevel is negative
-		    else if ( c_Default_LogingLevel == theLoggingLevel ) theLoggingThreshold = m_LogLevelThreshold;     // Set to Default for this Journal if theLoggingLevel is c_Default_LogingLevel
-		    else theLoggingThreshold = theLoggingLevel;											// Keep given logging level
-		    if ( theLoggingThreshold >= m_LogLevelThreshold ) {								// Only HIGH Level journal items get output
+		    int theEntryLevel = c_Default_LogingLevel;
+		    if ( theLoggingLevel < 0 ) theEntryLevel = m_LogLevelThreshold;				// Set to Threshold for this Journal if theLoggingLevel is negative
+		    else if ( c_Default_LogingLevel == theLoggingLevel ) theEntryLevel = m_LogLevelThreshold;     // Set to Default for this Journal if theLoggingLevel is c_Default_LogingLevel
+		    else theEntryLevel = theLoggingLevel;											// Keep given logging level
+		    if ( theEntryLevel >= m_LogLevelThreshold ) {								// Only HIGH Level journal items get output
 				string theTSprefix = DTG.Create_Filename_DTG_Suffix("-", "");
 				string theFullText = theTSprefix + " " + theJournalEntry + "\r\n";
 				if ( m_JournalFullpath.Length > 0 ) File.AppendAllText( m_JournalFullpath,          theFullText );
@@ -88,11 +86,11 @@ namespace JRNL_LIB {
 		}
 
         public void WriteHeader( string theHeaderMessage, int theLoggingLevel = c_Default_LogingLevel, string theAlternateJournalFullpath = "" ) {
-		    int theLoggingThreshold = c_Default_LogingLevel;
-		    if ( theLoggingLevel < 0 ) theLoggingThreshold = m_LogLevelThreshold;				// Set to Threshold for this Journal if theLoggingLevel is negative
-		    else if ( c_Default_LogingLevel == theLoggingLevel ) theLoggingThreshold = m_LogLevelThreshold;     // Set to Default for this Journal if theLoggingLevel is c_Default_LogingLevel
-		    else theLoggingThreshold = theLoggingLevel;											// Keep given logging level
-		    if ( theLoggingThreshold >= m_LogLevelThreshold ) {								// Only HIGH Level journal items get output
+		    int theEntryLevel = c_Default_LogingLevel;
+		    if ( theLoggingLevel < 0 ) theEntryLevel = m_LogLevelThreshold;				// Set to Threshold for this Journal if theLoggingLevel is negative
+		    else if ( c_Default_LogingLevel == theLoggingLevel ) theEntryLevel = m_LogLevelThreshold;     // Set to Default for this Journal if theLoggingLevel is c_Default_LogingLevel
+		    else theEntryLevel = theLoggingLevel;											// Keep given logging level
+		    if ( theEntryLevel >= m_LogLevelThreshold ) {								// Only HIGH Level journal items get output
 				// DateTime.ToString() uses the current culture, so the banner format varies by
 				// machine settings.
 				var theTimestampStr = System.DateTime.Now.ToString();
@@ -104,17 +102,17 @@ namespace JRNL_LIB {
 			}
         }
 
-        public void WriteTrailer( string theHeaderMessage, int theLoggingLevel = c_Default_LogingLevel, string theAlternateJournalFullpath = "" ) {
-		    int theLoggingThreshold = c_Default_LogingLevel;
-		    if ( theLoggingLevel < 0 ) theLoggingThreshold = m_LogLevelThreshold;				// Set to Threshold for this Journal if theLoggingLevel is negative
-		    else if ( c_Default_LogingLevel == theLoggingLevel ) theLoggingThreshold = m_LogLevelThreshold;     // Set to Default for this Journal if theLoggingLevel is c_Default_LogingLevel
-		    else theLoggingThreshold = theLoggingLevel;											// Keep given logging level
-		    if ( theLoggingThreshold >= m_LogLevelThreshold ) {								// Only HIGH Level journal items get output
+        public void WriteTrailer( string theTrailerMessage, int theLoggingLevel = c_Default_LogingLevel, string theAlternateJournalFullpath = "" ) {
+		    int theEntryLevel = c_Default_LogingLevel;
+		    if ( theLoggingLevel < 0 ) theEntryLevel = m_LogLevelThreshold;				// Set to Threshold for this Journal if theLoggingLevel is negative
+		    else if ( c_Default_LogingLevel == theLoggingLevel ) theEntryLevel = m_LogLevelThreshold;     // Set to Default for this Journal if theLoggingLevel is c_Default_LogingLevel
+		    else theEntryLevel = theLoggingLevel;											// Keep given logging level
+		    if ( theEntryLevel >= m_LogLevelThreshold ) {								// Only HIGH Level journal items get output
 				var theTimestampStr = System.DateTime.Now.ToString();
                 // Unlike WriteHeader, both trailer lines are also copied to the alternate file.
                 // The order is reversed, so the message comes last.
                 WriteTS( string.Format( "End Processing: {0}", theTimestampStr ),          c_Default_LogingLevel, theAlternateJournalFullpath );
-                WriteTS( string.Format( "{0}",                 theHeaderMessage ),         c_Default_LogingLevel, theAlternateJournalFullpath );
+                WriteTS( string.Format( "{0}",                 theTrailerMessage ),         c_Default_LogingLevel, theAlternateJournalFullpath );
 		    }
         }
 

@@ -36,7 +36,7 @@ namespace HFAUTO.Tests
             Assert.Equal("2", new IniConfigFile(theIni, false).GetParameter("Antennas", "Loop"));
             // The new antenna is listed and chosen by its band at once.
             Assert.Contains("Loop", AppRun.Find<CheckedListBox>(theApp, "CKLB_AvailableAntennas").Items.Cast<object>());
-            BandItem theBand = (BandItem)AppRun.Call(theApp, "Find_BandIndex_Frequency", 7150, "DRY", AppRun.Get(theApp, "m_BandList"));
+            BandItem theBand = (BandItem)AppRun.Call(theApp, "Find_BandItem_Frequency", 7150, "DRY", AppRun.Get(theApp, "m_BandList"));
             Assert.Equal("Loop", theBand.AntennaName);
 
             theForm = Open<Antennas_Bands_Edit_Form>(theApp, "AntennasBandsSections_Edit");

@@ -60,7 +60,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J10_With_CAT_CTRL_The_Tuner_Goes_To_The_Radio_Frequency()
+        public void With_CAT_CTRL_The_Tuner_Goes_To_The_Radio_Frequency()
         {
             int thePort = Start(out HFAUTO_APP theApp);
             HFAUTO theDriver = ConnectManual(theApp);
@@ -74,7 +74,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J21_Receives_Generates_And_Sends_The_Tuner_Status()
+        public void Receives_Generates_And_Sends_The_Tuner_Status()
         {
             using (UdpClient theListener = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
@@ -135,7 +135,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J8_Remote_Antenna_Follows_The_Switch_And_Is_Lost_After_Its_Timeout()
+        public void Remote_Antenna_Follows_The_Switch_And_Is_Lost_After_Its_Timeout()
         {
             int thePort = Start(out HFAUTO_APP theApp, f =>
             {

@@ -94,7 +94,7 @@ namespace HFAUTO.Tests
         private static string ErrorText(HFAUTO_APP theApp) => StatusText(theApp, "L_STD_APP_Error");
 
         [Fact]
-        public void J2_Connects_To_The_Tuner_And_Disconnects_And_A_Wrong_Port_Is_Reported()
+        public void Connects_To_The_Tuner_And_Disconnects_And_A_Wrong_Port_Is_Reported()
         {
             HFAUTO_APP theApp = StartConnected();
             HFAUTO theDriver = AppRun.Driver(theApp);
@@ -119,7 +119,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J3_Mode_Buttons_Set_The_Tuner_Mode_And_Clear_Auto_Mode()
+        public void Mode_Buttons_Set_The_Tuner_Mode_And_Clear_Auto_Mode()
         {
             HFAUTO_APP theApp = StartConnected();
             Check(theApp, "CK_AUTO_MODE", true);
@@ -140,7 +140,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J4_Front_Panel_Select_Wheel_Plus_Minus_Left_And_Right()
+        public void Front_Panel_Select_Wheel_Plus_Minus_Left_And_Right()
         {
             HFAUTO_APP theApp = StartConnected();
             HFAUTO theDriver = AppRun.Driver(theApp);
@@ -185,7 +185,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J5_Set_Frequency_Capacitor_Inductor_Find_And_Abort()
+        public void Set_Frequency_Capacitor_Inductor_Find_And_Abort()
         {
             HFAUTO_APP theApp = StartConnected();
             HFAUTO theDriver = AppRun.Driver(theApp);
@@ -230,7 +230,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J6_Adjust_Lowers_The_SWR_By_Sweeping_L_Then_C()
+        public void Adjust_Lowers_The_SWR_By_Sweeping_L_Then_C()
         {
             HFAUTO_APP theApp = StartConnected();
             HFAUTO theDriver = AppRun.Driver(theApp);
@@ -281,7 +281,7 @@ namespace HFAUTO.Tests
         private static extern int unsetenv(string theName);
 
         [Fact]
-        public void J7_STBY_OPER_Drives_The_Amplifier_PTT_Line_And_AUTO_SWR_Retunes_A_High_SWR()
+        public void STBY_OPER_Drives_The_Amplifier_PTT_Line_And_AUTO_SWR_Retunes_A_High_SWR()
         {
             string theLines = Path.Combine(Path.GetTempPath(), "hfauto_lines_" + Guid.NewGuid().ToString("N"));
             setenv("SERIAL_SHIM_LINES", theLines, 1);
@@ -347,7 +347,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J7_The_Tuners_Own_Auto_Tune_Is_Saved_To_External_Memory_With_AUTO_SAVE()
+        public void The_Tuners_Own_Auto_Tune_Is_Saved_To_External_Memory_With_AUTO_SAVE()
         {
             HFAUTO_APP theApp = StartConnected();
             HFAUTO theDriver = AppRun.Driver(theApp);
@@ -377,7 +377,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J15_PWR_Range_Scales_The_Power_Bar_To_The_Tuners_Range_In_Watts()
+        public void PWR_Range_Scales_The_Power_Bar_To_The_Tuners_Range_In_Watts()
         {
             HFAUTO_APP theApp = StartConnected();
             AppRun.Find<CheckBox>(theApp, "CK_PWR_RANGE").CheckState = CheckState.Checked;
@@ -389,7 +389,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J8_Antenna_And_Mode_Follow_The_Band_Of_The_Tuner_Frequency()
+        public void Antenna_And_Mode_Follow_The_Band_Of_The_Tuner_Frequency()
         {
             HFAUTO_APP theApp = StartConnected();
             HFAUTO theDriver = AppRun.Driver(theApp);
@@ -409,7 +409,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J9_Antenna_By_Port_Button_And_By_The_Antenna_List_And_Active_Antennas_Saved()
+        public void Antenna_By_Port_Button_And_By_The_Antenna_List_And_Active_Antennas_Saved()
         {
             string theIni = null;
             HFAUTO_APP theApp = StartConnected(theFile => theIni = theFile);
@@ -442,7 +442,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J12_Store_In_The_Tuner_Memory_Needs_20_W_And_MANUAL()
+        public void Store_In_The_Tuner_Memory_Needs_20_W_And_MANUAL()
         {
             HFAUTO_APP theApp = StartConnected();
             HFAUTO theDriver = AppRun.Driver(theApp);
@@ -463,7 +463,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J13_Status_Polling_Shows_Limits_Counts_And_The_Firmware_Check()
+        public void Status_Polling_Shows_Limits_Counts_And_The_Firmware_Check()
         {
             HFAUTO_APP theApp = StartConnected();
             HFAUTO theDriver = AppRun.Driver(theApp);
@@ -507,7 +507,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J13_Firmware_Below_The_Minimum_Is_Reported_With_The_Minimum()
+        public void Firmware_Below_The_Minimum_Is_Reported_With_The_Minimum()
         {
             HFAUTO_APP theApp = StartConnected(theIni => new IniConfigFile(theIni, false).SetParameter("Function", "FW.Version.Minimum", "2.40"));
             Assert.True(AppRun.Pump(2000, () => AppRun.Find<Label>(theApp, "L_FirmwareComment").Text == "Incompatible Version?"));
@@ -519,7 +519,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J14_Motion_Loop_Waits_For_A_Long_Move_And_Times_Out_A_Silent_Tuner()
+        public void Motion_Loop_Waits_For_A_Long_Move_And_Times_Out_A_Silent_Tuner()
         {
             HFAUTO_APP theApp = StartConnected();
             HFAUTO theDriver = AppRun.Driver(theApp);
@@ -543,7 +543,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J16_Setup_Walk_At_Start_And_Setup_Menu_From_The_Combo_Box()
+        public void Setup_Walk_At_Start_And_Setup_Menu_From_The_Combo_Box()
         {
             string theIni = AppRun.NewSettings();
             IniConfigFile theSettings = new IniConfigFile(theIni, false);
@@ -572,7 +572,7 @@ namespace HFAUTO.Tests
         }
 
         [Fact]
-        public void J26_Serial_Diagnostics_One_Shots_And_Hex_Views()
+        public void Serial_Diagnostics_One_Shots_And_Hex_Views()
         {
             HFAUTO_APP theApp = StartConnected();
             HFAUTO theDriver = AppRun.Driver(theApp);
@@ -582,7 +582,7 @@ namespace HFAUTO.Tests
             // W and Y hex views: off, then one message each by the one-shots.
             Check(theApp, "CK_RECV_W", false);
             Check(theApp, "CK_RECV_Y", false);
-            theDriver.m_MessageHexDisplay1 = theDriver.m_MessageHexDisplay2 = "";
+            theDriver.m_MessageHexDisplay_W = theDriver.m_MessageHexDisplay_Y = "";
             Click(theApp, "B_RequestTunerCounts");
             AppRun.Pump(300);
             Assert.Equal("", AppRun.Find<Label>(theApp, "L_HEX_Response_1").Text);
