@@ -36,7 +36,7 @@
 // loss. A 13-byte frame with a bad checksum counts as a checksum error of its kind and only its first byte is
 // dropped, so the framing resynchronises on the next header.
 //
-// Diagnostics (m_Data): m_CK_RECV_W / m_CK_RECV_Y show the last W / Y in hex (m_MessageHexDisplay_W/2);
+// Diagnostics (m_Data): m_CK_RECV_W / m_CK_RECV_Y show the last W / Y in hex (m_MessageHexDisplay_W/_Y);
 // m_RECV_DATA, m_RECV_BUFFER and m_RECV_MESSAGES write each block read, the framing buffer left after each block and
 // each framed message in hex to the trace listeners (as m_Cmds does for the commands sent). Each one-shot
 // (m_RECV_W_OneShot, m_RECV_Data_OneShot, ...) shows or writes the next one once.
